@@ -21,3 +21,6 @@ using System.Runtime.InteropServices;
 
 // The following GUID is for the ID of the typelib if this project is exposed to COM
 [assembly: Guid("3b88bf80-f1f3-4330-b3cc-d77007dbc636")]
+
+// The version ClVersion shows in the window titles.
+[assembly: AssemblyVersion("1.0.0.0")]

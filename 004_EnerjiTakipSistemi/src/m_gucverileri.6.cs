@@ -40,7 +40,7 @@ namespace EnerjiTakipSistemi
             // which has no effect here because neither side has side effects.
             if (eth == "" & eth_port == 0)
             {
-                othsrc = Properties.Settings.Default["MultiOtoSorguUSB"].ToString();
+                othsrc = Properties.Settings.Default["OtoSorguUSB"].ToString();
                 // The interval is in milliseconds and goes through Int16, so the setting must be
                 // between 1 and 32767. The timer rejects zero or negative values with an
                 // exception.
@@ -48,7 +48,7 @@ namespace EnerjiTakipSistemi
             }
             else if (eth != "" & eth_port != 0)
             {
-                othsrc = Properties.Settings.Default["MultiOtoSorguTCP"].ToString();
+                othsrc = Properties.Settings.Default["OtoSorguTCP"].ToString();
                 tmr_otoSorgu.Interval = Convert.ToInt16(othsrc);
             }
 
