@@ -401,9 +401,9 @@ namespace EnerjiTakipSistemi
                         //6. Enduktif ve Kapasitif alarm değerleri
                         try
                         {
-                            // Two registers are requested from 0x0224 for the inductive and
-                            // capacitive alarm values.
-                            Register.RegisterIslem(out_data, deviceAddress, 0x03, 0x02, 0x24, 0x00, 0x02);
+                            // Three registers are requested from 0x0224: the inductive alarm is the
+                            // first (0x0224), the capacitive alarm the third (0x0226, bytes 7-8).
+                            Register.RegisterIslem(out_data, deviceAddress, 0x03, 0x02, 0x24, 0x00, 0x03);
                             if (settings.comport.IsOpen == true)
                             {
                                 settings.comport.Write(out_data, 0, out_data.Length);
@@ -539,7 +539,7 @@ namespace EnerjiTakipSistemi
 
                                     if ((data & 0x08) == 0x08)
                                     {
-                                        lbl_Gerilim_Harmonik_Kontrol.Text = LangTur.THDVKontrolPasif;
+                                        lbl_Gerilim_Harmonik_Kontrol.Text = Settings.Default.dil == "İngilizce" ? " THDV Control Mode Active" : "Gerilim Harmonik Kontrol Modu Aktif";
                                         lbl_Gerilim_Harmonik_Kontrol.ForeColor = Color.Green;
                                     }
                                     else
@@ -789,7 +789,7 @@ namespace EnerjiTakipSistemi
 
                         try
                         {
-                            Register.RegisterIslem(out_data, deviceAddress, 0x03, 0x02, 0x24, 0x00, 0x02);
+                            Register.RegisterIslem(out_data, deviceAddress, 0x03, 0x02, 0x24, 0x00, 0x03);
                             if (stream.CanWrite == true)
                             {
                                 stream.Write(out_data, 0, out_data.Length);

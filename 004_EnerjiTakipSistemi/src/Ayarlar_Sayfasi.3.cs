@@ -16,10 +16,6 @@ namespace EnerjiTakipSistemi
     public partial class Ayarlar_Sayfasi : Form
     {
         /// <summary>
-        /// Shared by every instance of this form; Load compares it with "Acik" and "Kapali".
-        /// </summary>
-        public static string ButonDurum;
-        /// <summary>
         /// Opens the TCP connection to the device when needed. Every exception is swallowed, and
         /// callers read client.Connected to learn the result.
         /// </summary>
@@ -110,17 +106,17 @@ namespace EnerjiTakipSistemi
                 
             }
             // This is the same split as in Saat_Gonder. With only one of ETHID and port set,
-            // Saniye and the minimum keep their previous values.
+            // nm_saniye and the minimum keep their previous values.
             if (TcpID == "" & TcpPORT == 0)
             {
-                Saniye = Properties.Settings.Default["OtoSorguUSB"].ToString(); //kullanýcý ayarlar dosyasýndaki data yollanýyor
+                nm_saniye.Text = Convert.ToString(Convert.ToInt32(Properties.Settings.Default["OtoSorguUSB"]) / 1000); //kullanýcý ayarlar dosyasýndaki data yollanýyor
                 // Raising Minimum above the current Value makes NumericUpDown raise Value to
                 // match. The limit is 5 s for TCP and 1 s for serial.
                 nm_saniye.Minimum = 1;
             }
             else if (TcpID != "" & TcpPORT != 0)
             {
-                Saniye = Properties.Settings.Default["OtoSorguTCP"].ToString(); //kullanýcý ayarlar dosyasýndaki data yollanýyor
+                nm_saniye.Text = Convert.ToString(Convert.ToInt32(Properties.Settings.Default["OtoSorguTCP"]) / 1000); //kullanýcý ayarlar dosyasýndaki data yollanýyor
                 nm_saniye.Minimum = 5;
             }
 

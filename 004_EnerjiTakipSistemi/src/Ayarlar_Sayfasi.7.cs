@@ -348,7 +348,7 @@ namespace EnerjiTakipSistemi
 
                                     if ((value3 & 0x08) == 0x08)
                                     {
-                                        lbl_Gerilim_Harmonik_Kontrol.Text = LangTur.THDVKontrolPasif;
+                                        lbl_Gerilim_Harmonik_Kontrol.Text = EnerjiTakipSistemi.Properties.Settings.Default.dil == "İngilizce" ? " THDV Control Mode Active" : "Gerilim Harmonik Kontrol Modu Aktif";
                                         lbl_Gerilim_Harmonik_Kontrol.ForeColor = System.Drawing.Color.Green;
 
                                     }

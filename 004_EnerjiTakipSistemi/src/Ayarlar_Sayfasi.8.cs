@@ -13,11 +13,6 @@ namespace EnerjiTakipSistemi
 {
     public partial class Ayarlar_Sayfasi : Form
     {   
-        /// <summary>
-        /// Holds "Acik" or "Kapali", or null until the toggle is first pressed. It is static, so
-        /// every instance shares the value and it survives the form being hidden.
-        /// </summary>
-        public static string ButonDurum;
         
         /// <summary>
         /// Reads the high/low voltage limits and the voltage-control mode flag from the device and
@@ -757,7 +752,7 @@ namespace EnerjiTakipSistemi
                 {
                     if (EnerjiTakipSistemi.Properties.Settings.Default.dil == "İngilizce")
                     {
-                        MessageBox.Show(EnerjiTakipSistemi.Lang.LangTur.YuksekGerilim + " " + EnerjiTakipSistemi.Lang.LangTur.HataReset + " SET value is between 1 and 60 second!");
+                        MessageBox.Show(EnerjiTakipSistemi.Lang.LangTur.Saniye + " " + EnerjiTakipSistemi.Lang.LangTur.HataReset + " SET value is between 1 and 60 second!");
                     }
                     else
                     {

@@ -1275,16 +1275,16 @@ namespace EnerjiTakipSistemi
                                     this.Enabled = true;
                                     Close();
                                 }
-                            }
-                            else
-                            {//port açık değilse hata veriliyor ve port kapatılıyor
-                                MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
-                                settings.comport.Close();
-                                txtModbusID.Enabled = true;
-                                cmb_baglanti_tipi.Enabled = true;
-                                cmbBaudrate.Enabled = true;
-                                cmbParity.Enabled = true;
-                                cmbPort.Enabled = true;
+                                else
+                                {//alınan data ile gönderilen datanın crcsi uyuşmadıığı durumlar için bu metotla port kapatılıyor
+                                    MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
+                                    settings.comport.Close();
+                                    txtModbusID.Enabled = true;
+                                    cmb_baglanti_tipi.Enabled = true;
+                                    cmbBaudrate.Enabled = true;
+                                    cmbParity.Enabled = true;
+                                    cmbPort.Enabled = true;
+                                }
                             }
                         }
                         else if (this.Text == Convert.ToString(LangTur.EnerjiTakipSistemi + " TPM-MT -" + LangTur.EnerjiAnalizoruKontrol + " V.") + Version.GetPublishedVersion())
@@ -1886,15 +1886,15 @@ namespace EnerjiTakipSistemi
                                                 this.Enabled = true;
                                                 Close();
                                             }
-                                        }
-                                        else
-                                        {
-                                            MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
-                                            txtModbusID.Enabled = true;
-                                            grpETH.Enabled = true;
-                                            cmb_baglanti_tipi.Enabled = true;
-                                            btn_baglanti.Text = LangTur.BaglantiKur;
-                                            btn_baglanti.BackColor = Color.Red;
+                                            else
+                                            {
+                                                MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
+                                                txtModbusID.Enabled = true;
+                                                grpETH.Enabled = true;
+                                                cmb_baglanti_tipi.Enabled = true;
+                                                btn_baglanti.Text = LangTur.BaglantiKur;
+                                                btn_baglanti.BackColor = Color.Red;
+                                            }
                                         }
                                     }
                                     else if (this.Text == Convert.ToString(LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.EnerjiAnalizoruKontrol + " V.") + Version.GetPublishedVersion())
@@ -1925,15 +1925,15 @@ namespace EnerjiTakipSistemi
                                                 this.Enabled = true;
                                                 Close();
                                             }
-                                        }
-                                        else
-                                        {
-                                            MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
-                                            txtModbusID.Enabled = true;
-                                            grpETH.Enabled = true;
-                                            cmb_baglanti_tipi.Enabled = true;
-                                            btn_baglanti.Text = LangTur.BaglantiKur;
-                                            btn_baglanti.BackColor = Color.Red;
+                                            else
+                                            {
+                                                MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
+                                                txtModbusID.Enabled = true;
+                                                grpETH.Enabled = true;
+                                                cmb_baglanti_tipi.Enabled = true;
+                                                btn_baglanti.Text = LangTur.BaglantiKur;
+                                                btn_baglanti.BackColor = Color.Red;
+                                            }
                                         }
                                     }
                                     else if (this.Text == Convert.ToString(LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.MultimetreKontrol + " V.") + Version.GetPublishedVersion())
@@ -1967,15 +1967,15 @@ namespace EnerjiTakipSistemi
                                                 this.Enabled = true;
                                                 Close();
                                             }
-                                        }
-                                        else
-                                        {
-                                            MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
-                                            txtModbusID.Enabled = true;
-                                            grpETH.Enabled = true;
-                                            cmb_baglanti_tipi.Enabled = true;
-                                            btn_baglanti.Text = LangTur.BaglantiKur;
-                                            btn_baglanti.BackColor = Color.Red;
+                                            else
+                                            {
+                                                MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
+                                                txtModbusID.Enabled = true;
+                                                grpETH.Enabled = true;
+                                                cmb_baglanti_tipi.Enabled = true;
+                                                btn_baglanti.Text = LangTur.BaglantiKur;
+                                                btn_baglanti.BackColor = Color.Red;
+                                            }
                                         }
                                     }
                                     else if (this.Text == Convert.ToString(LangTur.EnerjiTakipSistemi + " TPM-MT -" + LangTur.EnerjiAnalizoruKontrol + " V.") + Version.GetPublishedVersion())
@@ -2007,15 +2007,15 @@ namespace EnerjiTakipSistemi
                                                 this.Enabled = true;
                                                 Close();
                                             }
-                                        }
-                                        else
-                                        {
-                                            MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
-                                            txtModbusID.Enabled = true;
-                                            grpETH.Enabled = true;
-                                            cmb_baglanti_tipi.Enabled = true;
-                                            btn_baglanti.Text = LangTur.BaglantiKur;
-                                            btn_baglanti.BackColor = Color.Red;
+                                            else
+                                            {
+                                                MessageBox.Show(LangTur.BaglantiHatasi, LangTur.HataMesaji, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
+                                                txtModbusID.Enabled = true;
+                                                grpETH.Enabled = true;
+                                                cmb_baglanti_tipi.Enabled = true;
+                                                btn_baglanti.Text = LangTur.BaglantiKur;
+                                                btn_baglanti.BackColor = Color.Red;
+                                            }
                                         }
                                     }
                                 }

@@ -227,7 +227,7 @@ namespace EnerjiTakipSistemi
                     // the second one run.
                     try
                     {
-                        Register.RegisterIslem(msg, ModbusID, 3, 15, 160, 0, 61);
+                        Register.RegisterIslem(msg, ModbusID, 3, 15, 160, 0, 75);
                         if (settings.comport.IsOpen == true)
                         {
                             settings.comport.Write(msg, 0, msg.Length);
@@ -268,7 +268,7 @@ namespace EnerjiTakipSistemi
 
                     try
                     {
-                        Register.RegisterIslem(msg, ModbusID, 3, 15, 235, 0, 61);
+                        Register.RegisterIslem(msg, ModbusID, 3, 15, 235, 0, 75);
                         if (settings.comport.IsOpen == true)
                         {
                             settings.comport.Write(msg, 0, msg.Length);
@@ -315,7 +315,7 @@ namespace EnerjiTakipSistemi
 
                         try
                         {
-                            Register.RegisterIslem(msg, ModbusID, 3, 15, 160, 0, 61);
+                            Register.RegisterIslem(msg, ModbusID, 3, 15, 160, 0, 75);
 
                             if (stream.CanWrite == true)
                             {
@@ -349,7 +349,7 @@ namespace EnerjiTakipSistemi
                         catch { }
                         try
                         {
-                            Register.RegisterIslem(msg, ModbusID, 3, 15, 237, 0, 61);
+                            Register.RegisterIslem(msg, ModbusID, 3, 15, 235, 0, 75);
 
                             if (stream.CanWrite == true)
                             {

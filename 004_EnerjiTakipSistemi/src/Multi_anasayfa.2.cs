@@ -632,10 +632,10 @@ namespace EnerjiTakipSistemi {
                     // and false is returned.
                     var success = result.AsyncWaitHandle.WaitOne(15000, true);
 
-                    if (success == true) {
+                    if (success == true && settings.client.Connected) {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
                     }
-                    else if (success == false) {
+                    else {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                         toolVeriAl.Visible = false;
                     }

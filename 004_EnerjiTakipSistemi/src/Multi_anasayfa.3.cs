@@ -3,12 +3,9 @@ using System.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO.Ports;
 using System.Threading;
-using EnerjiTakip.BLL.ProcessTakipSistemi;
-using EnerjiTakip.Model.EnerjiTakip;
 using System.Drawing;
 using System.Windows.Forms;
 using EnerjiTakipSistemi.Lang;
-using EnerjiTakip.BLL.EnerjiTakip;
 
 namespace EnerjiTakipSistemi
 {
@@ -294,22 +291,22 @@ namespace EnerjiTakipSistemi
                 lbl_hata7.ForeColor = Color.Gold;
                 toolTip1.SetToolTip(lbl_hata7, LangTur.Demeraj + " " + LangTur.Hatasi + " ("+ LangTur.KontrolEdilmesiGerekiyor +")");
             }
-            else if (Faz_hatstr == 1)
+            else if (Demeraj_hatstr == 1)
             {
                 lbl_hata7.ForeColor = Color.DarkGreen;
                 toolTip1.SetToolTip(lbl_hata7, LangTur.Demeraj + " " + LangTur.Hatasi + " (" + LangTur.KontrolEdildi + ")");
             }
-            else if (Faz_hatstr == 2)
+            else if (Demeraj_hatstr == 2)
             {
                 lbl_hata7.ForeColor = Color.Red;
                 toolTip1.SetToolTip(lbl_hata7, LangTur.Demeraj + " " + LangTur.Hatasi + " (" + LangTur.Hatada + ")");
             }
-            else if (Faz_hatstr == 3)
+            else if (Demeraj_hatstr == 3)
             {
                 lbl_hata7.ForeColor = Color.Orange;
                 toolTip1.SetToolTip(lbl_hata7, LangTur.Demeraj + " " + LangTur.Hatasi + " (" + LangTur.ManuelReset + ")");
             }
-            else if (Faz_hatstr == 4)
+            else if (Demeraj_hatstr == 4)
             {
                 lbl_hata7.ForeColor = Color.Teal;
                 toolTip1.SetToolTip(lbl_hata7, LangTur.Demeraj + " " + LangTur.Hatasi + " (" + LangTur.OtoReset + ")");
@@ -353,6 +350,8 @@ namespace EnerjiTakipSistemi
             // ayarlar is a reused instance. Closing a form shown with ShowDialog hides it rather
             // than disposing it, so the same instance can be shown again.
             ayarlar.ShowDialog();
+            // Mono leaves this form disabled when the dialog hides itself instead of closing.
+            this.Enabled = true;
         }
 
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)
@@ -363,6 +362,8 @@ namespace EnerjiTakipSistemi
             tmr_otoSorgu.Enabled = false;
             // SorguAyarlari is reused across clicks, just as ayarlar is.
             SorguAyarlari.ShowDialog();
+            // Mono leaves this form disabled when the dialog hides itself instead of closing.
+            this.Enabled = true;
         }
     }
 }

@@ -249,6 +249,8 @@ namespace EnerjiTakipSistemi
             tmrkontrol.Enabled = false;
             tmr_otoSorgu.Enabled = false;
             gucverileri.ShowDialog();
+            // Mono leaves this form disabled when the dialog hides itself instead of closing.
+            this.Enabled = true;
         }
 
         /// <summary>
@@ -259,6 +261,8 @@ namespace EnerjiTakipSistemi
             tmrkontrol.Enabled = false;
             tmr_otoSorgu.Enabled = false;
             baglanti_ayarlari.ShowDialog();
+            // Mono leaves this form disabled when the dialog hides itself instead of closing.
+            this.Enabled = true;
         }
 
 
@@ -370,7 +374,7 @@ namespace EnerjiTakipSistemi
 
             try
             {
-                giriskapanis = DialogResult.None;
+                if (giriskapanis != DialogResult.Cancel) giriskapanis = DialogResult.None;
                 if (giriskapanis == DialogResult.None)
                 {
 

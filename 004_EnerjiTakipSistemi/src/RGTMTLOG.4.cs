@@ -14,7 +14,6 @@ using System.Globalization;
 using EnerjiTakipSistemi.Properties;
 
 using EnerjiTakip.BLL;
-using EnerjiTakip.BLL.selectYapilari;
 using EnerjiTakip.Model;
 using EnerjiTakipSistemi.Lang;
 

@@ -827,9 +827,9 @@ namespace EnerjiTakipSistemi
                 {
                     for (int k = 0; k < lstHeader.Count; k++)
                     {
-                        if (grid_log[k, j].Value != null)
+                        if (grid_log[lstHeader[k].Index, j].Value != null)
                         {
-                            PdfTable.AddCell(new Phrase(grid_log[k, j].Value.ToString(), rowFont));
+                            PdfTable.AddCell(new Phrase(grid_log[lstHeader[k].Index, j].Value.ToString(), rowFont));
                         }
                     }
                 }

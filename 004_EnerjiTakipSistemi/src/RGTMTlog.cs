@@ -11,7 +11,6 @@ using System.Threading;
 using System.IO.Ports;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
-using Excel = Microsoft.Office.Interop.Excel;
 
 using iTextSharp.text.pdf;
 

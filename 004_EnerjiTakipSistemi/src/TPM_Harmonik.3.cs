@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using EnerjiTakip.Model.Power;
 using EnerjiTakip.BLL;
 using System.Data.SqlClient;
 using System.Threading;

@@ -343,10 +343,8 @@ namespace EnerjiTakipSistemi
 											u23 = (receive_buffer[13] << 8 | receive_buffer[14]) / 100F;
 											u31 = (receive_buffer[15] << 8 | receive_buffer[16]) / 100F;
 											f = (receive_buffer[19] << 8 | receive_buffer[20]) / 100F;
-											// u12 and u32 are divided by 10 here. A raw 2300 shows
-											// as 230.00 in cell 1 of rows 7 and 8.
-											u12 = (receive_buffer[21] << 8 | receive_buffer[22]) / 10F;
-											u32 = (receive_buffer[23] << 8 | receive_buffer[24]) / 10F;
+											u12 = (receive_buffer[21] << 8 | receive_buffer[22]) / 100F;
+											u32 = (receive_buffer[23] << 8 | receive_buffer[24]) / 100F;
 										}else{
 											Haberlesmiyor();
 										}
@@ -727,7 +725,7 @@ namespace EnerjiTakipSistemi
 								// fill cells 1 and 3-62.
 								if (a != 0f) {
 									try {
-										Register.RegisterIslem(b, id, 3, 15, 219, 0, 65);
+										Register.RegisterIslem(b, id, 3, 7, 219, 0, 65);
 										if (stream.CanWrite) {
 										stream.Write(b, 0, b.Length);
 										}

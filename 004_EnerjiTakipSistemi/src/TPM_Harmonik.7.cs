@@ -11,8 +11,6 @@ using EnerjiTakipSistemi.Class;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Drawing.Imaging;
-using EnerjiTakipSistemi.Reports;
-using Cihaz_Ayarlari;
 
 #endregion
 
@@ -308,9 +306,9 @@ namespace EnerjiTakipSistemi
                         try
                         {
                             #region Register 0x7D0
-                            // Register 0x07D0 with a count of 5 registers, in the same frame
+                            // Register 0x07D0 with a count of 12 registers, in the same frame
                             // layout as the TPM-05 request.
-                            Register.RegisterIslem(send_buffer, id, 0x03, 0x07, 0xD0, 0x00, 0x05);
+                            Register.RegisterIslem(send_buffer, id, 0x03, 0x07, 0xD0, 0x00, 0x0C);
                             float HDI_Tplm_L1 = 0;
                             float HDI_Tplm_L2 = 0;
                             float HDI_Tplm_L3 = 0;
@@ -717,7 +715,7 @@ namespace EnerjiTakipSistemi
                             #region Register 0x7D0
                             // This is the Ethernet counterpart of the 0x07D0 request; the totals
                             // come from the same byte offsets as on serial.
-                            Register.RegisterIslem(send_buffer, id, 0x03, 0x07, 0xD0, 0x00, 0x05);
+                            Register.RegisterIslem(send_buffer, id, 0x03, 0x07, 0xD0, 0x00, 0x0C);
 
                             float HDI_Tplm_L1 = 0;
                             float HDI_Tplm_L2 = 0;

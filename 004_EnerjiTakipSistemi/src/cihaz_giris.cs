@@ -45,7 +45,6 @@ namespace EnerjiTakipSistemi
 
         private void btn_giris_Click(object sender, EventArgs e)
         {
-            btn_giris.Enter += new System.EventHandler(this.btn_giris_Click);
 
             // Indexes 0, 1 and 2 follow the order in which CihazTuruGetir added items. Each branch
             // needs a model to be selected; otherwise control falls through to the error marking

@@ -7,11 +7,8 @@ using System.Threading;
 using System.Collections.Generic;
 using EnerjiTakip.BLL;
 using EnerjiTakipSistemi.Class;
-using EnerjiTakipSistemi.Sayfalar;
-using EnerjiTakipSistemi.Sayfalar.Ayarlar;
 using System.Net.Sockets;
 using System.Windows.Forms.DataVisualization.Charting;
-using EnerjiTakipSistemi.Sayfalar.OTOMASYON;
 namespace EnerjiTakipSistemi
 {
     public partial class m_ayarlar : Form

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
 using EnerjiTakipSistemi.Class;
-using EnerjiTakipSistemi.Classes;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using System.Drawing;

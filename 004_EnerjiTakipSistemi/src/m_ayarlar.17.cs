@@ -524,7 +524,7 @@ namespace EnerjiTakipSistemi
 
             try
             {
-                if (Convert.ToDouble(txtModbusID.Text) > 1 || Convert.ToDouble(txtModbusID.Text) < 247)
+                if (Convert.ToDouble(txtModbusID.Text) >= 1 && Convert.ToDouble(txtModbusID.Text) <= 247)
                 {
                     setmb = Convert.ToDouble(txtModbusID.Text);
                     _modbusid = (short)setmb;

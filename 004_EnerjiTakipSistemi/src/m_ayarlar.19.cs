@@ -1,7 +1,4 @@
-using EnerjiTakip.BLL.Register;
 using EnerjiTakip.Model;
-using EnerjiTakipSistemi.sys_class;
-using EnerjiTakipSistemi.sys_set;
 using System;
 using System.Data;
 using System.Drawing;

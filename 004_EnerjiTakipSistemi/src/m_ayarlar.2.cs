@@ -12,10 +12,6 @@ namespace EnerjiTakipSistemi
 {
     public partial class m_ayarlar : Form
     {
-        public int global_length;
-
-        NetworkStream stream;
-
         private void nm_gerilim_Dus()
         {
             if (Gerilim_Baglanti == 0)

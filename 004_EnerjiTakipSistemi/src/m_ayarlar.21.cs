@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using EnerjiTakipSistemi.BLL;
 using EnerjiTakipSistemi.Model;
 using System.IO.Ports;
 using EnerjiTakipSistemi.Class;

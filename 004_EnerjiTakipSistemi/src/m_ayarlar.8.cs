@@ -20,8 +20,6 @@ namespace EnerjiTakipSistemi
         /// </summary>
         public int global_length = 0;
 
-        NetworkStream stream;
-        
         /// <summary>
         /// Toggles the voltage-fuse function by writing register 0x0BC8 over serial or TCP. The
         /// button switches to Aktif/green or Pasif/red only when the device's reply passes the id,
@@ -511,17 +509,6 @@ namespace EnerjiTakipSistemi
             toolVeriAl.Visible = false;
         }
 
-        private ClRegister Register = new ClRegister();
-
-        /// <summary>
-        /// The TCP read is bounded by this buffer's length, and Akim_Ayar reads fixed indexes up to
-        /// 14 from it.
-        /// </summary>
-        private byte[] receive_buffer = new byte[Global_Function.max_BufferLenght];
-
-        private Properties.Settings settings = new Properties.Settings();
-
-        float Akim_Trafo = 0;
         /// <summary>
         /// Decodes a register-read reply already held in receive_buffer. It checks neither length
         /// nor CRC, so the caller must have filled and validated at least 15 bytes. Data starts at

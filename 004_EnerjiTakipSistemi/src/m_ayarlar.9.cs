@@ -388,7 +388,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {
@@ -430,7 +430,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {
@@ -472,7 +472,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {
@@ -514,7 +514,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {
@@ -556,7 +556,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {
@@ -598,7 +598,7 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
                                 if (receive_buffer[0] == ModbusID &&
-                                               receive_buffer[1] == 6 &&
+                                               receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
                                                receive_buffer[length - 1] == crc_R[0])
                                 {

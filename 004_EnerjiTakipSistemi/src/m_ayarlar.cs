@@ -1,4 +1,3 @@
-using EnerjiTakipSistemi.BLL;
 using EnerjiTakipSistemi.Class;
 using EnerjiTakipSistemi.Lang;
 using EnerjiTakipSistemi.Model;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Net.Sockets;
 using System.Net;
-using EnerjiTakipSistemi.Ayarlar;
 
 namespace EnerjiTakipSistemi
 {
@@ -20,7 +18,6 @@ namespace EnerjiTakipSistemi
         ClBaglantiDurum ClBaglantiDurum = new ClBaglantiDurum();
         ClRegister Register = new ClRegister();
 
-        public int global_length;
         /// <summary>
         /// Holds the last Modbus reply. The reader methods below take register values from byte 3
         /// onward, two bytes per register, high byte first, so register N sits at bytes 3+2N and
@@ -31,7 +28,6 @@ namespace EnerjiTakipSistemi
         Properties.Settings settings = Properties.Settings.Default;
         Baglanti_Ayarlari baglanti_ayarlarii = new Baglanti_Ayarlari();
         private IPAddress[] remoteHost;
-        private NetworkStream stream;
         private Thread baslat;
         float Akim_Trafo = 0;
         /// <summary>

@@ -196,12 +196,12 @@ namespace EnerjiTakipSistemi
                     {
                         // The enum value passes through double only because x is reused here. The
                         // short keeps the enum's integer value unchanged.
-                        x = (double)Gerilim_Baglanti.Yildiz;
+                        x = (double)PortSetting.Gerilim_Baglanti.Yildiz;
                         dgiris_trafo_baglanti = (short)x;
                     }
                     else if (cmb_gerilim_baglanti.Text == Lang.LangTur.Ucgen)
                     {
-                        x = (double)Gerilim_Baglanti.Ucgen; ;
+                        x = (double)PortSetting.Gerilim_Baglanti.Ucgen; ;
                         dgiris_trafo_baglanti = (short)x;
                     }
                 }

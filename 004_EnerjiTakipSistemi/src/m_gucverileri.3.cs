@@ -6,7 +6,6 @@ using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms.DataVisualization.Charting;
 using EnerjiTakip.BLL;
-using Settings;
 using EnerjiTakipSistemi.Lang;
 namespace EnerjiTakipSistemi
 {
@@ -275,10 +274,10 @@ namespace EnerjiTakipSistemi
                                         // 0x56781234.
                                         UInt32 val1;
                                         val1 = UInt32.Parse(Convert.ToString(
-                                            receive_buffer[5].ToString("X") +
-                                            receive_buffer[6].ToString("X") +
-                                            receive_buffer[3].ToString("X") +
-                                            receive_buffer[4].ToString("X")),
+                                            receive_buffer[5].ToString("X2") +
+                                            receive_buffer[6].ToString("X2") +
+                                            receive_buffer[3].ToString("X2") +
+                                            receive_buffer[4].ToString("X2")),
                                             System.Globalization.NumberStyles.AllowHexSpecifier);
                                         // GetBytes followed by ToSingle reinterprets the same 32
                                         // bits as an IEEE 754 single. No numeric conversion takes
@@ -290,10 +289,10 @@ namespace EnerjiTakipSistemi
                                         txt_AktifEnerjiL1.Text = Convert.ToString(fo1);
 
                                         val1 = UInt32.Parse(Convert.ToString(
-                                              receive_buffer[9].ToString("X") +
-                                              receive_buffer[10].ToString("X") +
-                                              receive_buffer[7].ToString("X") +
-                                              receive_buffer[8].ToString("X")),
+                                              receive_buffer[9].ToString("X2") +
+                                              receive_buffer[10].ToString("X2") +
+                                              receive_buffer[7].ToString("X2") +
+                                              receive_buffer[8].ToString("X2")),
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         // The phase energy is also multiplied by ATO and GTO only
@@ -312,10 +311,10 @@ namespace EnerjiTakipSistemi
                                             txt_AktifEnerjiL2.Text = Convert.ToString(foL21);
                                         }
                                         val1 = UInt32.Parse(Convert.ToString(
-                                              receive_buffer[13].ToString("X") +
-                                              receive_buffer[14].ToString("X") +
-                                              receive_buffer[11].ToString("X") +
-                                              receive_buffer[12].ToString("X")),
+                                              receive_buffer[13].ToString("X2") +
+                                              receive_buffer[14].ToString("X2") +
+                                              receive_buffer[11].ToString("X2") +
+                                              receive_buffer[12].ToString("X2")),
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         // Same multiversiyon rule as for L2 above.
@@ -772,20 +771,20 @@ namespace EnerjiTakipSistemi
                                         
                                         UInt32 val1;
                                         val1 = UInt32.Parse(Convert.ToString(
-                                            receive_buffer[5].ToString("X") +
-                                            receive_buffer[6].ToString("X") +
-                                            receive_buffer[3].ToString("X") +
-                                            receive_buffer[4].ToString("X")),
+                                            receive_buffer[5].ToString("X2") +
+                                            receive_buffer[6].ToString("X2") +
+                                            receive_buffer[3].ToString("X2") +
+                                            receive_buffer[4].ToString("X2")),
                                             System.Globalization.NumberStyles.AllowHexSpecifier);
                                         byte[] floatbytes1 = BitConverter.GetBytes(val1);
                                         float fo1 = (float)BitConverter.ToSingle(floatbytes1, 0) / 1000.0f;
                                         txt_AktifEnerjiL1.Text = Convert.ToString(fo1);
 
                                         val1 = UInt32.Parse(Convert.ToString(
-                                              receive_buffer[9].ToString("X") +
-                                              receive_buffer[10].ToString("X") +
-                                              receive_buffer[7].ToString("X") +
-                                              receive_buffer[8].ToString("X")),
+                                              receive_buffer[9].ToString("X2") +
+                                              receive_buffer[10].ToString("X2") +
+                                              receive_buffer[7].ToString("X2") +
+                                              receive_buffer[8].ToString("X2")),
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         // Same multiversiyon rule as the serial decode: ratio
@@ -801,10 +800,10 @@ namespace EnerjiTakipSistemi
                                             txt_AktifEnerjiL2.Text = Convert.ToString(foL21);
                                         }
                                         val1 = UInt32.Parse(Convert.ToString(
-                                              receive_buffer[13].ToString("X") +
-                                              receive_buffer[14].ToString("X") +
-                                              receive_buffer[11].ToString("X") +
-                                              receive_buffer[12].ToString("X")),
+                                              receive_buffer[13].ToString("X2") +
+                                              receive_buffer[14].ToString("X2") +
+                                              receive_buffer[11].ToString("X2") +
+                                              receive_buffer[12].ToString("X2")),
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         if (Baglanti_Ayarlari.multiversiyon == (float)1.0)

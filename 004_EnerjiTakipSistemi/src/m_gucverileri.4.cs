@@ -5,15 +5,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.IO.Ports;
 
-using Zenviria.Prj.Controls.Port;
-using Zenviria.Prj.Controls.Define;
-using Zenviria.Prj.Controls.Table;
-using Zenviria.Prj.Controls;
-using Zenviria.Prj;
-using Normemex.PI27;
 using EnerjiTakip.BLL;
 using EnerjiTakip.Model;
-using EnerjiTakip.COMMON;
 using System.Linq;
 
 namespace EnerjiTakipSistemi

@@ -360,7 +360,7 @@ namespace EnerjiTakipSistemi
                         // bytes 19 to 24 for chart1.
                         try
                         {
-                            Register.RegisterIslem(Data, SlaveID, 3, 7, 208, 0, 10);
+                            Register.RegisterIslem(Data, SlaveID, 3, 7, 208, 0, 12);
 
                             float TTHD1 = 0; float TTHD2 = 0; float TTHD3 = 0; float TTHD4 = 0; float TTHD5 = 0; float TTHD6 = 0;
 
@@ -1029,7 +1029,7 @@ namespace EnerjiTakipSistemi
                         else
                         {
 
-                            Register.RegisterIslem(Data, SlaveID, 3, 7, 208, 0, 10);
+                            Register.RegisterIslem(Data, SlaveID, 3, 7, 208, 0, 12);
 
                             float TTHD1 = 0; float TTHD2 = 0; float TTHD3 = 0; float TTHD4 = 0; float TTHD5 = 0; float TTHD6 = 0;
 

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.IO.Ports;
 using System.Net.Sockets;
 
@@ -14,5 +15,20 @@ namespace EnerjiTakipSistemi.Properties {
         public SerialPort comport = new SerialPort();
         
         public TcpClient client = new TcpClient();
+        
+        /// <summary>
+        /// Mono's settings provider writes an empty value for every setting that still holds its
+        /// default, and reads that back as empty or as DateTime.MinValue. Setting each value to
+        /// itself before a save makes it write them all.
+        /// </summary>
+        public Settings() {
+            this.SettingsSaving += this.SettingsSavingEventHandler;
+        }
+        
+        private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
+            foreach (SettingsPropertyValue deger in this.PropertyValues) {
+                deger.PropertyValue = deger.PropertyValue;
+            }
+        }
     }
 }

@@ -1,0 +1,35 @@
+using System;
+using EnerjiTakipSistemi.Lang;
+
+namespace EnerjiTakipSistemi
+{
+    /// <summary>
+    /// The main page of the energy analyzers TPM-02, TPM-03 and TPM-05. It opens their screens;
+    /// the connection dialog switches its buttons with the link.
+    /// </summary>
+    public partial class TPM_Anasayfa : AnaSayfa
+    {
+        TPM.TPM_Sorgu sorguAyarlari = new TPM.TPM_Sorgu();
+
+        public TPM_Anasayfa()
+        {
+            InitializeComponent();
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnSorgu_Ayarlari };
+        }
+
+        /// <summary>
+        /// The title is the one the connection dialog compares to find this page.
+        /// </summary>
+        private void TPM_Anasayfa_Load(object sender, EventArgs e)
+        {
+            DiliCevir();
+            btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
+            this.Text = LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
+        }
+
+        private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)
+        {
+            EkranAc(sorguAyarlari);
+        }
+    }
+}

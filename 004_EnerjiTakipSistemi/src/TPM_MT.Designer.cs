@@ -1,0 +1,46 @@
+namespace EnerjiTakipSistemi
+{
+    partial class TPM_MT
+    {
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.btnSorgu_Ayarlari = new System.Windows.Forms.ToolStripButton();
+            this.toolStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnSorgu_Ayarlari});
+            // 
+            // btnSorgu_Ayarlari
+            // 
+            this.btnSorgu_Ayarlari.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnSorgu_Ayarlari.Enabled = false;
+            this.btnSorgu_Ayarlari.Name = "btnSorgu_Ayarlari";
+            this.btnSorgu_Ayarlari.Size = new System.Drawing.Size(90, 22);
+            this.btnSorgu_Ayarlari.Text = "Sorgu Ayarları";
+            this.btnSorgu_Ayarlari.Click += new System.EventHandler(this.btnSorgu_Ayarlari_Click);
+            // 
+            // TPM_MT
+            // 
+            this.Name = "TPM_MT";
+            this.Load += new System.EventHandler(this.TPM_MT_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStripButton btnSorgu_Ayarlari;
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using EnerjiTakipSistemi.Lang;
+
+namespace EnerjiTakipSistemi
+{
+    /// <summary>
+    /// The main page of the TPM-MT energy analyzer. It opens its screens; the connection dialog
+    /// switches its buttons with the link.
+    /// </summary>
+    public partial class TPM_MT : AnaSayfa
+    {
+        Tpm_mt_sorgu sorguAyarlari = new Tpm_mt_sorgu();
+
+        public TPM_MT()
+        {
+            InitializeComponent();
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnSorgu_Ayarlari };
+        }
+
+        /// <summary>
+        /// The title is the one the connection dialog compares to find this page.
+        /// </summary>
+        private void TPM_MT_Load(object sender, EventArgs e)
+        {
+            DiliCevir();
+            btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
+            this.Text = LangTur.EnerjiTakipSistemi + " TPM-MT -" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
+        }
+
+        private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)
+        {
+            EkranAc(sorguAyarlari);
+        }
+    }
+}
