@@ -10,11 +10,14 @@ namespace EnerjiTakipSistemi
     public partial class Admin_Sayfasi : AnaSayfa
     {
         Ayarlar_Sayfasi ayarlar = new Ayarlar_Sayfasi();
+        Enerji_Verileri enerjiVerileri = new Enerji_Verileri();
+        Guc_Analizi gucAnalizi = new Guc_Analizi();
+        RGTMTlog log = new RGTMTlog();
 
         public Admin_Sayfasi()
         {
             InitializeComponent();
-            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnAyarlar };
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnAyarlar, btnEnerji_Verileri, btnGuc_Analizi, btnLog };
         }
 
         /// <summary>
@@ -24,12 +27,30 @@ namespace EnerjiTakipSistemi
         {
             DiliCevir();
             btnAyarlar.Text = LangTur.Ayarlar;
+            btnEnerji_Verileri.Text = LangTur.EnerjiVerileri;
+            btnGuc_Analizi.Text = LangTur.GucAnalizi;
+            btnLog.Text = LangTur.OlayKayit;
             this.Text = LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.RoleKontrol + " V." + Version.GetPublishedVersion();
         }
 
         private void btnAyarlar_Click(object sender, EventArgs e)
         {
             EkranAc(ayarlar);
+        }
+
+        private void btnEnerji_Verileri_Click(object sender, EventArgs e)
+        {
+            EkranAc(enerjiVerileri);
+        }
+
+        private void btnGuc_Analizi_Click(object sender, EventArgs e)
+        {
+            EkranAc(gucAnalizi);
+        }
+
+        private void btnLog_Click(object sender, EventArgs e)
+        {
+            EkranAc(log);
         }
     }
 }

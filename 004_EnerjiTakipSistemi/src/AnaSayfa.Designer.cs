@@ -121,6 +121,7 @@ namespace EnerjiTakipSistemi
             // tmrbtnkontrol
             // 
             this.tmrbtnkontrol.Interval = 1000;
+            this.tmrbtnkontrol.Tick += new System.EventHandler(this.tmrbtnkontrol_Tick);
             // 
             // AnaSayfa
             // 

@@ -18,6 +18,7 @@ namespace EnerjiTakipSistemi
 
         private DialogResult giriskapanis;
         protected ClVersion Version = new ClVersion();
+        ClBaglantiDurum ClBaglantiDurum = new ClBaglantiDurum();
         Properties.Settings settings = Properties.Settings.Default;
         Baglanti_Ayarlari baglanti_ayarlari = new Baglanti_Ayarlari();
         /// <summary>
@@ -114,6 +115,23 @@ namespace EnerjiTakipSistemi
         {
             giriskapanis = DialogResult.Cancel;
             Close();
+        }
+
+        /// <summary>
+        /// Shows on the status strip whether the port or the client is connected, as
+        /// Multi_anasayfa's BaglantiKontrol does.
+        /// </summary>
+        private void tmrbtnkontrol_Tick(object sender, EventArgs e)
+        {
+            if (settings.comport.IsOpen || settings.client.Connected)
+            {
+                ClBaglantiDurum.BaglantiVar(toolBaglanti);
+            }
+            else
+            {
+                ClBaglantiDurum.BaglantiYok(toolBaglanti);
+                toolVeriAl.Visible = false;
+            }
         }
 
         /// <summary>

@@ -731,15 +731,14 @@ namespace EnerjiTakipSistemi
             {
                 OtoSorgu = Properties.Settings.Default["OtoSorguUSB"].ToString();
                 // Reset on every tick, so a changed setting takes effect from the next interval.
-                // It must be between 1 and 32767 ms: larger values overflow Int16, and Timer
-                // rejects values below 1. Either failure throws here, outside the try.
-                tmr_otoSorgu.Interval = (Int16)Convert.ToInt16(OtoSorgu);
+                // Timer rejects values below 1, which throws here, outside the try.
+                tmr_otoSorgu.Interval = Convert.ToInt32(OtoSorgu);
             }
             else
                 if (ip != "" & port != 0)
                 {
                     OtoSorgu = Properties.Settings.Default["OtoSorguTCP"].ToString();
-                    tmr_otoSorgu.Interval = (Int16)Convert.ToInt16(OtoSorgu);
+                    tmr_otoSorgu.Interval = Convert.ToInt32(OtoSorgu);
                 }
             receive_buffer[0] = 0; receive_buffer[1] = 0;
             // With global_length set to 0, the Array.Clear before the serial read removes nothing.

@@ -10,6 +10,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void InitializeComponent()
         {
+            this.btnHarmonik = new System.Windows.Forms.ToolStripButton();
             this.btnSorgu_Ayarlari = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -17,7 +18,17 @@ namespace EnerjiTakipSistemi
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnHarmonik,
             this.btnSorgu_Ayarlari});
+            // 
+            // btnHarmonik
+            // 
+            this.btnHarmonik.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnHarmonik.Enabled = false;
+            this.btnHarmonik.Name = "btnHarmonik";
+            this.btnHarmonik.Size = new System.Drawing.Size(90, 22);
+            this.btnHarmonik.Text = "Harmonik Veriler";
+            this.btnHarmonik.Click += new System.EventHandler(this.btnHarmonik_Click);
             // 
             // btnSorgu_Ayarlari
             // 
@@ -41,6 +52,7 @@ namespace EnerjiTakipSistemi
 
         #endregion
 
+        private System.Windows.Forms.ToolStripButton btnHarmonik;
         private System.Windows.Forms.ToolStripButton btnSorgu_Ayarlari;
     }
 }

@@ -9,12 +9,13 @@ namespace EnerjiTakipSistemi
     /// </summary>
     public partial class TPM_Anasayfa : AnaSayfa
     {
+        TPM_Harmonik harmonik = new TPM_Harmonik();
         TPM.TPM_Sorgu sorguAyarlari = new TPM.TPM_Sorgu();
 
         public TPM_Anasayfa()
         {
             InitializeComponent();
-            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnSorgu_Ayarlari };
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnHarmonik, btnSorgu_Ayarlari };
         }
 
         /// <summary>
@@ -23,8 +24,14 @@ namespace EnerjiTakipSistemi
         private void TPM_Anasayfa_Load(object sender, EventArgs e)
         {
             DiliCevir();
+            btnHarmonik.Text = LangTur.HarmonikVeriler;
             btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
             this.Text = LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
+        }
+
+        private void btnHarmonik_Click(object sender, EventArgs e)
+        {
+            EkranAc(harmonik);
         }
 
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)

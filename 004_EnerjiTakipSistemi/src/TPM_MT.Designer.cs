@@ -10,6 +10,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void InitializeComponent()
         {
+            this.btnEnerji_Verileri = new System.Windows.Forms.ToolStripButton();
             this.btnSorgu_Ayarlari = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -17,7 +18,17 @@ namespace EnerjiTakipSistemi
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnEnerji_Verileri,
             this.btnSorgu_Ayarlari});
+            // 
+            // btnEnerji_Verileri
+            // 
+            this.btnEnerji_Verileri.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnEnerji_Verileri.Enabled = false;
+            this.btnEnerji_Verileri.Name = "btnEnerji_Verileri";
+            this.btnEnerji_Verileri.Size = new System.Drawing.Size(90, 22);
+            this.btnEnerji_Verileri.Text = "Enerji Verileri";
+            this.btnEnerji_Verileri.Click += new System.EventHandler(this.btnEnerji_Verileri_Click);
             // 
             // btnSorgu_Ayarlari
             // 
@@ -41,6 +52,7 @@ namespace EnerjiTakipSistemi
 
         #endregion
 
+        private System.Windows.Forms.ToolStripButton btnEnerji_Verileri;
         private System.Windows.Forms.ToolStripButton btnSorgu_Ayarlari;
     }
 }

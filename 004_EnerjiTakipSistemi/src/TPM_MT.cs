@@ -9,12 +9,13 @@ namespace EnerjiTakipSistemi
     /// </summary>
     public partial class TPM_MT : AnaSayfa
     {
+        Tpm_mt_EnerjiVerileri enerjiVerileri = new Tpm_mt_EnerjiVerileri();
         Tpm_mt_sorgu sorguAyarlari = new Tpm_mt_sorgu();
 
         public TPM_MT()
         {
             InitializeComponent();
-            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnSorgu_Ayarlari };
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnEnerji_Verileri, btnSorgu_Ayarlari };
         }
 
         /// <summary>
@@ -23,8 +24,14 @@ namespace EnerjiTakipSistemi
         private void TPM_MT_Load(object sender, EventArgs e)
         {
             DiliCevir();
+            btnEnerji_Verileri.Text = LangTur.EnerjiVerileri;
             btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
             this.Text = LangTur.EnerjiTakipSistemi + " TPM-MT -" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
+        }
+
+        private void btnEnerji_Verileri_Click(object sender, EventArgs e)
+        {
+            EkranAc(enerjiVerileri);
         }
 
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)

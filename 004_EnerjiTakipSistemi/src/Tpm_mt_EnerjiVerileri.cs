@@ -503,15 +503,14 @@ namespace EnerjiTakipSistemi
             {
                 time = Properties.Settings.Default["OtoSorguUSB"].ToString();
                 // The interval is reloaded on every tick, so a changed setting applies from the
-                // next tick. It is parsed as Int16, and Timer rejects values below 1, so the
-                // setting must lie in 1..32767 ms.
-                tmr_otoSorgu.Interval = Convert.ToInt16(time);
+                // next tick. Timer rejects values below 1.
+                tmr_otoSorgu.Interval = Convert.ToInt32(time);
 
             }
             else if (ethid != "" & ethport != 0)
             {
                 time = Properties.Settings.Default["OtoSorguTCP"].ToString();
-                tmr_otoSorgu.Interval = Convert.ToInt16(time);
+                tmr_otoSorgu.Interval = Convert.ToInt32(time);
 
             }
             receive_buffer[0] = 0;
@@ -800,7 +799,7 @@ namespace EnerjiTakipSistemi
                 
                     foreach (Form fm1 in Application.OpenForms)
                     {
-                        Admin_Sayfasi fr = fm1 as Admin_Sayfasi;
+                        TPM_MT fr = fm1 as TPM_MT;
                         if (fr != null) { fr.tmr_otoSorgu.Enabled = false; fr.tmrbtnkontrol.Enabled = true; tmr_otoSorgu.Enabled = false; }
                     }
                 

@@ -413,6 +413,7 @@ namespace EnerjiTakipSistemi
             this.btn_excel_jenerator.Text = "Excel Kaydet";
             this.btn_excel_jenerator.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btn_excel_jenerator.UseVisualStyleBackColor = false;
+            this.btn_excel_jenerator.Click += new System.EventHandler(this.btn_excel_jenerator_Click);
             // 
             // btn_jenerator_ara
             // 

@@ -308,7 +308,7 @@ namespace EnerjiTakipSistemi
 
             // Stored settings are in milliseconds and the control shows whole seconds. Integer
             // division truncates: 5000 gives 5, 8500 gives 8.
-            int SaniyeDegeri = Convert.ToInt16(Saniye) / 1000;
+            int SaniyeDegeri = Convert.ToInt32(Saniye) / 1000;
             nm_saniye.Text = Convert.ToString(SaniyeDegeri);
             // The button is drawn from the static state rather than the designer default, so a
             // "Kapali" chosen earlier shows as Pasif on reopening.
@@ -427,6 +427,11 @@ namespace EnerjiTakipSistemi
         private void btn_enerji_excel_Click(object sender, EventArgs e)
         {
             excele_aktar(grid_enerji);
+        }
+
+        private void btn_excel_jenerator_Click(object sender, EventArgs e)
+        {
+            excele_aktar(Grid_jenerator);
         }
 
         private void btn_Guc_ara_Click(object sender, EventArgs e)

@@ -77,12 +77,12 @@ namespace EnerjiTakipSistemi
 
                                 // Cells whose text equals this sentinel are shown as "NC". Each
                                 // one extends the run counted in sayac.
-                                if (deger == Convert.ToString("1.0e-05"))
+                                if (deger == Convert.ToString("1E-05"))
                                 {
                                     grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
                                     sayac += 1;
                                 }
-                                else if (deger != Convert.ToString("1.0e-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                else if (deger != Convert.ToString("1E-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
                                 {
                                     sayac = 0;
                                 }
@@ -140,7 +140,7 @@ namespace EnerjiTakipSistemi
 
                             string deger = grid_log.Rows[i].Cells[j].Value.ToString();
 
-                            if (deger == Convert.ToString("1.0e-05"))
+                            if (deger == Convert.ToString("1E-05"))
                             {
                                 grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
                             }
@@ -275,7 +275,7 @@ namespace EnerjiTakipSistemi
 
             Array.Clear(datatx_load, 0, datatx_load.Length);
             // This fills the 8-byte request for slave id with function code 3.
-            Register.RegisterIslem(datatx_load, id, 3, 15, 0xA0, 0, 90);
+            Register.RegisterIslem(datatx_load, id, 3, 15, 0xA0, 0, 100);
 
             // Serial is used only when both the IP and the port are empty, and Ethernet only when
             // both are set. With just one of them set, neither branch runs and only the thread

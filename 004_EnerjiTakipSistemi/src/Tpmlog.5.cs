@@ -639,9 +639,9 @@ namespace EnerjiTakipSistemi
                 {
                     for (int j = 0; j < dgvVisibleColumns.Count; j++)
                     {
-                        if (grid_log[j, i].Value != null)
+                        if (grid_log[dgvVisibleColumns[j].Index, i].Value != null)
                         {
-                            pdfTable.AddCell(new Phrase(grid_log[j, i].Value.ToString(), bodyFont));
+                            pdfTable.AddCell(new Phrase(grid_log[dgvVisibleColumns[j].Index, i].Value.ToString(), bodyFont));
                         }
                     }
                 }

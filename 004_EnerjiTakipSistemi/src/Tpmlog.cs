@@ -148,9 +148,6 @@ namespace EnerjiTakipSistemi
         public Tpmlog()
         {
             InitializeComponent();
-            // Subscribes to the port held in the shared settings, so each Tpmlog instance that is
-            // constructed adds its own handler to that one port.
-            settings.comport.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
         }
 
         public void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -411,7 +408,7 @@ namespace EnerjiTakipSistemi
         {
             // Contains compares the checked item objects by equality, so these strings must match
             // the list items exactly. That includes the numeric prefix, the dot and any spaces, as
-            // in "6.VLL 1-2". The prefixes run from 0 to 39 and are checked in a different order
+            // in "6.VLL 1-2". The prefixes run from 0 to 37 and are checked in a different order
             // from their numbers.
             if (!ch_list.CheckedItems.Contains("0.VLN1"))
             {
@@ -588,37 +585,37 @@ namespace EnerjiTakipSistemi
                 chart_GerilimLN.Series["Frekans_L3"].IsVisibleInLegend = false;
             }
             //thdv
-            if (!ch_list.CheckedItems.Contains("28.V-THD1"))
+            if (!ch_list.CheckedItems.Contains("28.V-THD 1"))
             {
                 chart_GerilimLN.Series["THDV_L1"].Points.Clear();
                 chart_GerilimLN.Series["THDV_L1"].IsVisibleInLegend = false;
             }
 
-            if (!ch_list.CheckedItems.Contains("29.V-THD2"))
+            if (!ch_list.CheckedItems.Contains("29.V-THD 2"))
             {
                 chart_GerilimLN.Series["THDV_L2"].Points.Clear();
                 chart_GerilimLN.Series["THDV_L2"].IsVisibleInLegend = false;
             }
 
-            if (!ch_list.CheckedItems.Contains("30.V-THD3"))
+            if (!ch_list.CheckedItems.Contains("30.V-THD 3"))
             {
                 chart_GerilimLN.Series["THDV_L3"].Points.Clear();
                 chart_GerilimLN.Series["THDV_L3"].IsVisibleInLegend = false;
             }
             //thdi
-            if (!ch_list.CheckedItems.Contains("31.I-THD1"))
+            if (!ch_list.CheckedItems.Contains("31.I-THD 1"))
             {
                 this.chart_GerilimLN.Series["THDI_L1"].Points.Clear();
                 this.chart_GerilimLN.Series["THDI_L1"].IsVisibleInLegend = false;
             }
 
-            if (!ch_list.CheckedItems.Contains("32.I-THD2"))
+            if (!ch_list.CheckedItems.Contains("32.I-THD 2"))
             {
                 chart_GerilimLN.Series["THDI_L2"].Points.Clear();
                 chart_GerilimLN.Series["THDI_L2"].IsVisibleInLegend = false;
             }
 
-            if (!ch_list.CheckedItems.Contains("33.I-THD3"))
+            if (!ch_list.CheckedItems.Contains("33.I-THD 3"))
             {
                 chart_GerilimLN.Series["THDI_L3"].Points.Clear();
                 chart_GerilimLN.Series["THDI_L3"].IsVisibleInLegend = false;
@@ -626,13 +623,13 @@ namespace EnerjiTakipSistemi
 
             // The CTR and VTR items follow the same rule as the measured values. They need series
             // of exactly these names on chart_GerilimLN.
-            if (!ch_list.CheckedItems.Contains("38.CTR"))
+            if (!ch_list.CheckedItems.Contains("34.CTR"))
             {
                 chart_GerilimLN.Series["CTR"].Points.Clear();
                 chart_GerilimLN.Series["CTR"].IsVisibleInLegend = false;
             }
 
-            if (!ch_list.CheckedItems.Contains("39.VTR"))
+            if (!ch_list.CheckedItems.Contains("35.VTR"))
             {
                 chart_GerilimLN.Series["VTR"].Points.Clear();
                 chart_GerilimLN.Series["VTR"].IsVisibleInLegend = false;

@@ -182,6 +182,7 @@ namespace EnerjiTakipSistemi.TPM
             this.btn_kaydet.TabIndex = 7;
             this.btn_kaydet.Text = "Kaydet";
             this.btn_kaydet.UseVisualStyleBackColor = true;
+            this.btn_kaydet.Click += new System.EventHandler(this.btn_kaydet_Click);
             // 
             // NmSaat
             // 

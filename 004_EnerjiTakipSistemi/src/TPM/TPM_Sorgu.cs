@@ -296,10 +296,10 @@ namespace EnerjiTakipSistemi.TPM
                     grid_guc.Columns[9].HeaderText = LangTur.Akim + " L1 (A)";
                     grid_guc.Columns[10].HeaderText = LangTur.Akim + " L2 (A)";
                     grid_guc.Columns[11].HeaderText = LangTur.Akim + " L3 (A)";
-                    grid_guc.Columns[12].HeaderText = LangTur.Akim + " " + LangTur.Toplam + " (A)";
+                    grid_guc.Columns[12].HeaderText = LangTur.NotrAkim + " (A)";
                     // Neutral current exists only in Tpm3ViewModel. From here on, every TPM-03
                     // index is one higher than in the TPM-02 and TPM-05 lists, ending at 41.
-                    grid_guc.Columns[13].HeaderText = LangTur.NotrAkim + " (A)";
+                    grid_guc.Columns[13].HeaderText = LangTur.Akim + " " + LangTur.Toplam + " (A)";
                     grid_guc.Columns[14].HeaderText = LangTur.Frekans + " L1 (Hz)";
                     grid_guc.Columns[15].HeaderText = LangTur.Frekans + " L2 (Hz)";
                     grid_guc.Columns[16].HeaderText = LangTur.Frekans + " L3 (Hz)";
@@ -813,8 +813,8 @@ namespace EnerjiTakipSistemi.TPM
                         grid_guc.Columns[9].HeaderText = LangTur.Akim + " L1 (A)";
                         grid_guc.Columns[10].HeaderText = LangTur.Akim + " L2 (A)";
                         grid_guc.Columns[11].HeaderText = LangTur.Akim + " L3 (A)";
-                        grid_guc.Columns[12].HeaderText = LangTur.Akim + " " + LangTur.Toplam + " (A)";
-                        grid_guc.Columns[13].HeaderText = LangTur.NotrAkim + " (A)";
+                        grid_guc.Columns[12].HeaderText = LangTur.NotrAkim + " (A)";
+                        grid_guc.Columns[13].HeaderText = LangTur.Akim + " " + LangTur.Toplam + " (A)";
                         grid_guc.Columns[14].HeaderText = LangTur.Frekans + " L1 (Hz)";
                         grid_guc.Columns[15].HeaderText = LangTur.Frekans + " L2 (Hz)";
                         grid_guc.Columns[16].HeaderText = LangTur.Frekans + " L3 (Hz)";
@@ -1029,6 +1029,7 @@ namespace EnerjiTakipSistemi.TPM
                 // is at least 1 second.
                 nm_saniye.Minimum = 5;
             }
+            nm_saniye.Text = Convert.ToString(Convert.ToInt32(Saniye) / 1000);
             // The button's text and colour follow ButonDurum only while logging is off. With
             // logging on, it always shows Pasif in red.
             if (settings.logSorguDurum == "Kapali")
@@ -1113,6 +1114,17 @@ namespace EnerjiTakipSistemi.TPM
                     nm_saniye.Text = "1";
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps the hour and minute boxes in Saat and Dakika, which Load shows again.
+        /// </summary>
+        private void btn_kaydet_Click(object sender, EventArgs e)
+        {
+            Dakika = NmDakika.Text;
+            Saat = NmSaat.Text;
+            MessageBox.Show(LangTur.KayitEdildi);
+            this.Close();
         }
     }
 }
