@@ -24,3 +24,4 @@ using System.Runtime.InteropServices;
 
 // The version ClVersion shows in the window titles.
 [assembly: AssemblyVersion("1.0.0.0")]
+[assembly: InternalsVisibleTo("EnerjiTakip.Tests")]

@@ -12,6 +12,7 @@ namespace EnerjiTakipSistemi
         {
             this.btnHarmonik = new System.Windows.Forms.ToolStripButton();
             this.btnSorgu_Ayarlari = new System.Windows.Forms.ToolStripButton();
+            this.btnLog = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -19,7 +20,8 @@ namespace EnerjiTakipSistemi
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnHarmonik,
-            this.btnSorgu_Ayarlari});
+            this.btnSorgu_Ayarlari,
+            this.btnLog});
             // 
             // btnHarmonik
             // 
@@ -39,6 +41,15 @@ namespace EnerjiTakipSistemi
             this.btnSorgu_Ayarlari.Text = "Sorgu Ayarları";
             this.btnSorgu_Ayarlari.Click += new System.EventHandler(this.btnSorgu_Ayarlari_Click);
             // 
+            // btnLog
+            // 
+            this.btnLog.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnLog.Enabled = false;
+            this.btnLog.Name = "btnLog";
+            this.btnLog.Size = new System.Drawing.Size(90, 22);
+            this.btnLog.Text = "Olay Kayıt";
+            this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
+            // 
             // TPM_Anasayfa
             // 
             this.Name = "TPM_Anasayfa";
@@ -54,5 +65,6 @@ namespace EnerjiTakipSistemi
 
         private System.Windows.Forms.ToolStripButton btnHarmonik;
         private System.Windows.Forms.ToolStripButton btnSorgu_Ayarlari;
+        private System.Windows.Forms.ToolStripButton btnLog;
     }
 }

@@ -11,11 +11,12 @@ namespace EnerjiTakipSistemi
     {
         TPM_Harmonik harmonik = new TPM_Harmonik();
         TPM.TPM_Sorgu sorguAyarlari = new TPM.TPM_Sorgu();
+        Tpmlog log = new Tpmlog();
 
         public TPM_Anasayfa()
         {
             InitializeComponent();
-            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnHarmonik, btnSorgu_Ayarlari };
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnHarmonik, btnSorgu_Ayarlari, btnLog };
         }
 
         /// <summary>
@@ -26,6 +27,7 @@ namespace EnerjiTakipSistemi
             DiliCevir();
             btnHarmonik.Text = LangTur.HarmonikVeriler;
             btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
+            btnLog.Text = LangTur.OlayKayit;
             this.Text = LangTur.EnerjiTakipSistemi + " " + Model + "-" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
         }
 
@@ -37,6 +39,11 @@ namespace EnerjiTakipSistemi
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)
         {
             EkranAc(sorguAyarlari);
+        }
+
+        private void btnLog_Click(object sender, EventArgs e)
+        {
+            EkranAc(log);
         }
     }
 }

@@ -1,0 +1,72 @@
+using System;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Cihaz;
+using EnerjiTakipSistemi;
+using EnerjiTakipSistemi.Properties;
+
+namespace EnerjiTakip.Tests
+{
+    /// <summary>
+    /// Starts the device stand-in in-process on a TCP port of this machine and points the
+    /// program's settings and shared client at it, as the connection dialog leaves them. The
+    /// program converts the port with Convert.ToInt16, so it must stay below 32768.
+    /// </summary>
+    public abstract class CihazTesti : TestDatabase, IDisposable
+    {
+        protected readonly CihazSunucu Cihaz = new CihazSunucu(1);
+        internal readonly Settings Ayarlar = Settings.Default;
+        protected readonly int Port;
+
+        protected CihazTesti(string model)
+        {
+            Kullanici_Giris.KullaniciAdi = "admin";
+            cihaz_giris.model = model;
+            for (Port = 21000 + Environment.TickCount % 5000; ; Port++)
+            {
+                try { Cihaz.StartTcp(Port); break; }
+                catch (SocketException) { }
+            }
+            Ayarlar.ETHID = "127.0.0.1";
+            Ayarlar.ETHPORT = Port;
+            Ayarlar.ETHTimeout = 3000;
+            Ayarlar.ModbusID = "1";
+            Ayarlar.logSorguDurum = "Kapali";
+            Ayarlar.client = new TcpClient();
+            Ayarlar.client.Connect("127.0.0.1", Port);
+        }
+
+        public virtual void Dispose()
+        {
+            Ayarlar.client.Close();
+            Cihaz.Stop();
+        }
+
+        /// <summary>Calls a form's private handler or method by name.</summary>
+        protected static object Cagir(object nesne, string metot, params object[] degerler)
+        {
+            MethodInfo m = nesne.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return m.Invoke(nesne, degerler);
+        }
+
+        /// <summary>Reads a form's private field (a control, usually) by name.</summary>
+        protected static T Alan<T>(object nesne, string alan)
+        {
+            return (T)nesne.GetType().GetField(alan, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+        }
+
+        /// <summary>Pumps the message loop until the condition holds or ten seconds pass.</summary>
+        protected static bool Bekle(Func<bool> kosul)
+        {
+            DateTime son = DateTime.Now.AddSeconds(10);
+            while (!kosul() && DateTime.Now < son)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return kosul();
+        }
+    }
+}
