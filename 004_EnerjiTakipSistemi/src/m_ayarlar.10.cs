@@ -626,6 +626,9 @@ namespace EnerjiTakipSistemi
                 Tab_Control.TabPages.Remove(tb_frekans);
                 Tab_Control.TabPages.Remove(tb_genel);
                 Tab_Control.TabPages.Remove(tb_Gerilim);
+                // Mono leaves the remaining page hidden when the selected one is removed.
+                Tab_Control.SelectedIndex = -1;
+                Tab_Control.SelectedIndex = 0;
                 // The energy-delete controls are shown only for EM-07K, even though EM-07E uses
                 // the same loader.
                 if (Model == "EM-07K") { lblEnerjiSil.Visible = true; btnEnerjiSil.Visible = true; }
