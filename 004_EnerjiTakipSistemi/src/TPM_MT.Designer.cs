@@ -12,6 +12,7 @@ namespace EnerjiTakipSistemi
         {
             this.btnEnerji_Verileri = new System.Windows.Forms.ToolStripButton();
             this.btnSorgu_Ayarlari = new System.Windows.Forms.ToolStripButton();
+            this.btnLog = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -19,7 +20,8 @@ namespace EnerjiTakipSistemi
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.btnEnerji_Verileri,
-            this.btnSorgu_Ayarlari});
+            this.btnSorgu_Ayarlari,
+            this.btnLog});
             // 
             // btnEnerji_Verileri
             // 
@@ -39,6 +41,15 @@ namespace EnerjiTakipSistemi
             this.btnSorgu_Ayarlari.Text = "Sorgu Ayarları";
             this.btnSorgu_Ayarlari.Click += new System.EventHandler(this.btnSorgu_Ayarlari_Click);
             // 
+            // btnLog
+            // 
+            this.btnLog.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.btnLog.Enabled = false;
+            this.btnLog.Name = "btnLog";
+            this.btnLog.Size = new System.Drawing.Size(90, 22);
+            this.btnLog.Text = "Olay Kayıt";
+            this.btnLog.Click += new System.EventHandler(this.btnLog_Click);
+            // 
             // TPM_MT
             // 
             this.Name = "TPM_MT";
@@ -54,5 +65,6 @@ namespace EnerjiTakipSistemi
 
         private System.Windows.Forms.ToolStripButton btnEnerji_Verileri;
         private System.Windows.Forms.ToolStripButton btnSorgu_Ayarlari;
+        private System.Windows.Forms.ToolStripButton btnLog;
     }
 }

@@ -11,11 +11,12 @@ namespace EnerjiTakipSistemi
     {
         Tpm_mt_EnerjiVerileri enerjiVerileri = new Tpm_mt_EnerjiVerileri();
         Tpm_mt_sorgu sorguAyarlari = new Tpm_mt_sorgu();
+        Tpm_mt_log log = new Tpm_mt_log();
 
         public TPM_MT()
         {
             InitializeComponent();
-            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnEnerji_Verileri, btnSorgu_Ayarlari };
+            CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnEnerji_Verileri, btnSorgu_Ayarlari, btnLog };
         }
 
         /// <summary>
@@ -26,6 +27,7 @@ namespace EnerjiTakipSistemi
             DiliCevir();
             btnEnerji_Verileri.Text = LangTur.EnerjiVerileri;
             btnSorgu_Ayarlari.Text = LangTur.SorguAyarlari;
+            btnLog.Text = LangTur.OlayKayit;
             this.Text = LangTur.EnerjiTakipSistemi + " TPM-MT -" + LangTur.EnerjiAnalizoruKontrol + " V." + Version.GetPublishedVersion();
         }
 
@@ -37,6 +39,11 @@ namespace EnerjiTakipSistemi
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)
         {
             EkranAc(sorguAyarlari);
+        }
+
+        private void btnLog_Click(object sender, EventArgs e)
+        {
+            EkranAc(log);
         }
     }
 }

@@ -4,7 +4,6 @@ using EnerjiTakip.Model;
 
 using System.Net.Sockets;
 using System.Threading;
-using EnerjiTakip.BLL.TPM;
 using System.IO.Ports;
 
 using System.Net.NetworkInformation;

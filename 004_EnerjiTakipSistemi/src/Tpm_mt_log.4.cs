@@ -62,23 +62,22 @@ namespace EnerjiTakipSistemi
                                 // A null cell throws here. The empty catch then ends the scan,
                                 // leaving the grid partly converted.
                                 string Value = grid_log.Rows[i].Cells[j].Value.ToString();
-                                // Cells whose text equals 1.0e-05 are shown as NC. The comparison
+                                // Cells whose text equals 1E-05 are shown as NC. The comparison
                                 // uses the text ToString produces, so it depends on how the value
                                 // formats in the current culture.
-                                if (Value == Convert.ToString("1.0e-05"))
+                                if (Value == Convert.ToString("1E-05"))
                                 {
                                     grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
                                     Count++;
                                 }
 
-                                if (Value != Convert.ToString("1.0e-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                if (Value != Convert.ToString("1E-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
                                 {
                                     Count = 0;
                                 }
                             }
 
-                            if (tmr_KayitAraligi.Enabled){tmr_EnerjiKayit.Enabled = true;}
-                            if (tmr_KayitAraligi.Enabled)
+                            if (tmr_KayitAraligi.Enabled && tmr_EnerjiKayit.Enabled)
                             {
                                 // When Count reaches 720, both recording timers stop and srg is
                                 // enabled again. The break ends the row scan.
@@ -120,7 +119,7 @@ namespace EnerjiTakipSistemi
                         for (int j = 0; j < grid_log.Columns.Count; j++)
                         {
                             string Value = grid_log.Rows[i].Cells[j].Value.ToString();
-                            if (Value == Convert.ToString("1.0e-05"))
+                            if (Value == Convert.ToString("1E-05"))
                             {
                                 grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
                             }

@@ -207,7 +207,7 @@ namespace EnerjiTakipSistemi
                 {
                 }
             }
-            baslat.Abort();
+            baslat1.Abort();
         }
 
         /// <summary>
@@ -419,21 +419,21 @@ namespace EnerjiTakipSistemi
 
                 try
                 {
-                    if (!client.Connected)//Eğer baglantı açık değilse
+                    if (!settings.client.Connected)//Eğer baglantı açık değilse
                     {
-                        client = new TcpClient();
-                        IAsyncResult ar = client.BeginConnect(ethid, ethport, null, null); //Başlangıçtaki baglantı zaman aşımı kontrolü
+                        settings.client = new TcpClient();
+                        IAsyncResult ar = settings.client.BeginConnect(ethid, ethport, null, null); //Başlangıçtaki baglantı zaman aşımı kontrolü
                         // Waits up to 5 s for the connection. If it has not completed by then,
                         // Connected is false and no time is sent.
                         bool success = ar.AsyncWaitHandle.WaitOne(5000, true);
-                        client.ReceiveTimeout = 30000;
-                        stream.WriteTimeout = 5000;
-                        client.SendTimeout = Convert.ToInt32(ethtimeout);
-                        stream.ReadTimeout = Convert.ToInt32(ethtimeout);
+                        settings.client.ReceiveTimeout = 30000;
+                        settings.client.GetStream().WriteTimeout = 5000;
+                        settings.client.SendTimeout = Convert.ToInt32(ethtimeout);
+                        settings.client.GetStream().ReadTimeout = Convert.ToInt32(ethtimeout);
                     }
-                    if (client.Connected)
+                    if (settings.client.Connected)
                     {
-                        stream = client.GetStream();
+                        stream = settings.client.GetStream();
 
                         Thread.Sleep(1000);
                         try

@@ -44,7 +44,7 @@ namespace EnerjiTakipSistemi
                         columns.Add(column);
                     }
                 }
-                var headerFont = iTextSharp.text.FontFactory.GetFont("Times", 6f, iTextSharp.text.BaseColor.RED);
+                var headerFont = iTextSharp.text.FontFactory.GetFont("Times", 6f, iTextSharp.text.BaseColor.Red);
                 var normalFont = iTextSharp.text.FontFactory.GetFont("Times", 6f);
                 PdfPTable table = new PdfPTable(columns.Count);
                 var sfd = new SaveFileDialog();
