@@ -44,11 +44,11 @@ namespace EnerjiTakipSistemi
                     // WaitOne returns true once the attempt completes within 15 s, whether it
                     // connected or not. The outcome itself is read from client.Connected.
                     bool success = async.AsyncWaitHandle.WaitOne(15000, true);
-                    if (success)
+                    if (success && settings.client.Connected)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti); //bilgisayar bölümündeki baðlantý bilgisi
                     }
-                    else if (!success)
+                    else
                     {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                         toolVeriAl.Visible = false;

@@ -479,11 +479,11 @@ namespace EnerjiTakipSistemi
                     // Callers check Connected afterwards.
                     bool success = result.AsyncWaitHandle.WaitOne(15000, true);
 
-                    if (success)
+                    if (success && settings.client.Connected)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
                     }
-                    else if (!success)
+                    else
                     {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                         toolVeriAl.Visible = false;

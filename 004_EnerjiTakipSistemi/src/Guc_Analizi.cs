@@ -419,9 +419,9 @@ namespace EnerjiTakipSistemi
                     // connection exists, and Guc checks Connected again before using the stream.
                     bool success = arash.AsyncWaitHandle.WaitOne(15000, true); //15 sn beklet
 
-                    if (success == true)
+                    if (success == true && settings.client.Connected)
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
-                    else if (success == false)
+                    else
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                 }
                 else if (remoteHost != Dns.GetHostAddresses(settings.ETHID.ToString()))

@@ -205,16 +205,16 @@ namespace EnerjiTakipSistemi
                     // operation completes, and true means it completed within that time.
                     bool success = result.AsyncWaitHandle.WaitOne(15000, true);
 
-                    if (success == true)
+                    if (success == true && settings.client.Connected)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
                     }
 
-                    else if (success == false)
+                    else
                     {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
-                        // The data label is hidden only on timeout. A successful connect does not
-                        // show it again here.
+                        // The data label is hidden when the link is not up. A successful connect
+                        // does not show it again here.
                         toolVeriAl.Visible = false;
                     }
                 }

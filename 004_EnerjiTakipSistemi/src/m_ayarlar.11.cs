@@ -329,11 +329,11 @@ namespace EnerjiTakipSistemi
                     // finishes, whether or not it succeeded.
                     bool success = result.AsyncWaitHandle.WaitOne(15000, true);
 
-                    if (success)
+                    if (success && settings.client.Connected)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
                     }
-                    else if (!success)
+                    else
                     {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                         toolVeriAl.Visible = false;

@@ -115,12 +115,12 @@ namespace EnerjiTakipSistemi
                     // finishes.
                     bool success = result.AsyncWaitHandle.WaitOne(15000, true);
 
-                    if (success)
+                    if (success && settings.client.Connected)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);
                     }
 
-                    else if (!success)
+                    else
                     {
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                         // Data fetching is hidden while there is no link.

@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EnerjiTakip.BLL;
+using EnerjiTakip.Model;
+using EnerjiTakipSistemi;
+using EnerjiTakipSistemi.Lang;
+using Xunit;
+
+namespace EnerjiTakip.Tests
+{
+    /// <summary>
+    /// The multimeter screens against the device stand-in. Message boxes are read and closed as
+    /// they open, as the user would.
+    /// </summary>
+    public abstract class MultimetreTesti : CihazTesti
+    {
+        protected readonly List<string> Mesajlar = new List<string>();
+        readonly System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 50 };
+
+        protected MultimetreTesti(string model) : base(model)
+        {
+            Control.CheckForIllegalCrossThreadCalls = false;
+            kapatici.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Mesajlar.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
+                    kutu.Close();
+                }
+            };
+            kapatici.Start();
+        }
+
+        public override void Dispose()
+        {
+            kapatici.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// Builds a form and points the settings at the stand-in again: the hidden
+        /// Baglanti_Ayarlari that the multimeter forms build reloads the saved settings.
+        /// </summary>
+        protected T Ac<T>(Func<T> yap)
+        {
+            T form = yap();
+            Ayarlar.ETHID = "127.0.0.1";
+            Ayarlar.ETHPORT = Port;
+            Ayarlar.ETHTimeout = 3000;
+            Ayarlar.ModbusID = "1";
+            return form;
+        }
+
+        protected void OlcumYaz()
+        {
+            Cihaz.Registers[4000] = 2;
+            Cihaz.Registers[4001] = 40;
+            Cihaz.Registers[4002] = 2300;
+            Cihaz.Registers[4026] = 512;
+            Cihaz.Registers[4072] = 1000;
+            Cihaz.Registers[4105] = 500;
+        }
+    }
+
+    public class MultimeterTests : MultimetreTesti
+    {
+        static readonly DateTime Simdi = new DateTime(2026, 12, 14, 10, 30, 0);
+
+        public MultimeterTests() : base("EM-07")
+        {
+        }
+
+        static GucVerileriModel Satir(DateTime tarih, float gerilim)
+        {
+            var model = new GucVerileriModel { CihazID = 6, ModbusID = 1, Tarih = tarih };
+            foreach (var p in typeof(GucVerileriModel).GetProperties().Where(p => p.PropertyType == typeof(float?)))
+            {
+                p.SetValue(model, 1f);
+            }
+            model.Gerilim_L1 = gerilim;
+            return model;
+        }
+
+        [Fact]
+        public void ReadPowerDataIsSavedWithTheRegisterValues()
+        {
+            OlcumYaz();
+            var form = Ac(() => new m_gucverileri());
+            Cagir(form, "btn_gerilimakim_Click", null, EventArgs.Empty);
+            Cagir(form, "btn_gucveri_kaydet_Click", null, EventArgs.Empty);
+
+            GucVerileriModel satir = Assert.Single(new GucVerileriLayer().GetGucListbyID(6, 1));
+            Assert.Equal(2f, satir.Gerilim_Trafo_Orani);
+            Assert.Equal(40f, satir.Akim_Trafo_Orani);
+            Assert.Equal(460f, satir.Gerilim_L1);
+            Assert.Equal(204.8f, satir.Akim_L1);
+            Assert.Equal(80f, satir.Gorunur_Guc_L1);
+            Assert.Equal(50f, satir.Frekans_L1);
+        }
+
+        [Fact]
+        public void CurrentTransformerRatioIsWrittenToTheDevice()
+        {
+            var form = Ac(() => new m_ayarlar());
+            Alan<NumericUpDown>(form, "nm_ato").Text = "150";
+            Cagir(form, "btn_ato_gonder_Click", null, EventArgs.Empty);
+            Assert.Equal(150, Cihaz.Registers[3040]);
+            Assert.Equal(new[] { LangTur.AkimTrafo + "   Set " + LangTur.CihazaYuklendi }, Mesajlar);
+        }
+
+        [Fact]
+        public void QueryListsOnlyTheReadingsBetweenTheTwoDates()
+        {
+            var katman = new GucVerileriLayer();
+            Assert.True(katman.GucKaydet(Satir(Simdi, 231f)));
+            Assert.True(katman.GucKaydet(Satir(Simdi.AddDays(-2), 229f)));
+            var form = new m_Sorgu();
+            Alan<DateTimePicker>(form, "TimeGuc1").Value = Simdi.AddHours(-1);
+            Alan<DateTimePicker>(form, "TimeGuc2").Value = Simdi.AddHours(1);
+            Cagir(form, "btn_GerilimAkim_ara_Click", null, EventArgs.Empty);
+
+            DataGridView grid = Alan<DataGridView>(form, "grid_GerilimAkim");
+            DataGridViewRow satir = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            Assert.Equal(231f, satir.Cells["Gerilim_L1"].Value);
+        }
+
+        [Fact]
+        public void MainPagePollShowsTheScaledRegistersAndTheDemandFaultFromItsOwnCode()
+        {
+            OlcumYaz();
+            Cihaz.Registers[6017] = 2;
+            Cihaz.Registers[6020] = 4;
+            var sayfa = Ac(() => new Multi_anasayfa());
+            Cagir(sayfa, "btn_Guncelle_Click", null, EventArgs.Empty);
+
+            Assert.Equal("460,0", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+            Assert.Equal("204,8", Alan<Label>(sayfa, "Lbl_Akim_L1").Text);
+            Assert.Equal("80", Alan<Label>(sayfa, "Lbl_Gorunur_L1").Text);
+            Assert.Equal("50,0", Alan<Label>(sayfa, "Lbl_Frekans_L1").Text);
+            Assert.Equal(Color.Red, Alan<Label>(sayfa, "lbl_hata0").ForeColor);
+            Assert.Equal(Color.Teal, Alan<Label>(sayfa, "lbl_hata7").ForeColor);
+        }
+    }
+
+    public class MultimeterEM07KTests : MultimetreTesti
+    {
+        public MultimeterEM07KTests() : base("EM-07K")
+        {
+        }
+
+        [Fact]
+        public void EnergyFloatKeepsTheLeadingZeroOfALowByte()
+        {
+            // 262250 Wh as the float 0x48800D40, low word first.
+            Cihaz.Registers[4117] = 0x0D40;
+            Cihaz.Registers[4118] = 0x4880;
+            var form = Ac(() => new m_gucverileri());
+            Cagir(form, "btn_powerfrekans_Click", null, EventArgs.Empty);
+            Assert.True(Bekle(() => !Alan<Thread>(form, "baslat").IsAlive));
+            Assert.Equal("262,25", Alan<TextBox>(form, "txt_AktifEnerjiL1").Text);
+        }
+    }
+}
