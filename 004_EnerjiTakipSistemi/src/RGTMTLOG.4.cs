@@ -67,7 +67,7 @@ namespace EnerjiTakipSistemi
                                     // it stands.
                                     if (dgNC == Convert.ToString(0.00001))
                                     {
-                                        grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                        grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                                         nc_++;
                                     }
                                     if (dgNC != Convert.ToString(0.00001))
@@ -131,7 +131,7 @@ namespace EnerjiTakipSistemi
 
                             if (dgNC == Convert.ToString(0.00001))
                             {
-                                grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                             }
                         }
                     }

@@ -67,7 +67,7 @@ namespace EnerjiTakipSistemi
                                 // formats in the current culture.
                                 if (Value == Convert.ToString("1E-05"))
                                 {
-                                    grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                    grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                                     Count++;
                                 }
 
@@ -121,7 +121,7 @@ namespace EnerjiTakipSistemi
                             string Value = grid_log.Rows[i].Cells[j].Value.ToString();
                             if (Value == Convert.ToString("1E-05"))
                             {
-                                grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                             }
                         }
                     }

@@ -79,7 +79,7 @@ namespace EnerjiTakipSistemi
                                 // one extends the run counted in sayac.
                                 if (deger == Convert.ToString("1E-05"))
                                 {
-                                    grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                    grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                                     sayac += 1;
                                 }
                                 else if (deger != Convert.ToString("1E-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
@@ -142,7 +142,7 @@ namespace EnerjiTakipSistemi
 
                             if (deger == Convert.ToString("1E-05"))
                             {
-                                grid_log.Rows[i].Cells[j].Value = Convert.ToString("NC");
+                                grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                             }
                         }
                     }
