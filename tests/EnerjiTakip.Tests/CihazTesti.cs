@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -19,6 +21,8 @@ namespace EnerjiTakip.Tests
         protected readonly CihazSunucu Cihaz = new CihazSunucu(1);
         internal readonly Settings Ayarlar = Settings.Default;
         protected readonly int Port;
+        protected readonly List<string> Mesajlar = new List<string>();
+        readonly System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 50 };
 
         protected CihazTesti(string model)
         {
@@ -29,19 +33,50 @@ namespace EnerjiTakip.Tests
                 try { Cihaz.StartTcp(Port); break; }
                 catch (SocketException) { }
             }
-            Ayarlar.ETHID = "127.0.0.1";
-            Ayarlar.ETHPORT = Port;
-            Ayarlar.ETHTimeout = 3000;
-            Ayarlar.ModbusID = "1";
-            Ayarlar.logSorguDurum = "Kapali";
+            Yonlendir();
             Ayarlar.client = new TcpClient();
             Ayarlar.client.Connect("127.0.0.1", Port);
         }
 
         public virtual void Dispose()
         {
+            kapatici.Dispose();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             Ayarlar.client.Close();
             Cihaz.Stop();
+        }
+
+        /// <summary>
+        /// Points the settings at the stand-in. A form that builds a hidden Baglanti_Ayarlari
+        /// reloads the saved settings, so a test calls this again after building one.
+        /// </summary>
+        protected void Yonlendir()
+        {
+            Ayarlar.ETHID = "127.0.0.1";
+            Ayarlar.ETHPORT = Port;
+            Ayarlar.ETHTimeout = 3000;
+            Ayarlar.ModbusID = "1";
+            Ayarlar.logSorguDurum = "Kapali";
+        }
+
+        /// <summary>
+        /// Reads and closes Mono's message boxes as they open, as the user would, keeping their
+        /// texts in Mesajlar.
+        /// </summary>
+        protected void MesajlariKapat()
+        {
+            kapatici.Tick += (s, e) =>
+            {
+                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Mesajlar.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
+                    kutu.Close();
+                }
+            };
+            kapatici.Start();
         }
 
         /// <summary>Calls a form's private handler or method by name.</summary>

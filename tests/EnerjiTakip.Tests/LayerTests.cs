@@ -16,16 +16,6 @@ namespace EnerjiTakip.Tests
             return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm:ss", Value = tarih };
         }
 
-        /// <summary>Sets every nullable float of a model, so that no column is written as ''.</summary>
-        static T Doldur<T>(T model, float deger) where T : class
-        {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(float?)))
-            {
-                p.SetValue(model, deger);
-            }
-            return model;
-        }
-
         [Fact]
         public void DeviceTypesAndModelsAreListed()
         {

@@ -19,31 +19,10 @@ namespace EnerjiTakip.Tests
     /// </summary>
     public abstract class MultimetreTesti : CihazTesti
     {
-        protected readonly List<string> Mesajlar = new List<string>();
-        readonly System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 50 };
-
         protected MultimetreTesti(string model) : base(model)
         {
             Control.CheckForIllegalCrossThreadCalls = false;
-            kapatici.Tick += (s, e) =>
-            {
-                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Mesajlar.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
-                    kutu.Close();
-                }
-            };
-            kapatici.Start();
-        }
-
-        public override void Dispose()
-        {
-            kapatici.Dispose();
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
-            base.Dispose();
+            MesajlariKapat();
         }
 
         /// <summary>
@@ -53,10 +32,7 @@ namespace EnerjiTakip.Tests
         protected T Ac<T>(Func<T> yap)
         {
             T form = yap();
-            Ayarlar.ETHID = "127.0.0.1";
-            Ayarlar.ETHPORT = Port;
-            Ayarlar.ETHTimeout = 3000;
-            Ayarlar.ModbusID = "1";
+            Yonlendir();
             return form;
         }
 
@@ -81,11 +57,7 @@ namespace EnerjiTakip.Tests
 
         static GucVerileriModel Satir(DateTime tarih, float gerilim)
         {
-            var model = new GucVerileriModel { CihazID = 6, ModbusID = 1, Tarih = tarih };
-            foreach (var p in typeof(GucVerileriModel).GetProperties().Where(p => p.PropertyType == typeof(float?)))
-            {
-                p.SetValue(model, 1f);
-            }
+            var model = Doldur(new GucVerileriModel { CihazID = 6, ModbusID = 1, Tarih = tarih }, 1f);
             model.Gerilim_L1 = gerilim;
             return model;
         }

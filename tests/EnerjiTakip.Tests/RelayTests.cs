@@ -23,10 +23,6 @@ namespace EnerjiTakip.Tests
 
         public override void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
             Ayarlar.comport.Close();
             base.Dispose();
             if (socat != null)
@@ -44,11 +40,7 @@ namespace EnerjiTakip.Tests
         T Ekran<T>() where T : Form, new()
         {
             T ekran = new T();
-            Ayarlar.ETHID = "127.0.0.1";
-            Ayarlar.ETHPORT = Port;
-            Ayarlar.ETHTimeout = 3000;
-            Ayarlar.ModbusID = "1";
-            Ayarlar.logSorguDurum = "Kapali";
+            Yonlendir();
             return ekran;
         }
 

@@ -13,15 +13,6 @@ namespace EnerjiTakip.Tests
         {
         }
 
-        public override void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
-            base.Dispose();
-        }
-
         static cihaz_giris Giris()
         {
             var giris = new Kullanici_Giris();

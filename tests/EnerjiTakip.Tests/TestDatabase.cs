@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -21,6 +22,16 @@ namespace EnerjiTakip.Tests
             Directory.CreateDirectory(klasor);
             Environment.CurrentDirectory = klasor;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+        }
+
+        /// <summary>Sets every nullable float of a model, so that no column is written as ''.</summary>
+        protected static T Doldur<T>(T model, float deger) where T : class
+        {
+            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(float?)))
+            {
+                p.SetValue(model, deger);
+            }
+            return model;
         }
     }
 }

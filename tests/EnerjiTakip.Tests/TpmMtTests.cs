@@ -19,30 +19,14 @@ namespace EnerjiTakip.Tests
     /// </summary>
     public class TpmMtTests : CihazTesti
     {
-        readonly List<string> Mesajlar = new List<string>();
-        readonly System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 50 };
-
         public TpmMtTests() : base("TPM-MT")
         {
-            kapatici.Tick += (s, e) =>
-            {
-                foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    Mesajlar.Add((string)kutu.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(kutu));
-                    kutu.Close();
-                }
-            };
-            kapatici.Start();
+            MesajlariKapat();
         }
 
         public override void Dispose()
         {
-            kapatici.Dispose();
             Tpm_mt_sorgu.ButonDurum = "Acik";
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
             base.Dispose();
         }
 
@@ -53,11 +37,7 @@ namespace EnerjiTakip.Tests
         T Ac<T>(Func<T> yap) where T : Form
         {
             T form = yap();
-            Ayarlar.ETHID = "127.0.0.1";
-            Ayarlar.ETHPORT = Port;
-            Ayarlar.ETHTimeout = 3000;
-            Ayarlar.ModbusID = "1";
-            Ayarlar.logSorguDurum = "Kapali";
+            Yonlendir();
             form.Show();
             return form;
         }
@@ -66,15 +46,6 @@ namespace EnerjiTakip.Tests
         {
             r[adres] = (ushort)(deger >> 16);
             r[adres + 1] = (ushort)deger;
-        }
-
-        static T Doldur<T>(T model, float deger) where T : class
-        {
-            foreach (var p in typeof(T).GetProperties().Where(p => p.PropertyType == typeof(float?)))
-            {
-                p.SetValue(model, deger);
-            }
-            return model;
         }
 
         [Fact]

@@ -18,23 +18,9 @@ namespace EnerjiTakip.Tests
         {
         }
 
-        public override void Dispose()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
-            base.Dispose();
-        }
-
         static GucVerileriModel Okuma(int cihaz, DateTime tarih, float deger)
         {
-            var model = new GucVerileriModel { CihazID = cihaz, ModbusID = 1, Tarih = tarih };
-            foreach (var p in typeof(GucVerileriModel).GetProperties().Where(p => p.PropertyType == typeof(float?)))
-            {
-                p.SetValue(model, deger);
-            }
-            return model;
+            return Doldur(new GucVerileriModel { CihazID = cihaz, ModbusID = 1, Tarih = tarih }, deger);
         }
 
         static object Hucre(DataGridView grid, string baslik)
