@@ -93,6 +93,9 @@ namespace EnerjiTakipSistemi
             // starts in the closed state. The DataReceived handler is attached to this new
             // instance, not to any earlier port.
             settings.comport = new SerialPort();
+            // Mono's SerialPort waits for data on a read of nothing when ReadTimeout is infinite,
+            // where .NET returns 0; a timeout lets a link with no answer end in the catch.
+            settings.comport.ReadTimeout = 1000;
 
             InitializeControlValues();
             EnableControls();
@@ -1140,6 +1143,8 @@ namespace EnerjiTakipSistemi
                         settings.comport.Parity = settings.Parity;
                         settings.comport.PortName = settings.PortName;
                         modbusID = Convert.ToByte(settings.ModbusID);
+                        Eth_ID = "";
+                        ETH_Port = 0;
 
                         settings.comport.Open();
                         // Settings are saved here only after Open succeeds. A failed Open goes to
@@ -1806,6 +1811,12 @@ namespace EnerjiTakipSistemi
                             settings.Save();
 
                             byte tempByte = Convert.ToByte(settings.ModbusID);
+                            // The screens read the link from these statics, as the server branch
+                            // sets them.
+                            Eth_ID = settings.ETHID;
+                            ETH_Port = settings.ETHPORT;
+                            ETH_Saniye = settings.ETHTimeout;
+                            modbusID = tempByte;
 
                             
 

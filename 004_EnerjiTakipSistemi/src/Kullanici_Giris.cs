@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
+using EnerjiTakipSistemi.Lang;
 
 namespace EnerjiTakipSistemi
 {
@@ -14,6 +16,17 @@ namespace EnerjiTakipSistemi
         public Kullanici_Giris()
         {
             InitializeComponent();
+        }
+
+        private void Kullanici_Giris_Load(object sender, EventArgs e)
+        {
+            if (Properties.Settings.Default.dil == "İngilizce")
+            {
+                LangTur.Culture = new CultureInfo("en-US");
+            }
+            lblKullaniciAdi.Text = LangTur.KullaniciAdi;
+            btnGiris.Text = LangTur.Giris;
+            this.Text = LangTur.EnerjiTakipSistemi;
         }
 
         private void btnGiris_Click(object sender, EventArgs e)

@@ -284,8 +284,8 @@ namespace EnerjiTakipSistemi
         #endregion Enerji  Modbus
         /// <summary>
         /// Writes year, month, day, hour, minute and second to the device one register at a time.
-        /// Each field has its own try, so a failing field does not stop the rest. Replies to these
-        /// writes are never read in this method.
+        /// Each field has its own try, so a failing field does not stop the rest. The replies to
+        /// these writes are dropped after the last one.
         /// </summary>
         private void SaatGonder()
         {
@@ -404,6 +404,9 @@ namespace EnerjiTakipSistemi
                         {
                             settings.comport.Write(saatMesaji, 0, saatMesaji.Length);
                             Thread.Sleep(500);
+                            // The device answers each write; the replies are dropped so that the
+                            // first log request reads its own.
+                            settings.comport.DiscardInBuffer();
                         }
                     }
                     catch { }
@@ -513,6 +516,13 @@ namespace EnerjiTakipSistemi
                             {
                                 Thread.Sleep(500);
                                 stream.Write(saatMesaji, 0, saatMesaji.Length);
+                                // The device answers each write; the replies are dropped so that
+                                // the first log request reads its own.
+                                Thread.Sleep(500);
+                                while (stream.DataAvailable)
+                                {
+                                    stream.Read(new byte[256], 0, 256);
+                                }
                             }
                         }
                         catch { }

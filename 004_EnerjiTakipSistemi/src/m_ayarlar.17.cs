@@ -532,6 +532,8 @@ namespace EnerjiTakipSistemi
                 else
                 {
                     MessageBox.Show(LangTur.ModbusIDSiniri);
+                    toolVeriAl.Visible = false;
+                    return;
                 }
             }
             catch

@@ -63,9 +63,9 @@ namespace EnerjiTakipSistemi
             catch { }
             try
             {
-                // Modbus unicast addresses are 1–247. Out of range, only the message is shown:
-                // demandVal stays 0 and the ID write below still runs with 0. Text that is not a
-                // number throws into the empty catch with the same result.
+                // Modbus unicast addresses are 1–247. Out of range, the message is shown and
+                // nothing is written. Text that is not a number throws into the empty catch, where
+                // demandVal stays 0.
                 if ((Convert.ToDouble(txtModbusID.Text) >= 1) && (Convert.ToDouble(txtModbusID.Text) <= 247))
                 {
                     demand = Convert.ToDouble(txtModbusID.Text);
@@ -74,6 +74,8 @@ namespace EnerjiTakipSistemi
                 else
                 {
                     MessageBox.Show(EnerjiTakipSistemi.Lang.LangTur.ModbusIDSiniri);
+                    toolVeriAl.Visible = false;
+                    return;
                 }
             }
             catch { }

@@ -528,8 +528,8 @@ namespace EnerjiTakipSistemi
                 #region Özelsıklar
                 try
                 {
-                    // Modbus slave addresses run from 1 to 247. Out-of-range or non-numeric text
-                    // leaves Id at 0, and the ID write below still runs with that value.
+                    // Modbus slave addresses run from 1 to 247. Out of range, the message is shown
+                    // and nothing is written or saved; non-numeric text leaves Id at 0.
                     if (Convert.ToDouble(txtModbusIDEK.Text) >= 1 && Convert.ToDouble(txtModbusIDEK.Text) <= 247)
                     {
                         sayi1 = Convert.ToDouble(txtModbusIDEK.Text);
@@ -538,6 +538,8 @@ namespace EnerjiTakipSistemi
                     else
                     {
                         MessageBox.Show(EnerjiTakipSistemi.Lang.LangTur.ModbusIDSiniri);
+                        toolVeriAl.Visible = false;
+                        return;
                     }
                 }
                 catch

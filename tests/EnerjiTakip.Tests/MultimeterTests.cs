@@ -90,6 +90,21 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void AnOutOfRangeModbusIdIsNotWritten()
+        {
+            Cihaz.Registers[0x0C0D] = 1;
+            Cihaz.Registers[0x0C0E] = 3;
+            var form = Ac(() => new m_ayarlar());
+            Alan<TextBox>(form, "txtModbusID").Text = "300";
+            Alan<ComboBox>(form, "cmbBaudrate").Text = "1200";
+            Mesajlar.Clear();
+            Cagir(form, "btn_baglanti_gonder_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { LangTur.ModbusIDSiniri }, Mesajlar);
+            Assert.Equal(1, Cihaz.Registers[0x0C0D]);
+            Assert.Equal(3, Cihaz.Registers[0x0C0E]);
+        }
+
+        [Fact]
         public void QueryListsOnlyTheReadingsBetweenTheTwoDates()
         {
             var katman = new GucVerileriLayer();

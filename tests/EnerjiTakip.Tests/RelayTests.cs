@@ -3,11 +3,14 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using EnerjiTakip.BLL;
 using EnerjiTakipSistemi;
+using EnerjiTakipSistemi.Class;
+using EnerjiTakipSistemi.Lang;
 using Xunit;
 
 namespace EnerjiTakip.Tests
@@ -48,7 +51,7 @@ namespace EnerjiTakip.Tests
         /// Puts the stand-in on one end of a socat pty pair and the program on the other, as the
         /// connection dialog leaves the settings for a serial link.
         /// </summary>
-        void SeriBaglan()
+        void SeriBaglan(bool cihazVar = true)
         {
             string cihazUcu = Path.Combine(Environment.CurrentDirectory, "cihaz-tty");
             string programUcu = Path.Combine(Environment.CurrentDirectory, "program-tty");
@@ -56,7 +59,10 @@ namespace EnerjiTakip.Tests
             Assert.True(Bekle(() => File.Exists(cihazUcu) && File.Exists(programUcu)));
             try
             {
-                Cihaz.StartSerial(cihazUcu, 9600);
+                if (cihazVar)
+                {
+                    Cihaz.StartSerial(cihazUcu, 9600);
+                }
             }
             catch (IOException e)
             {
@@ -105,6 +111,28 @@ namespace EnerjiTakip.Tests
             Volatile.Write(ref bitti, true);
             kapatici.Join();
             return sayi;
+        }
+
+        [Fact]
+        public void ASerialLinkWithNoDeviceEndsInTheConnectionErrorWithinSeconds()
+        {
+            var diyalog = Ekran<Baglanti_Ayarlari>();
+            SeriBaglan(false);
+            diyalog.Text = LangTur.EnerjiTakipSistemi + " RGT-MT-" + LangTur.RoleKontrol + " V." + new ClVersion().GetPublishedVersion();
+            Alan<TextBox>(diyalog, "txtModbusID").Text = "1";
+            foreach (string kutu in new[] { "cmbPort", "cmbBaudrate", "cmbParity" })
+            {
+                ComboBox secim = Alan<ComboBox>(diyalog, kutu);
+                secim.SelectedIndex = secim.Items.Add(kutu == "cmbPort" ? Ayarlar.PortName : kutu == "cmbBaudrate" ? "9600" : "None");
+            }
+
+            Cagir(diyalog, "btnPort_Ac_Click", null, EventArgs.Empty);
+            Form mesaj = null;
+            Assert.True(Bekle(() => (mesaj = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null));
+            Assert.Equal(LangTur.BaglantiHatasi, mesaj.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mesaj));
+            mesaj.Invoke((MethodInvoker)mesaj.Close);
+            Assert.True(Alan<Thread>(diyalog, "baslat").Join(5000));
+            Assert.False(Ayarlar.comport.IsOpen);
         }
 
         [Fact]

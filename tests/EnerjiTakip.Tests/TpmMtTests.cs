@@ -74,18 +74,24 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
-        public void StartingTheLogSendsTheClockToTheDevice()
+        public void StartingTheLogSendsTheClockToTheDeviceAndTheFirstRecordHoldsItsValues()
         {
             ushort[] r = Cihaz.Registers;
             for (int i = 561; i <= 566; i++)
             {
                 r[i] = 0xFFFF;
             }
+            r[1000] = 5;
+            r[1001] = 10;
+            r[1002] = 2301;
             var log = Ac(() => new Tpm_mt_log());
             DateTime once = DateTime.Now;
 
             Cagir(log, "srg_Click", null, EventArgs.Empty);
             DateTime sonra = DateTime.Now;
+            Cagir(log, "timrKontrol_Tick", null, EventArgs.Empty);
+            Assert.True(Bekle(() => !Alan<Thread>(log, "baslat1").IsAlive));
+            Assert.Equal(230.1f, Assert.Single(new GucLogLayer().GetGucLogListbyID(5, 1)).Gerilim_L1);
             Cagir(log, "button1_Click", null, EventArgs.Empty);
 
             Assert.True(Bekle(() => Enumerable.Range(561, 6).All(i => r[i] != 0xFFFF)));

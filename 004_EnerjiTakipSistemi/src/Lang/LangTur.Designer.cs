@@ -1069,6 +1069,15 @@ namespace EnerjiTakipSistemi.Lang {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Giriş.
+        /// </summary>
+        internal static string Giris {
+            get {
+                return ResourceManager.GetString("Giris", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Gönder.
         /// </summary>
         internal static string Gonder {
@@ -1506,6 +1515,15 @@ namespace EnerjiTakipSistemi.Lang {
         internal static string KontrolEdilmesiGerekiyor {
             get {
                 return ResourceManager.GetString("KontrolEdilmesiGerekiyor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Kullanıcı Adı.
+        /// </summary>
+        internal static string KullaniciAdi {
+            get {
+                return ResourceManager.GetString("KullaniciAdi", resourceCulture);
             }
         }
         
