@@ -4,8 +4,8 @@ using EnerjiTakipSistemi.Lang;
 namespace EnerjiTakipSistemi
 {
     /// <summary>
-    /// The relay (reactive-power relay control) main page. It opens the relay's screens; the
-    /// connection dialog switches its buttons with the link.
+    /// The relay (reactive-power relay control) main page. It opens the relay's screens and shows
+    /// its power readings (CihazID 1); the connection dialog switches its buttons with the link.
     /// </summary>
     public partial class Admin_Sayfasi : AnaSayfa
     {
@@ -18,6 +18,8 @@ namespace EnerjiTakipSistemi
         {
             InitializeComponent();
             CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnAyarlar, btnEnerji_Verileri, btnGuc_Analizi, btnLog };
+            CihazID = 1;
+            GerilimGrafigi = chart_Gerilim;
         }
 
         /// <summary>

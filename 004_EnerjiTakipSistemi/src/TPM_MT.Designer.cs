@@ -52,6 +52,8 @@ namespace EnerjiTakipSistemi
             // 
             // TPM_MT
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "TPM_MT";
             this.Load += new System.EventHandler(this.TPM_MT_Load);
             this.toolStrip1.ResumeLayout(false);

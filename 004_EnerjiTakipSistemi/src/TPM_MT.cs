@@ -4,8 +4,8 @@ using EnerjiTakipSistemi.Lang;
 namespace EnerjiTakipSistemi
 {
     /// <summary>
-    /// The main page of the TPM-MT energy analyzer. It opens its screens; the connection dialog
-    /// switches its buttons with the link.
+    /// The main page of the TPM-MT energy analyzer. It opens its screens and shows its power
+    /// readings (CihazID 5); the connection dialog switches its buttons with the link.
     /// </summary>
     public partial class TPM_MT : AnaSayfa
     {
@@ -17,6 +17,7 @@ namespace EnerjiTakipSistemi
         {
             InitializeComponent();
             CihazButonlari = new System.Windows.Forms.ToolStripButton[] { btnEnerji_Verileri, btnSorgu_Ayarlari, btnLog };
+            CihazID = 5;
         }
 
         /// <summary>

@@ -79,17 +79,28 @@ namespace EnerjiTakip.Tests
             kapatici.Start();
         }
 
-        /// <summary>Calls a form's private handler or method by name.</summary>
+        const BindingFlags Uyeler = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>Calls a form's private handler or method by name, its own or its base form's.</summary>
         protected static object Cagir(object nesne, string metot, params object[] degerler)
         {
-            MethodInfo m = nesne.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return m.Invoke(nesne, degerler);
+            Type tur = nesne.GetType();
+            while (tur.GetMethod(metot, Uyeler) == null)
+            {
+                tur = tur.BaseType;
+            }
+            return tur.GetMethod(metot, Uyeler).Invoke(nesne, degerler);
         }
 
-        /// <summary>Reads a form's private field (a control, usually) by name.</summary>
+        /// <summary>Reads a form's private field (a control, usually) by name, its own or its base form's.</summary>
         protected static T Alan<T>(object nesne, string alan)
         {
-            return (T)nesne.GetType().GetField(alan, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(nesne);
+            Type tur = nesne.GetType();
+            while (tur.GetField(alan, Uyeler) == null)
+            {
+                tur = tur.BaseType;
+            }
+            return (T)tur.GetField(alan, Uyeler).GetValue(nesne);
         }
 
         /// <summary>Pumps the message loop until the condition holds or ten seconds pass.</summary>

@@ -114,6 +114,35 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void TheMainPageShowsAReadingChartsItSavesItAsTheRelaysRowAndClearsBoth()
+        {
+            Cihaz.Registers[1000] = 5;
+            Cihaz.Registers[1001] = 20;
+            Cihaz.Registers[1002] = 2301;
+            Cihaz.Registers[1018] = 0xFC18;
+            Cihaz.Registers[1027] = 0xFFF6;
+            var sayfa = Ekran<Admin_Sayfasi>();
+
+            Cagir(sayfa, "btnVerileriAl_Click", null, EventArgs.Empty);
+            Assert.Equal("460,2", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+            Assert.Equal("-1,000", Alan<Label>(sayfa, "Lbl_GucFaktoru_L1").Text);
+            Assert.Equal("-0,100", Alan<Label>(sayfa, "Lbl_Reaktif_L1").Text);
+            Series l1 = Alan<Chart>(sayfa, "chart_Gerilim").Series["Gerilim_L1"];
+            Assert.Equal(460.2, Assert.Single(l1.Points).YValues[0], 3);
+
+            Cagir(sayfa, "btnVeritabaninaKaydet_Click", null, EventArgs.Empty);
+            var satir = Assert.Single(new GucVerileriLayer().GetGucListbyID(1, 1));
+            Assert.Equal(460.2f, satir.Gerilim_L1);
+            Assert.Equal(-1f, satir.Power_Guc_L1);
+            Assert.Equal(0f, satir.Cos_L1);
+
+            sayfa.VerileriSil();
+            sayfa.GrafigiSil();
+            Assert.Equal("0,0", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+            Assert.Empty(l1.Points);
+        }
+
+        [Fact]
         public void ASerialLinkWithNoDeviceEndsInTheConnectionErrorWithinSeconds()
         {
             var diyalog = Ekran<Baglanti_Ayarlari>();

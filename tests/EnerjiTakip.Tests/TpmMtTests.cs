@@ -101,6 +101,24 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void TheMainPageShowsAVoltageAboveTenKilovoltsInKilovoltsAndSavesTheRowThatTheQueryScreenLists()
+        {
+            Cihaz.Registers[1000] = 1;
+            Cihaz.Registers[1001] = 1000;
+            Cihaz.Registers[1002] = 2300;
+            var sayfa = Ac(() => new TPM_MT());
+            sayfa.True();
+
+            Cagir(sayfa, "btnVerileriAl_Click", null, EventArgs.Empty);
+            Assert.Equal("23,0", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+            Cagir(sayfa, "btnVeritabaninaKaydet_Click", null, EventArgs.Empty);
+
+            var sorgu = Ac(() => new Tpm_mt_sorgu());
+            DataGridViewRow satir = Assert.Single(Alan<DataGridView>(sorgu, "grid_guc").Rows.Cast<DataGridViewRow>());
+            Assert.Equal(23f, satir.Cells["Gerilim_L1"].Value);
+        }
+
+        [Fact]
         public void ListingThePowerLogLeavesTheEnergyTimerOff()
         {
             new GucLogLayer().GucLogKaydet(Doldur(new GucLogModel { CihazID = 5, ModbusID = 1, Tarih = DateTime.Now }, 230f));

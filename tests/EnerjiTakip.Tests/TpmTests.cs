@@ -28,6 +28,40 @@ namespace EnerjiTakip.Tests
             return grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == baslik).Index].Value;
         }
 
+        [Fact]
+        public void TheMainPageReadsOnEachAutoQueryTickAndSavesPowerAndEnergyThatTheQueryScreenLists()
+        {
+            Cihaz.Registers[4000] = 10;
+            Cihaz.Registers[4001] = 10;
+            Cihaz.Registers[4002] = 2301;
+            Cihaz.Registers[4040] = 0x0001;
+            Cihaz.Registers[4041] = 0xE240;
+            Cihaz.Registers[4048] = 0x0012;
+            Cihaz.Registers[4049] = 0xD687;
+            // Shown, so that the base test disposes it and its timer with the open forms.
+            var sayfa = new TPM_Anasayfa();
+            sayfa.Show();
+            Yonlendir();
+            Ayarlar.OtoSorguTCP = 4000;
+            sayfa.True();
+            sayfa.tmr_otoSorgu.Enabled = true;
+            Cagir(sayfa, "tmrbtnkontrol_Tick", null, EventArgs.Empty);
+            Assert.False(Alan<ToolStripButton>(sayfa, "btnVerileriAl").Enabled);
+
+            Cagir(sayfa, "tmr_otoSorgu_Tick", null, EventArgs.Empty);
+            Assert.Equal(4000, sayfa.tmr_otoSorgu.Interval);
+            Assert.Equal("230,1", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+            Assert.Equal("10", Alan<Label>(sayfa, "Lbl_CTR").Text);
+
+            Cagir(sayfa, "btnVeritabaninaKaydet_Click", null, EventArgs.Empty);
+            var sorgu = new TPM_Sorgu();
+            sorgu.Show();
+            Assert.Equal(230.1f, Hucre(Alan<DataGridView>(sorgu, "grid_guc"), LangTur.Gerilim + " L1 (V)"));
+            var enerji = Alan<DataGridView>(sorgu, "grid_enerji");
+            Assert.Equal(123.456f, Hucre(enerji, LangTur.AktifEnerjiTuketim + " " + LangTur.Toplam + " (kWh)"));
+            Assert.Equal(1234.567f, Hucre(enerji, LangTur.GorEnerji + " " + LangTur.Toplam + " (kVAh)"));
+        }
+
         [Theory]
         [InlineData("TPM-05", 0x0FF0, 6)]
         [InlineData("TPM-02", 0x07D0, 9)]

@@ -2023,6 +2023,15 @@ namespace EnerjiTakipSistemi.Lang {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Trafo Oranları.
+        /// </summary>
+        internal static string TrafoOranlari {
+            get {
+                return ResourceManager.GetString("TrafoOranlari", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Trafo Sarım Sayısı.
         /// </summary>
         internal static string TrafoSayimSayisi {
