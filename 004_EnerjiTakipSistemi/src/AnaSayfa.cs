@@ -30,7 +30,7 @@ namespace EnerjiTakipSistemi
         Baglanti_Ayarlari baglanti_ayarlari = new Baglanti_Ayarlari();
         protected ClRegister Register = new ClRegister();
         NetworkStream stream;
-        protected byte[] receive_buffer = new byte[255];
+        byte[] receive_buffer = new byte[255];
         /// <summary>
         /// Copied from the device selection when the page is constructed.
         /// </summary>
@@ -164,7 +164,7 @@ namespace EnerjiTakipSistemi
         /// (Tpmlog, Tpm_mt_log, RGTMTlog) decode theirs; the page shows it and the chart gets one
         /// point per phase.
         /// </summary>
-        public void VerileriOku()
+        void VerileriOku()
         {
             byte[] istek = new byte[8];
             Register.RegisterIslem(istek, Convert.ToByte(settings.ModbusID), 3, (byte)(GucAdresi >> 8), (byte)GucAdresi, 0, 100);
