@@ -45,9 +45,15 @@ namespace EnerjiTakipSistemi
             EkranAc(enerjiVerileri);
         }
 
+        /// <summary>
+        /// Güç Analizi hands no timer back when it closes: the page takes them back itself.
+        /// </summary>
         private void btnGuc_Analizi_Click(object sender, EventArgs e)
         {
+            bool otoSorgu = tmr_otoSorgu.Enabled;
             EkranAc(gucAnalizi);
+            tmr_otoSorgu.Enabled = otoSorgu;
+            tmrbtnkontrol.Enabled = true;
         }
 
         private void btnLog_Click(object sender, EventArgs e)

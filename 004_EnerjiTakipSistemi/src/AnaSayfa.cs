@@ -361,7 +361,8 @@ namespace EnerjiTakipSistemi
 
         /// <summary>
         /// Saves the reading on the page under the page's CihazID, the settings' Modbus ID and the
-        /// time now, with the status text of Enerji_Verileri's save.
+        /// time now, with the status text of Enerji_Verileri's save. The energy is read and saved
+        /// first, so that a failed read saves nothing.
         /// </summary>
         private void btnVeritabaninaKaydet_Click(object sender, EventArgs e)
         {
@@ -370,7 +371,7 @@ namespace EnerjiTakipSistemi
                 Okunan.Tarih = DateTime.Now;
                 Okunan.CihazID = CihazID;
                 Okunan.ModbusID = Convert.ToInt32(settings.ModbusID);
-                if (new GucVerileriLayer().GucKaydet(Okunan) && EnerjiKaydet(Okunan.Tarih))
+                if (EnerjiKaydet(Okunan.Tarih) && new GucVerileriLayer().GucKaydet(Okunan))
                 {
                     ClBaglantiDurum.VeritabaninaKayitEdildi(toolVeritabani);
                 }

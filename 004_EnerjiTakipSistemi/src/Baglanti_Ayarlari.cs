@@ -688,6 +688,9 @@ namespace EnerjiTakipSistemi
                                 form1.False();
                                 form1.tmr_otoSorgu.Enabled = false;
                                 form1.tmrbtnkontrol.Enabled = false;
+                                ClBaglantiDurum.BaglantiYok(form1.toolBaglanti);
+                                form1.toolVeriAl.Visible = false;
+                                form1.VerileriSil();
                             }
                         }
                     }

@@ -87,9 +87,15 @@ namespace EnerjiTakipSistemi
             return ((Kelime(i) << 16) | Kelime(i + 2)) / 1000f;
         }
 
+        /// <summary>
+        /// TPM_Harmonik hands no timer back when it closes: the page takes them back itself.
+        /// </summary>
         private void btnHarmonik_Click(object sender, EventArgs e)
         {
+            bool otoSorgu = tmr_otoSorgu.Enabled;
             EkranAc(harmonik);
+            tmr_otoSorgu.Enabled = otoSorgu;
+            tmrbtnkontrol.Enabled = true;
         }
 
         private void btnSorgu_Ayarlari_Click(object sender, EventArgs e)

@@ -765,10 +765,10 @@ namespace EnerjiTakipSistemi
         }
 
         /// <summary>
-        /// Hands the timer state back to a TPM_MT or Admin_Sayfasi form. TPM_MT's timer resumes
-        /// only when ButonDurum is "Acik". With log queries on, Admin_Sayfasi's tmr_otoSorgu is
-        /// stopped and its tmrbtnkontrol started. This form's own timer is stopped only inside
-        /// those loops, when such a form is open.
+        /// Hands the timer state back to a TPM_MT form. TPM_MT's timer resumes only when
+        /// ButonDurum is "Acik", and with log queries on it stays stopped; its tmrbtnkontrol is
+        /// started in each case. This form's own timer is stopped only inside those loops, when
+        /// such a form is open.
         /// </summary>
         private void Tpm_mt_EnerjiVerileri_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -779,7 +779,7 @@ namespace EnerjiTakipSistemi
                     foreach (Form fm1 in Application.OpenForms)
                     {
                         TPM_MT fr = fm1 as TPM_MT;
-                        if (fr != null) { fr.tmr_otoSorgu.Enabled = false; tmr_otoSorgu.Enabled = false; }
+                        if (fr != null) { fr.tmr_otoSorgu.Enabled = false; fr.tmrbtnkontrol.Enabled = true; tmr_otoSorgu.Enabled = false; }
                     }
 
                 }
@@ -788,7 +788,7 @@ namespace EnerjiTakipSistemi
                     foreach (Form fm1 in Application.OpenForms)
                     {
                         TPM_MT fr = fm1 as TPM_MT;
-                        if (fr != null) { fr.tmr_otoSorgu.Enabled = true; tmr_otoSorgu.Enabled = false; }
+                        if (fr != null) { fr.tmr_otoSorgu.Enabled = true; fr.tmrbtnkontrol.Enabled = true; tmr_otoSorgu.Enabled = false; }
                     }
 
                 }

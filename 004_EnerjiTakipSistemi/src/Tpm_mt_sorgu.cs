@@ -651,6 +651,7 @@ namespace EnerjiTakipSistemi
                     if (p != null)
                     {
                         p.tmr_otoSorgu.Enabled = true;
+                        p.tmrbtnkontrol.Enabled = true;
                     }
                 }
             }
@@ -662,6 +663,7 @@ namespace EnerjiTakipSistemi
                     if (p != null)
                     {
                         p.tmr_otoSorgu.Enabled = false;
+                        p.tmrbtnkontrol.Enabled = true;
 
                     }
 

@@ -143,6 +143,23 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void AfterThePowerAnalysisClosesTheMainPageAutoQueriesAgain()
+        {
+            Cihaz.Registers[1001] = 10;
+            Cihaz.Registers[1002] = 2301;
+            var sayfa = Ekran<Admin_Sayfasi>();
+            sayfa.Show();
+            sayfa.tmr_otoSorgu.Enabled = true;
+            var guc = Alan<Guc_Analizi>(sayfa, "gucAnalizi");
+            guc.Shown += (s, e) => guc.BeginInvoke((MethodInvoker)guc.Close);
+
+            Cagir(sayfa, "btnGuc_Analizi_Click", null, EventArgs.Empty);
+            Assert.True(sayfa.tmr_otoSorgu.Enabled);
+            Assert.True(sayfa.tmrbtnkontrol.Enabled);
+            Assert.True(Bekle(() => Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text == "230,1"));
+        }
+
+        [Fact]
         public void ASerialLinkWithNoDeviceEndsInTheConnectionErrorWithinSeconds()
         {
             var diyalog = Ekran<Baglanti_Ayarlari>();

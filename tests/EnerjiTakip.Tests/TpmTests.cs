@@ -62,6 +62,23 @@ namespace EnerjiTakip.Tests
             Assert.Equal(1234.567f, Hucre(enerji, LangTur.GorEnerji + " " + LangTur.Toplam + " (kVAh)"));
         }
 
+        [Fact]
+        public void ASaveWhoseEnergyReadGetsNoAnswerWritesNoPowerRow()
+        {
+            Cihaz.Registers[4001] = 10;
+            Cihaz.Registers[4002] = 2301;
+            var sayfa = new TPM_Anasayfa();
+            sayfa.Show();
+            Yonlendir();
+            Cagir(sayfa, "btnVerileriAl_Click", null, EventArgs.Empty);
+            Assert.Equal("230,1", Alan<Label>(sayfa, "Lbl_Gerilim_L1").Text);
+
+            Cihaz.Stop();
+            Cagir(sayfa, "btnVeritabaninaKaydet_Click", null, EventArgs.Empty);
+            Assert.Empty(new GucVerileriLayer().GetGucListbyID(4, 1));
+            Assert.Empty(new EnerjiVerileriLayer().GetEnerjiListbyID(4, 1));
+        }
+
         [Theory]
         [InlineData("TPM-05", 0x0FF0, 6)]
         [InlineData("TPM-02", 0x07D0, 9)]
