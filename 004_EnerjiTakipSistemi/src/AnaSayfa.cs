@@ -304,7 +304,8 @@ namespace EnerjiTakipSistemi
 
         /// <summary>
         /// Both timers are switched off before the modal screen blocks; the screen hands them back
-        /// in its own FormClosing.
+        /// in its own FormClosing. Güç Analizi and TPM_Harmonik hand nothing back, so their pages
+        /// take the timers back after them.
         /// </summary>
         protected void EkranAc(Form ekran)
         {
