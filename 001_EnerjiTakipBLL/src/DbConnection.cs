@@ -170,7 +170,7 @@ namespace EnerjiTakip.BLL
 
                 cmd.ExecuteNonQuery();
 
-                rd = cmd.ExecuteReader();
+                rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 if (rd.Read())
                 {
@@ -178,6 +178,7 @@ namespace EnerjiTakip.BLL
                 }
                 else
                 {
+                    rd.Close();
                     return null;
                 }
             }
@@ -207,7 +208,7 @@ namespace EnerjiTakip.BLL
 
                 OleDbDataReader rd;
 
-                rd = cmd.ExecuteReader();
+                rd = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 if (rd.Read())
                 {
@@ -215,6 +216,7 @@ namespace EnerjiTakip.BLL
                 }
                 else
                 {
+                    rd.Close();
                     return null;
                 }
             }

@@ -16,6 +16,7 @@
 // - Reads give a date column as DateTime, an integer column as int and another numeric column as
 //   double.
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -165,6 +166,17 @@ namespace System.Data.OleDb
         {
             SqliteCommand command = Prepare();
             return new OleDbDataReader(command, command.ExecuteReader());
+        }
+
+        /// <summary>Runs the query; with CloseConnection, closing the reader also closes the connection.</summary>
+        public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            OleDbDataReader reader = ExecuteReader();
+            if ((behavior & CommandBehavior.CloseConnection) != 0)
+            {
+                reader.connection = Connection;
+            }
+            return reader;
         }
 
         SqliteCommand Prepare()
@@ -544,6 +556,7 @@ namespace System.Data.OleDb
     {
         readonly SqliteCommand command;
         readonly SqliteDataReader reader;
+        internal OleDbConnection connection;
 
         internal OleDbDataReader(SqliteCommand command, SqliteDataReader reader)
         {
@@ -625,6 +638,10 @@ namespace System.Data.OleDb
         {
             reader.Close();
             command.Dispose();
+            if (connection != null)
+            {
+                connection.Close();
+            }
         }
 
         public void Dispose()
