@@ -6,12 +6,13 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Threading;
+using System.Runtime.InteropServices;
 
 namespace EnerjiTakip.BLL
 {
     /// <summary>
     /// Exports the visible columns of a DataGridView to a new .xlsx workbook through Excel interop.
-    /// The Excel objects are kept in fields, so they stay referenced after the method returns.
+    /// The Excel objects are kept in fields and are closed and released before the method returns.
     /// </summary>
     public class ExcelLayer
     {
@@ -61,7 +62,7 @@ namespace EnerjiTakip.BLL
                     for (int i = 0; i < Dgw_ColumnsVisible.Count; i++)
                     {
                         Tablo.Cells[1, i + 1] = Dgw_ColumnsVisible[i].HeaderText;
-                        Tablo.Cells[1, i + 1].Font.Color = System.Drawing.Color.DarkRed;
+                        Tablo.Cells[1, i + 1].Font.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.DarkRed);
                         Tablo.Cells[1, i + 1].Font.Size = 12;
                         Tablo.Cells[1, i + 1].Font.Bold = true;
                         Excel.Range excel_range = (Excel.Range)sayfa.Cells[1, i + 1];
@@ -87,8 +88,8 @@ namespace EnerjiTakip.BLL
                     missValue, missValue, missValue);
 
                     kitap.Saved = true;
-                    // Leaves the Excel instance under the user's control instead of ending it with
-                    // this object.
+                    // Marks the Excel instance as under the user's control; it is closed and
+                    // released in the finally block.
                     Tablo.UserControl = true;
                     return true;
                 }
@@ -98,6 +99,23 @@ namespace EnerjiTakip.BLL
             {
                 // Any exception during the export is reported only as false.
                 return false;
+            }
+            finally
+            {
+                try
+                {
+                    if (kitap != null) kitap.Close(false);
+                    if (Tablo != null) Tablo.Quit();
+                    if (sayfa != null) Marshal.ReleaseComObject(sayfa);
+                    if (kitap != null) Marshal.ReleaseComObject(kitap);
+                    if (Tablo != null) Marshal.ReleaseComObject(Tablo);
+                }
+                catch
+                {
+                }
+                sayfa = null;
+                kitap = null;
+                Tablo = null;
             }
         }
 

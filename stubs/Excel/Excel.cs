@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
@@ -72,6 +73,11 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public bool UserControl { get; set; }
+
+        /// <summary>Ends Excel; the stand-in has no process to end.</summary>
+        public void Quit()
+        {
+        }
     }
 
     /// <summary>The workbooks of an application.</summary>
@@ -112,7 +118,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>Closes the workbook; nothing is written.</summary>
-        public void Close(object SaveChanges, object Filename, object RouteWorkbook)
+        public void Close([Optional] object SaveChanges, [Optional] object Filename, [Optional] object RouteWorkbook)
         {
         }
     }
