@@ -19,7 +19,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         void Gerilim_Gonder()
         {
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             // Zeroing the header bytes and global_length stops a reply left over from an earlier
             // call from passing the ID and function-code check. It also makes the first clear
             // below a no-op.
@@ -42,8 +42,11 @@ namespace EnerjiTakipSistemi
                 // If the text does not parse in the current culture, the value stays 0 and 0 is
                 // still written to the device. The cast drops any fraction toward zero, so 12.7
                 // becomes 12.
-                deger = Convert.ToDouble(nm_gerilim_harmonik_set.Text.ToString());
-                islem_sayisi_gerilim_harmonik = (Int16)deger;
+                Arayuz(delegate
+                {
+                    deger = Convert.ToDouble(nm_gerilim_harmonik_set.Text.ToString());
+                    islem_sayisi_gerilim_harmonik = (Int16)deger;
+                });
             }
             catch
             {
@@ -51,8 +54,11 @@ namespace EnerjiTakipSistemi
             }
             try
             {
-                deger = Convert.ToDouble(nm_gerilim_gecikme.Text.ToString());
-                islem_sayisi_gerilim_gecikme = (Int16)deger;
+                Arayuz(delegate
+                {
+                    deger = Convert.ToDouble(nm_gerilim_gecikme.Text.ToString());
+                    islem_sayisi_gerilim_gecikme = (Int16)deger;
+                });
             }
             catch
             {
@@ -108,6 +114,8 @@ namespace EnerjiTakipSistemi
                                 // throws. The empty catch then swallows it, so a silent device
                                 // just leaves the flag at 0. An exception reply from the device
                                 // fails the function-code-6 check.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == byte_[1] && receive_buffer[global_length - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -125,6 +133,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -142,6 +151,8 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == byte_[1] && receive_buffer[global_length - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -157,6 +168,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -220,6 +232,8 @@ namespace EnerjiTakipSistemi
                             int length_ = stream.Read(receive_buffer, 0, receive_buffer.Length);
                             int checksum = Register.crc16(receive_buffer, (length_ - 2));
                             byte[] byte_ = BitConverter.GetBytes(checksum);
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[length_ - 2] == byte_[1] && receive_buffer[length_ - 1] == byte_[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -235,6 +249,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
                     catch { }
@@ -254,6 +269,8 @@ namespace EnerjiTakipSistemi
                             int length_ = stream.Read(receive_buffer, 0, receive_buffer.Length);
                             int checksum = Register.crc16(receive_buffer, (length_ - 2));
                             byte[] byte_ = BitConverter.GetBytes(checksum);
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[length_ - 2] == byte_[1] && receive_buffer[length_ - 1] == byte_[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -269,6 +286,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
                     catch { }
@@ -292,18 +310,21 @@ namespace EnerjiTakipSistemi
             }
             // The label is hidden once both steps are done, so the status shows only while the
             // exchange runs.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
         }
 
         private void btn_Gerilim_Gonder_Click(object sender, EventArgs e)
         {
-            // Join blocks the UI thread until both register writes finish. Another click cannot
-            // start a second exchange on the shared port, stream and receive_buffer, but the form
-            // does not repaint meanwhile.
+            // A click while an exchange is still running is ignored, so a second exchange cannot
+            // start on the shared port, stream and receive_buffer. The form keeps repainting
+            // meanwhile.
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(Gerilim_Gonder);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            baslat.Join();
         }
 
         /// <summary>
@@ -314,10 +335,13 @@ namespace EnerjiTakipSistemi
         {
             // The label starts in the failure state and turns green only after a reply passes its
             // checks.
-            toolVeriAl.Visible = true;
-            toolVeriAl.Text = LangTur.HaberlesmeKurulamadi;
-            toolVeriAl.Image = Properties.Resources.close_button;
-            toolVeriAl.ForeColor = System.Drawing.Color.Red;
+            Arayuz(delegate
+            {
+                toolVeriAl.Visible = true;
+                toolVeriAl.Text = LangTur.HaberlesmeKurulamadi;
+                toolVeriAl.Image = Properties.Resources.close_button;
+                toolVeriAl.ForeColor = System.Drawing.Color.Red;
+            });
             byte[] SendBuffer = new byte[8];
             byte ModbusID = Convert.ToByte(settings.ModbusID);
             string ip = settings.ETHID;
@@ -330,8 +354,11 @@ namespace EnerjiTakipSistemi
             Int16 islem_sayisi_akim_gecikme = 0;
             try
             {
-                deger = Convert.ToDouble(nm_akim_harmonik_set.Text.ToString());
-                islem_sayisi_akim_harmonik = (Int16)deger;
+                Arayuz(delegate
+                {
+                    deger = Convert.ToDouble(nm_akim_harmonik_set.Text.ToString());
+                    islem_sayisi_akim_harmonik = (Int16)deger;
+                });
             }
             catch
             {
@@ -339,8 +366,11 @@ namespace EnerjiTakipSistemi
             }
             try
             {
-                deger = Convert.ToDouble(nm_Akim_gecikme.Text.ToString());
-                islem_sayisi_akim_gecikme = (Int16)deger;
+                Arayuz(delegate
+                {
+                    deger = Convert.ToDouble(nm_Akim_gecikme.Text.ToString());
+                    islem_sayisi_akim_gecikme = (Int16)deger;
+                });
             }
             catch
             {
@@ -375,6 +405,8 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == byte_[1] && receive_buffer[global_length - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -392,6 +424,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch
@@ -408,6 +441,8 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == byte_[1] && receive_buffer[global_length - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -423,6 +458,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch
@@ -478,6 +514,8 @@ namespace EnerjiTakipSistemi
                                 int length_ = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int checksum = Register.crc16(receive_buffer, (length_ - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[length_ - 2] == byte_[1] && receive_buffer[length_ - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -493,6 +531,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch
@@ -511,6 +550,8 @@ namespace EnerjiTakipSistemi
                                 int length_ = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int checksum = Register.crc16(receive_buffer, (length_ - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 6 && receive_buffer[length_ - 2] == byte_[1] && receive_buffer[length_ - 1] == byte_[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -526,6 +567,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
                             }
                         }
                         catch
@@ -551,15 +593,31 @@ namespace EnerjiTakipSistemi
                 catch { }
             }
             // The label is hidden after the report, whichever branch ran.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
         }
 
         private void btn_Akim_Gonder_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(Akim_Gonder);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            baslat.Join();
+        }
+
+        private void Arayuz(MethodInvoker islem)
+        {
+            // Runs the given step on the form's thread, or at once while the form has no window.
+            if (InvokeRequired)
+            {
+                Invoke(islem);
+            }
+            else
+            {
+                islem();
+            }
         }
     }
 

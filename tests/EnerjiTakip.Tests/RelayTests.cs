@@ -108,6 +108,7 @@ namespace EnerjiTakip.Tests
             }) { IsBackground = true };
             kapatici.Start();
             Cagir(form, metot, null, EventArgs.Empty);
+            Bekle(() => !Alan<Thread>(form, "baslat").IsAlive);
             Volatile.Write(ref bitti, true);
             kapatici.Join();
             return sayi;
