@@ -63,9 +63,13 @@ namespace EnerjiTakipSistemi
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
 
-                    // Open is outside the try blocks, so a missing or busy port throws out of this
-                    // method instead of being reported as not loaded.
-                    settings.comport.Open();
+                    // A missing or busy port leaves the port closed, so both values are reported
+                    // as not loaded.
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch { }
                 }
                 try
                 {
