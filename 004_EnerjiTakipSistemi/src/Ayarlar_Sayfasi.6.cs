@@ -56,6 +56,9 @@ namespace EnerjiTakipSistemi
             }
             catch 
             { 
+                MessageBox.Show(LangTur.YuksekSicaklik + " " + LangTur.CihazaYuklenemedi);
+                toolVeriAl.Visible = false;
+                return;
             }
             try
             {
@@ -64,6 +67,9 @@ namespace EnerjiTakipSistemi
             }
             catch 
             { 
+                MessageBox.Show(LangTur.DusukSicaklik + " " + LangTur.CihazaYuklenemedi);
+                toolVeriAl.Visible = false;
+                return;
             }
 
             #endregion
@@ -398,9 +404,12 @@ namespace EnerjiTakipSistemi
             }
             catch
             {
-                // Setting the flag here does not stop the write. ENDUKTIF stays 0 and is still
-                // sent, and the flag becomes 1 if the device acknowledges that 0.
+                // A value that cannot be read is not sent, and the alarm is reported as not
+                // loaded. The same holds for the capacitive alarm below.
                 enA_TAG = 0;
+                MessageBox.Show(LangTur.EndAlarm + " " + LangTur.CihazaYuklenemedi);
+                toolVeriAl.Visible = false;
+                return;
             }
             try
             {
@@ -409,8 +418,10 @@ namespace EnerjiTakipSistemi
             }
             catch
             {
-                // Same as above: KAPASITIF stays 0 and is still sent.
                 kaA_TAG = 0;
+                MessageBox.Show(LangTur.KapAlarm + " " + LangTur.CihazaYuklenemedi);
+                toolVeriAl.Visible = false;
+                return;
             }
 
             #endregion
