@@ -358,6 +358,12 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void AlarmOku()
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(AlarmOku));
+                return;
+            }
+
             toolVeriAl.Visible = true;
 
             receive_buffer[0] = 0;
@@ -672,8 +678,8 @@ namespace EnerjiTakipSistemi
 
 
         /// <summary>
-        /// AlarmOku runs on an STA thread, but Join keeps this click handler from returning until
-        /// it ends. That takes at least 1 s on serial (two 500 ms waits) and 1.5 s on TCP (three),
+        /// The STA thread hands AlarmOku back to the UI thread, where it runs once this handler
+        /// returns. It takes at least 1 s on serial (two 500 ms waits) and 1.5 s on TCP (three),
         /// plus any read timeout, and the form does not repaint in that time.
         /// </summary>
         private void btn_Alarm_Oku_Click(object sender, EventArgs e)
@@ -764,7 +770,7 @@ namespace EnerjiTakipSistemi
         }
 
         /// <summary>
-        /// Closing only hides the form and cancels the close, so this instance and its fields are
+        /// A user close only hides the form and cancels the close, so this instance and its fields are
         /// reused on the next show. Before hiding, polling is handed back to every open
         /// Admin_Sayfasi. Its button timer is always re-enabled, and its auto-query timer runs only
         /// when logging is off and ButonDurum is "Acik".
@@ -820,7 +826,7 @@ namespace EnerjiTakipSistemi
                 }
             }
                 this.Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
 
