@@ -589,7 +589,7 @@ namespace EnerjiTakipSistemi
             // txt_ip
             // 
             this.txt_ip.Location = new System.Drawing.Point(132, 23);
-            this.txt_ip.MaxLength = 13;
+            this.txt_ip.MaxLength = 15;
             this.txt_ip.Name = "txt_ip";
             this.txt_ip.Size = new System.Drawing.Size(100, 20);
             this.txt_ip.TabIndex = 22;
