@@ -37,24 +37,40 @@ namespace EnerjiTakipSistemi
 
         private void progress()
         {
-            // Throws InvalidDeploymentException when the application was not started through
-            // ClickOnce; the loop is then not reached.
-            var ad = System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
+            // When the application was not started through ClickOnce, CurrentDeployment throws
+            // InvalidDeploymentException; the form is then closed and the loop is not reached.
+            try
+            {
+                var ad = System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
+            }
+            catch (System.Deployment.Application.InvalidDeploymentException)
+            {
+                Invoke((MethodInvoker)Close);
+                return;
+            }
 
-            progressBar1.Value = 0;
-            progressBar1.Step = 1;
+            Invoke((MethodInvoker)delegate
+            {
+                progressBar1.Value = 0;
+                progressBar1.Step = 1;
+            });
             // 101 passes of at least 30 ms take about 3 s. The label runs from 0 to 100, and the
             // bar caps at its default maximum of 100.
             for (int i = 0; i <= 100; i++)
             {
-                label1.Text = LangTur.LutfenBekleyiniz + " %" + i.ToString();
-                progressBar1.PerformStep();
-                Application.DoEvents();
+                Invoke((MethodInvoker)delegate
+                {
+                    label1.Text = LangTur.LutfenBekleyiniz + " %" + i.ToString();
+                    progressBar1.PerformStep();
+                });
                 System.Threading.Thread.Sleep(30);
             }
-            MessageBox.Show(LangTur.GuncellendiYenidenBaslat);
-            
-            Close();
+            Invoke((MethodInvoker)delegate
+            {
+                MessageBox.Show(LangTur.GuncellendiYenidenBaslat);
+
+                Close();
+            });
         }
 
         private void DiliCevir()
