@@ -38,7 +38,7 @@ namespace EnerjiTakipSistemi
                 Oto_Sorgu_SureAl = EnerjiTakipSistemi.Properties.Settings.Default["OtoSorguUSB"].ToString();
                 // The setting is taken as milliseconds and read again on every tick, so a changed
                 // value applies from the next tick.
-                tmr_otoSorgu.Interval = (System.Convert.ToInt16(Oto_Sorgu_SureAl)) * 1;
+                tmr_otoSorgu.Interval = (System.Convert.ToInt32(Oto_Sorgu_SureAl)) * 1;
             }
             else if (EthernetID != "" & EthernetPort != 0)
             {
