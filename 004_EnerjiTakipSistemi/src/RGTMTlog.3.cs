@@ -56,10 +56,8 @@ namespace EnerjiTakipSistemi
                             // gaps is peeled off one point per pass.
                             string say = chart_GerilimLN.Series["Gerilim_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLN.Series["Gerilim_L1"].Points.Count;
-                            // This is the index of the last point. Convert.ToInt16 limits the
-                            // series to 32767 points. Above that it throws, and the catch ends
-                            // this chart group.
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            // This is the index of the last point.
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLN.Series["Gerilim_L1"].Points[ptsay].YValues[0].ToString();
                             // A trailing gap has no later reading to average with, so it is
                             // dropped instead of filled. Removing from the end leaves every index
@@ -67,6 +65,7 @@ namespace EnerjiTakipSistemi
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(ptsay);
+                                if (i >= chart_GerilimLN.Series["Gerilim_L1"].Points.Count) break;
                             }
 
                             // A leading gap has no earlier reading to average with, so it is
@@ -94,7 +93,7 @@ namespace EnerjiTakipSistemi
                                     // This scans forward from point i + 1 for the first point that
                                     // is not a gap. The fill uses that point and the break below
                                     // ends the scan.
-                                    for (int j = 0; j < chart_GerilimLN.Series["Gerilim_L1"].Points.Count - i; j++)
+                                    for (int j = 0; j < chart_GerilimLN.Series["Gerilim_L1"].Points.Count - i - 1; j++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L1"].Points[i + j + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -134,11 +133,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_GerilimLN.Series["Gerilim_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLN.Series["Gerilim_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLN.Series["Gerilim_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(ptsay);
+                                if (i1 >= chart_GerilimLN.Series["Gerilim_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -153,7 +153,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_GerilimLN.Series["Gerilim_L2"].Points[i1 - 1].YValues[0].ToString();
-                                    for (int j1 = 0; j1 < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - i1; j1++)
+                                    for (int j1 = 0; j1 < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - i1 - 1; j1++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L2"].Points[i1 + j1 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -180,11 +180,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_GerilimLN.Series["Gerilim_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLN.Series["Gerilim_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLN.Series["Gerilim_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(ptsay);
+                                if (i2 >= chart_GerilimLN.Series["Gerilim_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -199,7 +200,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_GerilimLN.Series["Gerilim_L3"].Points[i2 - 1].YValues[0].ToString();
-                                    for (int j2 = 0; j2 < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - i2; j2++)
+                                    for (int j2 = 0; j2 < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - i2 - 1; j2++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L3"].Points[i2 + j2 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -240,11 +241,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_GerilimLL.Series["Gerilim_L12"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLL.Series["Gerilim_L12"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L12"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(ptsay);
+                                if (i3 >= chart_GerilimLL.Series["Gerilim_L12"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -259,7 +261,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L12"].Points[i3 - 1].YValues[0].ToString();
-                                    for (int j3 = 0; j3 < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - i3; j3++)
+                                    for (int j3 = 0; j3 < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - i3 - 1; j3++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L12"].Points[i3 + j3 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -284,11 +286,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_GerilimLL.Series["Gerilim_L23"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLL.Series["Gerilim_L23"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L23"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(ptsay);
+                                if (i4 >= chart_GerilimLL.Series["Gerilim_L23"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -303,7 +306,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L23"].Points[i4 - 1].YValues[0].ToString();
-                                    for (int j4 = 0; j4 < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - i4; j4++)
+                                    for (int j4 = 0; j4 < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - i4 - 1; j4++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L23"].Points[i4 + j4 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -328,11 +331,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_GerilimLL.Series["Gerilim_L31"].Points[0].YValues[0].ToString();
                             int pt = chart_GerilimLL.Series["Gerilim_L31"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L31"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(ptsay);
+                                if (i5 >= chart_GerilimLL.Series["Gerilim_L31"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -347,7 +351,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L31"].Points[i5 - 1].YValues[0].ToString();
-                                    for (int j5 = 0; j5 < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - i5; j5++)
+                                    for (int j5 = 0; j5 < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - i5 - 1; j5++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L31"].Points[i5 + j5 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -385,11 +389,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_Akim.Series["Akim_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_Akim.Series["Akim_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(ptsay);
+                                if (i6 >= chart_Akim.Series["Akim_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -404,7 +409,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_Akim.Series["Akim_L1"].Points[i6 - 1].YValues[0].ToString();
-                                    for (int j6 = 0; j6 < chart_Akim.Series["Akim_L1"].Points.Count - i6; j6++)
+                                    for (int j6 = 0; j6 < chart_Akim.Series["Akim_L1"].Points.Count - i6 - 1; j6++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L1"].Points[i6 + j6 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -428,11 +433,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_Akim.Series["Akim_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_Akim.Series["Akim_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(ptsay);
+                                if (i7 >= chart_Akim.Series["Akim_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -447,7 +453,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_Akim.Series["Akim_L2"].Points[i7 - 1].YValues[0].ToString();
-                                    for (int j7 = 0; j7 < chart_Akim.Series["Akim_L2"].Points.Count - i7; j7++)
+                                    for (int j7 = 0; j7 < chart_Akim.Series["Akim_L2"].Points.Count - i7 - 1; j7++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L2"].Points[i7 + j7 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -472,11 +478,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_Akim.Series["Akim_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_Akim.Series["Akim_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(ptsay);
+                                if (i8 >= chart_Akim.Series["Akim_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -491,7 +498,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_Akim.Series["Akim_L3"].Points[i8 - 1].YValues[0].ToString();
-                                    for (int j8 = 0; j8 < chart_Akim.Series["Akim_L3"].Points.Count - i8; j8++)
+                                    for (int j8 = 0; j8 < chart_Akim.Series["Akim_L3"].Points.Count - i8 - 1; j8++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L3"].Points[i8 + j8 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -518,11 +525,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_Akim.Series["Akim_Toplam"].Points[0].YValues[0].ToString();
                             int pt = chart_Akim.Series["Akim_Toplam"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_Toplam"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(ptsay);
+                                if (i9 >= chart_Akim.Series["Akim_Toplam"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -537,7 +545,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_Akim.Series["Akim_Toplam"].Points[i9 - 1].YValues[0].ToString();
-                                    for (int j9 = 0; j9 < chart_Akim.Series["Akim_Toplam"].Points.Count - i9; j9++)
+                                    for (int j9 = 0; j9 < chart_Akim.Series["Akim_Toplam"].Points.Count - i9 - 1; j9++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_Toplam"].Points[i9 + j9 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -575,11 +583,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_frekans.Series["Frekans_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_frekans.Series["Frekans_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(ptsay);
+                                if (i10 >= chart_frekans.Series["Frekans_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -594,7 +603,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L1"].Points[i10 - 1].YValues[0].ToString();
-                                    for (int j10 = 0; j10 < chart_frekans.Series["Frekans_L1"].Points.Count - i10; j10++)
+                                    for (int j10 = 0; j10 < chart_frekans.Series["Frekans_L1"].Points.Count - i10 - 1; j10++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L1"].Points[i10 + j10 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -618,11 +627,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_frekans.Series["Frekans_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_frekans.Series["Frekans_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(ptsay);
+                                if (i11 >= chart_frekans.Series["Frekans_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -637,7 +647,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L2"].Points[i11 - 1].YValues[0].ToString();
-                                    for (int j11 = 0; j11 < chart_frekans.Series["Frekans_L2"].Points.Count - i11; j11++)
+                                    for (int j11 = 0; j11 < chart_frekans.Series["Frekans_L2"].Points.Count - i11 - 1; j11++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L2"].Points[i11 + j11 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -662,11 +672,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_frekans.Series["Frekans_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_frekans.Series["Frekans_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(ptsay);
+                                if (i12 >= chart_frekans.Series["Frekans_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -681,7 +692,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L3"].Points[i12 - 1].YValues[0].ToString();
-                                    for (int j12 = 0; j12 < chart_frekans.Series["Frekans_L3"].Points.Count - i12; j12++)
+                                    for (int j12 = 0; j12 < chart_frekans.Series["Frekans_L3"].Points.Count - i12 - 1; j12++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L3"].Points[i12 + j12 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -720,11 +731,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_power.Series["Power_Faktor_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_power.Series["Power_Faktor_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(ptsay);
+                                if (i13 >= chart_power.Series["Power_Faktor_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -739,7 +751,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L1"].Points[i13 - 1].YValues[0].ToString();
-                                    for (int j13 = 0; j13 < chart_power.Series["Power_Faktor_L1"].Points.Count - i13; j13++)
+                                    for (int j13 = 0; j13 < chart_power.Series["Power_Faktor_L1"].Points.Count - i13 - 1; j13++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L1"].Points[i13 + j13 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -763,11 +775,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_power.Series["Power_Faktor_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_power.Series["Power_Faktor_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(ptsay);
+                                if (i14 >= chart_power.Series["Power_Faktor_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -782,7 +795,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L2"].Points[i14 - 1].YValues[0].ToString();
-                                    for (int j14 = 0; j14 < chart_power.Series["Power_Faktor_L2"].Points.Count - i14; j14++)
+                                    for (int j14 = 0; j14 < chart_power.Series["Power_Faktor_L2"].Points.Count - i14 - 1; j14++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L2"].Points[i14 + j14 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -806,11 +819,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_power.Series["Power_Faktor_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_power.Series["Power_Faktor_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(ptsay);
+                                if (i15 >= chart_power.Series["Power_Faktor_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -825,7 +839,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L3"].Points[i15 - 1].YValues[0].ToString();
-                                    for (int j15 = 0; j15 < chart_power.Series["Power_Faktor_L3"].Points.Count - i15; j15++)
+                                    for (int j15 = 0; j15 < chart_power.Series["Power_Faktor_L3"].Points.Count - i15 - 1; j15++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L3"].Points[i15 + j15 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -865,11 +879,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_reaktif.Series["Reaktif_Guc_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(ptsay);
+                                if (i16 >= chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -884,7 +899,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16 - 1].YValues[0].ToString();
-                                    for (int j16 = 0; j16 < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - i16; j16++)
+                                    for (int j16 = 0; j16 < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - i16 - 1; j16++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16 + j16 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -909,11 +924,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_reaktif.Series["Reaktif_Guc_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(ptsay);
+                                if (i17 >= chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -928,7 +944,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17 - 1].YValues[0].ToString();
-                                    for (int j17 = 0; j17 < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - i17; j17++)
+                                    for (int j17 = 0; j17 < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - i17 - 1; j17++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17 + j17 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -952,11 +968,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_reaktif.Series["Reaktif_Guc_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(ptsay);
+                                if (i18 >= chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -971,7 +988,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[i18 - 1].YValues[0].ToString();
-                                    for (int j18 = 0; j18 < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - i18; j18++)
+                                    for (int j18 = 0; j18 < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - i18 - 1; j18++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[i18 + j18 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -997,11 +1014,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int pt = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(ptsay);
+                                if (i19 >= chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1016,7 +1034,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19 - 1].YValues[0].ToString();
-                                    for (int j19 = 0; j19 < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - i19; j19++)
+                                    for (int j19 = 0; j19 < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - i19 - 1; j19++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19 + j19 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1054,11 +1072,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_aktif.Series["Aktif_Guc_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_aktif.Series["Aktif_Guc_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(ptsay);
+                                if (i20 >= chart_aktif.Series["Aktif_Guc_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1073,7 +1092,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L1"].Points[i20 - 1].YValues[0].ToString();
-                                    for (int j20 = 0; j20 < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - i20; j20++)
+                                    for (int j20 = 0; j20 < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - i20 - 1; j20++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L1"].Points[i20 + j20 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1098,11 +1117,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_aktif.Series["Aktif_Guc_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_aktif.Series["Aktif_Guc_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(ptsay);
+                                if (i21 >= chart_aktif.Series["Aktif_Guc_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1117,7 +1137,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L2"].Points[i21 - 1].YValues[0].ToString();
-                                    for (int j21 = 0; j21 < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - i21; j21++)
+                                    for (int j21 = 0; j21 < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - i21 - 1; j21++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L2"].Points[i21 + j21 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1142,11 +1162,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_aktif.Series["Aktif_Guc_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_aktif.Series["Aktif_Guc_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(ptsay);
+                                if (i22 >= chart_aktif.Series["Aktif_Guc_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1161,7 +1182,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L3"].Points[i22 - 1].YValues[0].ToString();
-                                    for (int j22 = 0; j22 < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - i22; j22++)
+                                    for (int j22 = 0; j22 < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - i22 - 1; j22++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L3"].Points[i22 + j22 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1187,11 +1208,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_aktif.Series["Aktif_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int pt = chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(ptsay);
+                                if (i23 >= chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1206,7 +1228,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23 - 1].YValues[0].ToString();
-                                    for (int j23 = 0; j23 < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - i23; j23++)
+                                    for (int j23 = 0; j23 < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - i23 - 1; j23++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23 + j23 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1245,11 +1267,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_gorunur.Series["Gorunur_Guc_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(ptsay);
+                                if (i24 >= chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1264,7 +1287,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24 - 1].YValues[0].ToString();
-                                    for (int j24 = 0; j24 < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - i24; j24++)
+                                    for (int j24 = 0; j24 < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - i24 - 1; j24++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24 + j24 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1288,11 +1311,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_gorunur.Series["Gorunur_Guc_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(ptsay);
+                                if (i25 >= chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1307,7 +1331,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25 - 1].YValues[0].ToString();
-                                    for (int j25 = 0; j25 < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - i25; j25++)
+                                    for (int j25 = 0; j25 < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - i25 - 1; j25++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25 + j25 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1332,11 +1356,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_gorunur.Series["Gorunur_Guc_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(ptsay);
+                                if (i26 >= chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1351,7 +1376,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[i26 - 1].YValues[0].ToString();
-                                    for (int j26 = 0; j26 < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - i26; j26++)
+                                    for (int j26 = 0; j26 < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - i26 - 1; j26++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[i26 + j26 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1376,11 +1401,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int pt = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(ptsay);
+                                if (i27 >= chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1395,7 +1421,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27 - 1].YValues[0].ToString();
-                                    for (int j27 = 0; j27 < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - i27; j27++)
+                                    for (int j27 = 0; j27 < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - i27 - 1; j27++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27 + j27 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1435,11 +1461,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdi.Series["THDI_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_thdi.Series["THDI_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(ptsay);
+                                if (i28 >= chart_thdi.Series["THDI_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1454,7 +1481,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdi.Series["THDI_L1"].Points[i28 - 1].YValues[0].ToString();
-                                    for (int j28 = 0; j28 < chart_thdi.Series["THDI_L1"].Points.Count - i28; j28++)
+                                    for (int j28 = 0; j28 < chart_thdi.Series["THDI_L1"].Points.Count - i28 - 1; j28++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L1"].Points[i28 + j28 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1479,11 +1506,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdi.Series["THDI_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_thdi.Series["THDI_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(ptsay);
+                                if (i29 >= chart_thdi.Series["THDI_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1498,7 +1526,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdi.Series["THDI_L2"].Points[i29 - 1].YValues[0].ToString();
-                                    for (int j29 = 0; j29 < chart_thdi.Series["THDI_L2"].Points.Count - i29; j29++)
+                                    for (int j29 = 0; j29 < chart_thdi.Series["THDI_L2"].Points.Count - i29 - 1; j29++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L2"].Points[i29 + j29 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1523,11 +1551,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdi.Series["THDI_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_thdi.Series["THDI_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(ptsay);
+                                if (i30 >= chart_thdi.Series["THDI_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1542,7 +1571,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdi.Series["THDI_L3"].Points[i30 - 1].YValues[0].ToString();
-                                    for (int j30 = 0; j30 < chart_thdi.Series["THDI_L3"].Points.Count - i30; j30++)
+                                    for (int j30 = 0; j30 < chart_thdi.Series["THDI_L3"].Points.Count - i30 - 1; j30++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L3"].Points[i30 + j30 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1582,11 +1611,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdv.Series["THDV_L1"].Points[0].YValues[0].ToString();
                             int pt = chart_thdv.Series["THDV_L1"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L1"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(ptsay);
+                                if (i31 >= chart_thdv.Series["THDV_L1"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1601,7 +1631,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdv.Series["THDV_L1"].Points[i31 - 1].YValues[0].ToString();
-                                    for (int j31 = 0; j31 < chart_thdv.Series["THDV_L1"].Points.Count - i31; j31++)
+                                    for (int j31 = 0; j31 < chart_thdv.Series["THDV_L1"].Points.Count - i31 - 1; j31++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L1"].Points[i31 + j31 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1626,11 +1656,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdv.Series["THDV_L2"].Points[0].YValues[0].ToString();
                             int pt = chart_thdv.Series["THDV_L2"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L2"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(ptsay);
+                                if (i32 >= chart_thdv.Series["THDV_L2"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1645,7 +1676,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdv.Series["THDV_L2"].Points[i32 - 1].YValues[0].ToString();
-                                    for (int j32 = 0; j32 < chart_thdv.Series["THDV_L2"].Points.Count - i32; j32++)
+                                    for (int j32 = 0; j32 < chart_thdv.Series["THDV_L2"].Points.Count - i32 - 1; j32++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L2"].Points[i32 + j32 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1670,11 +1701,12 @@ namespace EnerjiTakipSistemi
                         {
                             string say = chart_thdv.Series["THDV_L3"].Points[0].YValues[0].ToString();
                             int pt = chart_thdv.Series["THDV_L3"].Points.Count;
-                            int ptsay = Convert.ToInt16(pt) - 1;
+                            int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L3"].Points[ptsay].YValues[0].ToString();
                             if (say2 == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(ptsay);
+                                if (i33 >= chart_thdv.Series["THDV_L3"].Points.Count) break;
                             }
 
                             if (say == Convert.ToString("1E-05"))
@@ -1689,7 +1721,7 @@ namespace EnerjiTakipSistemi
                                 if (say3 == Convert.ToString("1E-05"))
                                 {
                                     string say4 = chart_thdv.Series["THDV_L3"].Points[i33 - 1].YValues[0].ToString();
-                                    for (int j33 = 0; j33 < chart_thdv.Series["THDV_L3"].Points.Count - i33; j33++)
+                                    for (int j33 = 0; j33 < chart_thdv.Series["THDV_L3"].Points.Count - i33 - 1; j33++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L3"].Points[i33 + j33 + 1].YValues[0].ToString();
                                         if (say5 != Convert.ToString("1E-05"))
@@ -1740,11 +1772,12 @@ namespace EnerjiTakipSistemi
                     {
                         string say = chart_enerji.Series["Import"].Points[0].YValues[0].ToString();
                         int pt = chart_enerji.Series["Import"].Points.Count;
-                        int ptsay = Convert.ToInt16(pt) - 1;
+                        int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["Import"].Points[ptsay].YValues[0].ToString();
                         if (say2 == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(ptsay);
+                            if (i >= chart_enerji.Series["Import"].Points.Count) break;
                         }
 
                         if (say == Convert.ToString("1E-05"))
@@ -1759,7 +1792,7 @@ namespace EnerjiTakipSistemi
                             if (say3 == Convert.ToString("1E-05"))
                             {
                                 string say4 = chart_enerji.Series["Import"].Points[i - 1].YValues[0].ToString();
-                                for (int j = 0; j < chart_enerji.Series["Import"].Points.Count - i; j++)
+                                for (int j = 0; j < chart_enerji.Series["Import"].Points.Count - i - 1; j++)
                                 {
                                     string say5 = chart_enerji.Series["Import"].Points[i + j + 1].YValues[0].ToString();
                                     if (say5 != Convert.ToString("1E-05"))
@@ -1784,11 +1817,12 @@ namespace EnerjiTakipSistemi
                     {
                         string say = chart_enerji.Series["Export"].Points[0].YValues[0].ToString();
                         int pt = chart_enerji.Series["Export"].Points.Count;
-                        int ptsay = Convert.ToInt16(pt) - 1;
+                        int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["Export"].Points[ptsay].YValues[0].ToString();
                         if (say2 == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(ptsay);
+                            if (i1 >= chart_enerji.Series["Export"].Points.Count) break;
                         }
 
                         if (say == Convert.ToString("1E-05"))
@@ -1803,7 +1837,7 @@ namespace EnerjiTakipSistemi
                             if (say3 == Convert.ToString("1E-05"))
                             {
                                 string say4 = chart_enerji.Series["Export"].Points[i1 - 1].YValues[0].ToString();
-                                for (int j1 = 0; j1 < chart_enerji.Series["Export"].Points.Count - i1; j1++)
+                                for (int j1 = 0; j1 < chart_enerji.Series["Export"].Points.Count - i1 - 1; j1++)
                                 {
                                     string say5 = chart_enerji.Series["Export"].Points[i1 + j1 + 1].YValues[0].ToString();
                                     if (say5 != Convert.ToString("1E-05"))
@@ -1827,11 +1861,12 @@ namespace EnerjiTakipSistemi
                     {
                         string say = chart_enerji.Series["KVArLh"].Points[0].YValues[0].ToString();
                         int pt = chart_enerji.Series["KVArLh"].Points.Count;
-                        int ptsay = Convert.ToInt16(pt) - 1;
+                        int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVArLh"].Points[ptsay].YValues[0].ToString();
                         if (say2 == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(ptsay);
+                            if (i2 >= chart_enerji.Series["KVArLh"].Points.Count) break;
                         }
 
                         if (say == Convert.ToString("1E-05"))
@@ -1846,7 +1881,7 @@ namespace EnerjiTakipSistemi
                             if (say3 == Convert.ToString("1E-05"))
                             {
                                 string say4 = chart_enerji.Series["KVArLh"].Points[i2 - 1].YValues[0].ToString();
-                                for (int j2 = 0; j2 < chart_enerji.Series["KVArLh"].Points.Count - i2; j2++)
+                                for (int j2 = 0; j2 < chart_enerji.Series["KVArLh"].Points.Count - i2 - 1; j2++)
                                 {
                                     string say5 = chart_enerji.Series["KVArLh"].Points[i2 + j2 + 1].YValues[0].ToString();
                                     if (say5 != Convert.ToString("1E-05"))
@@ -1870,11 +1905,12 @@ namespace EnerjiTakipSistemi
                     {
                         string say = chart_enerji.Series["KVArCh"].Points[0].YValues[0].ToString();
                         int pt = chart_enerji.Series["KVArCh"].Points.Count;
-                        int ptsay = Convert.ToInt16(pt) - 1;
+                        int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVArCh"].Points[ptsay].YValues[0].ToString();
                         if (say2 == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(ptsay);
+                            if (i3 >= chart_enerji.Series["KVArCh"].Points.Count) break;
                         }
 
                         if (say == Convert.ToString("1E-05"))
@@ -1889,7 +1925,7 @@ namespace EnerjiTakipSistemi
                             if (say3 == Convert.ToString("1E-05"))
                             {
                                 string say4 = chart_enerji.Series["KVArCh"].Points[i3 - 1].YValues[0].ToString();
-                                for (int j3 = 0; j3 < chart_enerji.Series["KVArCh"].Points.Count - i3; j3++)
+                                for (int j3 = 0; j3 < chart_enerji.Series["KVArCh"].Points.Count - i3 - 1; j3++)
                                 {
                                     string say5 = chart_enerji.Series["KVArCh"].Points[i3 + j3 + 1].YValues[0].ToString();
                                     if (say5 != Convert.ToString("1E-05"))
@@ -1915,11 +1951,12 @@ namespace EnerjiTakipSistemi
                     {
                         string say = chart_enerji.Series["KVA_Total"].Points[0].YValues[0].ToString();
                         int pt = chart_enerji.Series["KVA_Total"].Points.Count;
-                        int ptsay = Convert.ToInt16(pt) - 1;
+                        int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVA_Total"].Points[ptsay].YValues[0].ToString();
                         if (say2 == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["KVA_Total"].Points.RemoveAt(ptsay);
+                            if (i4 >= chart_enerji.Series["KVA_Total"].Points.Count) break;
                         }
 
                         if (say == Convert.ToString("1E-05"))
@@ -1934,7 +1971,7 @@ namespace EnerjiTakipSistemi
                             if (say3 == Convert.ToString("1E-05"))
                             {
                                 string say4 = chart_enerji.Series["KVA_Total"].Points[i4 - 1].YValues[0].ToString();
-                                for (int j4 = 0; j4 < chart_enerji.Series["KVA_Total"].Points.Count - i4; j4++)
+                                for (int j4 = 0; j4 < chart_enerji.Series["KVA_Total"].Points.Count - i4 - 1; j4++)
                                 {
                                     string say5 = chart_enerji.Series["KVA_Total"].Points[i4 + j4 + 1].YValues[0].ToString();
                                     if (say5 != Convert.ToString("1E-05"))
