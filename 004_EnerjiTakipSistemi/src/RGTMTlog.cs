@@ -179,6 +179,7 @@ namespace EnerjiTakipSistemi
                     // connection itself completes through ConnectCallback, and this thread only
                     // blocks for that bounded time.
                     bool result = ar.AsyncWaitHandle.WaitOne(5000, true);
+                    result = result && settings.client.Connected;
                     if (result == true)
                     {
                         ClBaglantiDurum.BaglantiVar(toolBaglanti);

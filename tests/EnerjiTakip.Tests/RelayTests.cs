@@ -183,6 +183,16 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void TheLogScreenShowsARefusedConnectionAsNoConnection()
+        {
+            var log = Ekran<RGTMTlog>();
+            Ayarlar.client.Close();
+            Cihaz.Stop();
+            Cagir(log, "Ethernet");
+            Assert.Equal(LangTur.BaglantiYok, Alan<ToolStripItem>(log, "toolBaglanti").Text);
+        }
+
+        [Fact]
         public void AVoltageHarmonicSettingIsReadFromTheRelayAndSentToIt()
         {
             Cihaz.Registers[0x0220] = 12;
