@@ -1154,8 +1154,8 @@ namespace EnerjiTakipSistemi
                                 byte[] crc_hesap = BitConverter.GetBytes(result);
 
                                 // This first read has no try block of its own. A timeout or socket
-                                // error here reaches the outer catch, which is empty, so no row is
-                                // cleared and the link status stays as it was.
+                                // error here reaches the outer catch, which clears every row of
+                                // this model and marks the link as lost.
                                 if ((receive_buffer[0] == modbus_ID) && (receive_buffer[1] == 0x03) &&
                                     (receive_buffer[(length - 2)] == crc_hesap[1]) && (receive_buffer[(length - 1)] == crc_hesap[0]))
                                 {
@@ -1532,7 +1532,7 @@ namespace EnerjiTakipSistemi
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, receive_buffer.Length);
                                 // As in the TPM-05 TCP path, this read has no try block of its
-                                // own. A timeout ends the whole TCP pass through the empty outer
+                                // own. A timeout ends the whole TCP pass through the outer
                                 // catch.
                                 int length = stream.Read(receive_buffer, 0, receive_buffer.Length); //Bytes dizimizi okuyoruz
                                 
@@ -2050,11 +2050,34 @@ namespace EnerjiTakipSistemi
                 }
                 catch
                 {
-
+                    // A timeout or socket error marks the link as lost and clears every row of
+                    // this model.
+                    Haberlesmiyor();
+                    if (Model == "TPM-05")
+                    {
+                        Gerilim_L1_Datagrid();
+                        Gerilim_L2_Datagrid();
+                        Gerilim_L3_Datagrid();
+                        Akim_L1_Datagrid();
+                        Akim_L2_Datagrid();
+                        Akim_L3_Datagrid();
+                    }
+                    else
+                    {
+                        Gerilim_L1_Datagrid();
+                        Gerilim_L2_Datagrid();
+                        Gerilim_L3_Datagrid();
+                        Akim_L1_Datagrid();
+                        Akim_L2_Datagrid();
+                        Akim_L3_Datagrid();
+                        Gerilim_L12_Datagrid();
+                        Gerilim_L23_Datagrid();
+                        Gerilim_L31_Datagrid();
+                    }
                 }
             }
 
-            // This runs after either transport path, after the empty TCP catch, and when neither
+            // This runs after either transport path, after the TCP catch, and when neither
             // path was chosen.
             toolVeriAl.Visible = false;
             // The tab must be enabled again before the Abort below.
