@@ -395,10 +395,9 @@ namespace EnerjiTakipSistemi
                     // ConnectCallback receives the client as its state object.
                     System.IAsyncResult result = settings.client.BeginConnect(remoteHost, System.Convert.ToInt16(settings.ETHPORT.ToString()), new System.AsyncCallback(ConnectCallback), settings.client);
                     // Blocks the calling thread for up to 15000 ms, whatever ETHTimeout says. True
-                    // means the connect attempt finished within that time, and a finished attempt
-                    // can also be a failed one. False means the attempt was still pending when the
-                    // wait ended.
-                    bool baglanti = result.AsyncWaitHandle.WaitOne(15000, true);
+                    // means the connect attempt finished within that time and connected. False
+                    // means it failed or was still pending when the wait ended.
+                    bool baglanti = result.AsyncWaitHandle.WaitOne(15000, true) && settings.client.Connected;
 
                     if (baglanti)
                     {
@@ -412,7 +411,7 @@ namespace EnerjiTakipSistemi
                         toolVeriAl.Visible = false;
                     }
                 }
-                else if (remoteHost != System.Net.Dns.GetHostAddresses(settings.ETHID.ToString()))
+                else if (!System.Linq.Enumerable.SequenceEqual(remoteHost, System.Net.Dns.GetHostAddresses(settings.ETHID.ToString())))
                 {
                     // Reached only when remoteHost is set and the client reports connected. After
                     // Close the first condition holds on the next call, so that call builds a new
