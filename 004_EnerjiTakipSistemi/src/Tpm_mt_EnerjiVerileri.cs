@@ -33,8 +33,8 @@ namespace EnerjiTakipSistemi
         ClRegister Register = new ClRegister();
         ClDbConnection DbConnection = new ClDbConnection();
         /// <summary>
-        /// Holds one reply. A serial reply longer than 255 bytes makes Read throw rather than
-        /// truncate.
+        /// Holds one reply. At most 255 bytes of a serial reply are read per poll; the rest stays
+        /// in the driver buffer for the next poll.
         /// </summary>
         byte[] receive_buffer = new byte[255];//_receive_buffer=255=Gelen veri uzunluğu
         string Model = cihaz_giris.model;
@@ -325,7 +325,7 @@ namespace EnerjiTakipSistemi
                         // Whatever has arrived 500 ms after the request is taken as the whole
                         // reply. Bytes that arrive later stay in the driver buffer and are read
                         // ahead of the next poll's reply.
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                         settings.comport.Read(receive_buffer, 0, global_length);
 
                         //CRC High Ve Low Hesaplamalari
@@ -545,7 +545,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(_test_buffer_send, 0, _test_buffer_send.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -745,11 +745,11 @@ namespace EnerjiTakipSistemi
                     sw.WriteLine(LangTur.AktifEnerji + "T3 = " + txtAktif_Enerji_T3.Text);
                     sw.WriteLine(LangTur.AktifEnerji + "T4 = " + txtAktif_Enerji_T4.Text);
 
-                    sw.WriteLine(LangTur.AktifEnerjiTuketim + " " + LangTur.Toplam + " = " + txtJenerator_aktif_enerji_tuketim.Text);
-                    sw.WriteLine(LangTur.AktifEnerjiUretim + " T1 = " + txtJenerator_aktif_enerji_uretim.Text);
-                    sw.WriteLine(LangTur.EndEnerji + " T2 = " + txtJenerator_enduktif_enerji_.Text);
-                    sw.WriteLine(LangTur.KapEnerji + "T3 = " + txtJenerator_kapasitif_enerji_.Text);
-                    sw.WriteLine(LangTur.GorEnerji + "T4 = " + txtJenerator_gorunur_enerji_.Text);
+                    sw.WriteLine(LangTur.JeneratorVerileri + " " + LangTur.AktifEnerjiTuketim + " = " + txtJenerator_aktif_enerji_tuketim.Text);
+                    sw.WriteLine(LangTur.JeneratorVerileri + " " + LangTur.AktifEnerjiUretim + " = " + txtJenerator_aktif_enerji_uretim.Text);
+                    sw.WriteLine(LangTur.JeneratorVerileri + " " + LangTur.EndEnerji + " = " + txtJenerator_enduktif_enerji_.Text);
+                    sw.WriteLine(LangTur.JeneratorVerileri + " " + LangTur.KapEnerji + " = " + txtJenerator_kapasitif_enerji_.Text);
+                    sw.WriteLine(LangTur.JeneratorVerileri + " " + LangTur.GorEnerji + " = " + txtJenerator_gorunur_enerji_.Text);
                     sw.Close();
                 }
             }
