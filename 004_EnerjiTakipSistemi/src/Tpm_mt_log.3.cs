@@ -62,10 +62,7 @@ namespace EnerjiTakipSistemi
                             // in this pass does not change what the head test sees.
                             string deger = chart_GerilimLN.Series["Gerilim_L1"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLN.Series["Gerilim_L1"].Points.Count;
-                            // Convert.ToInt16 throws OverflowException once the series holds more
-                            // than 32767 points. The catch then swallows it and this chart's
-                            // remaining series are left unprocessed.
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLN.Series["Gerilim_L1"].Points[last_index_no].YValues[0].ToString();
                             // Only a value whose text is exactly "1E-05" is treated as missing;
                             // any other small value is plotted as read. The comparison goes
@@ -73,6 +70,7 @@ namespace EnerjiTakipSistemi
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLN.Series["Gerilim_L1"].Points.Count) break;
                             }
 
                             // A missing head point cannot be averaged because it has no left
@@ -101,7 +99,7 @@ namespace EnerjiTakipSistemi
                                     // This searches forward for the first real reading after the
                                     // gap. Only point k is filled now; the other missing points in
                                     // the same run are filled on their own passes.
-                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L1"].Points.Count - k - 1; h++)
                                     {
                                         // value2 is the nearest following reading that is not the
                                         // "1E-05" text. The break below stops at the first one
@@ -142,11 +140,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_GerilimLN.Series["Gerilim_L2"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLN.Series["Gerilim_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLN.Series["Gerilim_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLN.Series["Gerilim_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -161,7 +160,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_GerilimLN.Series["Gerilim_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLN.Series["Gerilim_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -188,11 +187,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_GerilimLN.Series["Gerilim_L3"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLN.Series["Gerilim_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLN.Series["Gerilim_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLN.Series["Gerilim_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -207,7 +207,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_GerilimLN.Series["Gerilim_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLN.Series["Gerilim_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -264,11 +264,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_GerilimLL.Series["Gerilim_L12"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLL.Series["Gerilim_L12"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L12"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLL.Series["Gerilim_L12"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -283,7 +284,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L12"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L12"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -310,11 +311,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_GerilimLL.Series["Gerilim_L23"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLL.Series["Gerilim_L23"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L23"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLL.Series["Gerilim_L23"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -329,7 +331,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L23"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L23"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -356,11 +358,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_GerilimLL.Series["Gerilim_L31"].Points[0].YValues[0].ToString();
                             int count = chart_GerilimLL.Series["Gerilim_L31"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L31"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_GerilimLL.Series["Gerilim_L31"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -375,7 +378,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L31"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L31"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -429,11 +432,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_Akim.Series["Akim_L1"].Points[0].YValues[0].ToString();
                             int count = chart_Akim.Series["Akim_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_Akim.Series["Akim_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -448,7 +452,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_Akim.Series["Akim_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_Akim.Series["Akim_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_Akim.Series["Akim_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -474,11 +478,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_Akim.Series["Akim_L2"].Points[0].YValues[0].ToString();
                             int count = chart_Akim.Series["Akim_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_Akim.Series["Akim_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -493,7 +498,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_Akim.Series["Akim_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_Akim.Series["Akim_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_Akim.Series["Akim_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -519,11 +524,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_Akim.Series["Akim_L3"].Points[0].YValues[0].ToString();
                             int count = chart_Akim.Series["Akim_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_Akim.Series["Akim_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -538,7 +544,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_Akim.Series["Akim_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_Akim.Series["Akim_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_Akim.Series["Akim_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -567,11 +573,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_Akim.Series["Akim_Toplam"].Points[0].YValues[0].ToString();
                             int count = chart_Akim.Series["Akim_Toplam"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_Toplam"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_Akim.Series["Akim_Toplam"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -586,7 +593,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_Akim.Series["Akim_Toplam"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_Akim.Series["Akim_Toplam"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_Akim.Series["Akim_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_Toplam"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -635,11 +642,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_frekans.Series["Frekans_L1"].Points[0].YValues[0].ToString();
                             int count = chart_frekans.Series["Frekans_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_frekans.Series["Frekans_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -654,7 +662,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_frekans.Series["Frekans_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_frekans.Series["Frekans_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -680,11 +688,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_frekans.Series["Frekans_L2"].Points[0].YValues[0].ToString();
                             int count = chart_frekans.Series["Frekans_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_frekans.Series["Frekans_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -699,7 +708,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_frekans.Series["Frekans_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_frekans.Series["Frekans_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -725,11 +734,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_frekans.Series["Frekans_L3"].Points[0].YValues[0].ToString();
                             int count = chart_frekans.Series["Frekans_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_frekans.Series["Frekans_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -744,7 +754,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_frekans.Series["Frekans_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_frekans.Series["Frekans_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -792,11 +802,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_power.Series["Power_Faktor_L1"].Points[0].YValues[0].ToString();
                             int count = chart_power.Series["Power_Faktor_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_power.Series["Power_Faktor_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -811,7 +822,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -837,11 +848,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_power.Series["Power_Faktor_L2"].Points[0].YValues[0].ToString();
                             int count = chart_power.Series["Power_Faktor_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_power.Series["Power_Faktor_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -856,7 +868,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -882,11 +894,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_power.Series["Power_Faktor_L3"].Points[0].YValues[0].ToString();
                             int count = chart_power.Series["Power_Faktor_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_power.Series["Power_Faktor_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -901,7 +914,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_power.Series["Power_Faktor_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -952,11 +965,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_reaktif.Series["Reaktif_Guc_L1"].Points[0].YValues[0].ToString();
                             int count = chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -971,7 +985,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -997,11 +1011,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_reaktif.Series["Reaktif_Guc_L2"].Points[0].YValues[0].ToString();
                             int count = chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1016,7 +1031,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1042,11 +1057,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_reaktif.Series["Reaktif_Guc_L3"].Points[0].YValues[0].ToString();
                             int count = chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1061,7 +1077,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1088,11 +1104,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int count = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1107,7 +1124,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1154,11 +1171,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_aktif.Series["Aktif_Guc_L1"].Points[0].YValues[0].ToString();
                             int count = chart_aktif.Series["Aktif_Guc_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_aktif.Series["Aktif_Guc_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1173,7 +1191,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1199,11 +1217,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_aktif.Series["Aktif_Guc_L2"].Points[0].YValues[0].ToString();
                             int count = chart_aktif.Series["Aktif_Guc_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_aktif.Series["Aktif_Guc_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1218,7 +1237,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1244,11 +1263,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_aktif.Series["Aktif_Guc_L3"].Points[0].YValues[0].ToString();
                             int count = chart_aktif.Series["Aktif_Guc_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_aktif.Series["Aktif_Guc_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1263,7 +1283,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1290,11 +1310,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_aktif.Series["Aktif_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int count = chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1309,7 +1330,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1359,11 +1380,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_gorunur.Series["Gorunur_Guc_L1"].Points[0].YValues[0].ToString();
                             int count = chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1378,7 +1400,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1404,11 +1426,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_gorunur.Series["Gorunur_Guc_L2"].Points[0].YValues[0].ToString();
                             int count = chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1423,7 +1446,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1449,11 +1472,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_gorunur.Series["Gorunur_Guc_L3"].Points[0].YValues[0].ToString();
                             int count = chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1468,7 +1492,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1494,11 +1518,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[0].YValues[0].ToString();
                             int count = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1513,7 +1538,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1565,11 +1590,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdi.Series["THDI_L1"].Points[0].YValues[0].ToString();
                             int count = chart_thdi.Series["THDI_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdi.Series["THDI_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1584,7 +1610,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdi.Series["THDI_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdi.Series["THDI_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdi.Series["THDI_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1610,11 +1636,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdi.Series["THDI_L2"].Points[0].YValues[0].ToString();
                             int count = chart_thdi.Series["THDI_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdi.Series["THDI_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1629,7 +1656,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdi.Series["THDI_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdi.Series["THDI_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdi.Series["THDI_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1655,11 +1682,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdi.Series["THDI_L3"].Points[0].YValues[0].ToString();
                             int count = chart_thdi.Series["THDI_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdi.Series["THDI_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1674,7 +1702,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdi.Series["THDI_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdi.Series["THDI_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdi.Series["THDI_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1722,11 +1750,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdv.Series["THDV_L1"].Points[0].YValues[0].ToString();
                             int count = chart_thdv.Series["THDV_L1"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L1"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdv.Series["THDV_L1"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1741,7 +1770,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdv.Series["THDV_L1"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdv.Series["THDV_L1"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdv.Series["THDV_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L1"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1767,11 +1796,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdv.Series["THDV_L2"].Points[0].YValues[0].ToString();
                             int count = chart_thdv.Series["THDV_L2"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L2"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdv.Series["THDV_L2"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1786,7 +1816,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdv.Series["THDV_L2"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdv.Series["THDV_L2"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdv.Series["THDV_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L2"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1812,11 +1842,12 @@ namespace EnerjiTakipSistemi
                         {
                             string deger = chart_thdv.Series["THDV_L3"].Points[0].YValues[0].ToString();
                             int count = chart_thdv.Series["THDV_L3"].Points.Count;
-                            int last_index_no = Convert.ToInt16(count) - 1;
+                            int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L3"].Points[last_index_no].YValues[0].ToString();
                             if (last_value == Convert.ToString("1E-05"))
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(last_index_no);
+                                if (k >= chart_thdv.Series["THDV_L3"].Points.Count) break;
                             }
 
                             if (deger == Convert.ToString("1E-05"))
@@ -1831,7 +1862,7 @@ namespace EnerjiTakipSistemi
                                 if (value == Convert.ToString("1E-05"))
                                 {
                                     string old_value = chart_thdv.Series["THDV_L3"].Points[k - 1].YValues[0].ToString();
-                                    for (int h = 0; h < chart_thdv.Series["THDV_L3"].Points.Count - k; h++)
+                                    for (int h = 0; h < chart_thdv.Series["THDV_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L3"].Points[k + h + 1].YValues[0].ToString();
                                         if (value2 != Convert.ToString("1E-05"))
@@ -1896,11 +1927,12 @@ namespace EnerjiTakipSistemi
                     {
                         string deger = chart_enerji.Series["Import"].Points[0].YValues[0].ToString();
                         int count = chart_enerji.Series["Import"].Points.Count;
-                        int last_index_no = Convert.ToInt16(count) - 1;
+                        int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["Import"].Points[last_index_no].YValues[0].ToString();
                         if (last_value == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(last_index_no);
+                            if (k >= chart_enerji.Series["Import"].Points.Count) break;
                         }
 
                         if (deger == Convert.ToString("1E-05"))
@@ -1915,7 +1947,7 @@ namespace EnerjiTakipSistemi
                             if (value == Convert.ToString("1E-05"))
                             {
                                 string old_value = chart_enerji.Series["Import"].Points[k - 1].YValues[0].ToString();
-                                for (int h = 0; h < chart_enerji.Series["Import"].Points.Count - k; h++)
+                                for (int h = 0; h < chart_enerji.Series["Import"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["Import"].Points[k + h + 1].YValues[0].ToString();
                                     if (value2 != Convert.ToString("1E-05"))
@@ -1940,11 +1972,12 @@ namespace EnerjiTakipSistemi
                     {
                         string deger = chart_enerji.Series["Export"].Points[0].YValues[0].ToString();
                         int count = chart_enerji.Series["Export"].Points.Count;
-                        int last_index_no = Convert.ToInt16(count) - 1;
+                        int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["Export"].Points[last_index_no].YValues[0].ToString();
                         if (last_value == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(last_index_no);
+                            if (k >= chart_enerji.Series["Export"].Points.Count) break;
                         }
 
                         if (deger == Convert.ToString("1E-05"))
@@ -1959,7 +1992,7 @@ namespace EnerjiTakipSistemi
                             if (value == Convert.ToString("1E-05"))
                             {
                                 string old_value = chart_enerji.Series["Export"].Points[k - 1].YValues[0].ToString();
-                                for (int h = 0; h < chart_enerji.Series["Export"].Points.Count - k; h++)
+                                for (int h = 0; h < chart_enerji.Series["Export"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["Export"].Points[k + h + 1].YValues[0].ToString();
                                     if (value2 != Convert.ToString("1E-05"))
@@ -1982,11 +2015,12 @@ namespace EnerjiTakipSistemi
                     {
                         string deger = chart_enerji.Series["KVArLh"].Points[0].YValues[0].ToString();
                         int count = chart_enerji.Series["KVArLh"].Points.Count;
-                        int last_index_no = Convert.ToInt16(count) - 1;
+                        int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["KVArLh"].Points[last_index_no].YValues[0].ToString();
                         if (last_value == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(last_index_no);
+                            if (k >= chart_enerji.Series["KVArLh"].Points.Count) break;
                         }
 
                         if (deger == Convert.ToString("1E-05"))
@@ -2001,7 +2035,7 @@ namespace EnerjiTakipSistemi
                             if (value == Convert.ToString("1E-05"))
                             {
                                 string old_value = chart_enerji.Series["KVArLh"].Points[k - 1].YValues[0].ToString();
-                                for (int h = 0; h < chart_enerji.Series["KVArLh"].Points.Count - k; h++)
+                                for (int h = 0; h < chart_enerji.Series["KVArLh"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["KVArLh"].Points[k + h + 1].YValues[0].ToString();
                                     if (value2 != Convert.ToString("1E-05"))
@@ -2026,11 +2060,12 @@ namespace EnerjiTakipSistemi
                     {
                         string deger = chart_enerji.Series["KVArCh"].Points[0].YValues[0].ToString();
                         int count = chart_enerji.Series["KVArCh"].Points.Count;
-                        int last_index_no = Convert.ToInt16(count) - 1;
+                        int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["KVArCh"].Points[last_index_no].YValues[0].ToString();
                         if (last_value == Convert.ToString("1E-05"))
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(last_index_no);
+                            if (k >= chart_enerji.Series["KVArCh"].Points.Count) break;
                         }
 
                         if (deger == Convert.ToString("1E-05"))
@@ -2045,7 +2080,7 @@ namespace EnerjiTakipSistemi
                             if (value == Convert.ToString("1E-05"))
                             {
                                 string old_value = chart_enerji.Series["KVArCh"].Points[k - 1].YValues[0].ToString();
-                                for (int h = 0; h < chart_enerji.Series["KVArCh"].Points.Count - k; h++)
+                                for (int h = 0; h < chart_enerji.Series["KVArCh"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["KVArCh"].Points[k + h + 1].YValues[0].ToString();
                                     if (value2 != Convert.ToString("1E-05"))
