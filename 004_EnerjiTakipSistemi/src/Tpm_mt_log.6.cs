@@ -64,6 +64,10 @@ namespace EnerjiTakipSistemi
                             table.AddCell(new Phrase(grid_log[columns[k].Index, i].Value.ToString(), normalFont));
 
                         }
+                        else
+                        {
+                            table.AddCell(new Phrase(string.Empty, normalFont));
+                        }
                     }
                 }
                 sfd.FileName = "Log";
