@@ -219,7 +219,7 @@ namespace EnerjiTakipSistemi
                     }
                 }
 
-                else if (!(remoteHost == Dns.GetHostAddresses(settings.ETHID.ToString())))
+                else if (!remoteHost.SequenceEqual(Dns.GetHostAddresses(settings.ETHID.ToString())))
                 {
                     settings.client.Close();
                 }

@@ -108,6 +108,17 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void TheLogScreensLinkCheckKeepsALiveConnection()
+        {
+            var log = new Tpmlog();
+            Cagir(log, "Ethernet");
+            var baglanti = Ayarlar.client;
+            Cagir(log, "Ethernet");
+            Assert.Same(baglanti, Ayarlar.client);
+            Assert.True(Ayarlar.client.Connected);
+        }
+
+        [Fact]
         public void ALogTickWritesAPowerRowWithItsThdThatIsListedAndChartedBetweenTwoDates()
         {
             Cihaz.Registers[4000] = 1;
