@@ -584,7 +584,7 @@ namespace EnerjiTakipSistemi
                         // Only the EM-07K branch reaches this. It fills Grid_Aktif at load with
                         // four columns: Tarih and the three AktifEnerji phases, shown in Wh.
                         EnerjiVerileriLayer EnerjiVerileriLayer_Aktif_Enerji = new EnerjiVerileriLayer();
-                        List<EnerjiVerileriModel> Enerji_Aktif_List = EnerjiVerileriLayer_Aktif_Enerji.GetEnerjiListbyID(8, 1);
+                        List<EnerjiVerileriModel> Enerji_Aktif_List = EnerjiVerileriLayer_Aktif_Enerji.GetEnerjiListbyID(8, Convert.ToInt32(settings.ModbusID));
                         List<EM07KEnerjiViewModel> EM07KEnerjiViewModel_Aktif_Enerji = new List<EM07KEnerjiViewModel>();
 
                         foreach (var item in Enerji_Aktif_List)

@@ -155,5 +155,20 @@ namespace EnerjiTakip.Tests
             Assert.True(Bekle(() => !Alan<Thread>(form, "baslat").IsAlive));
             Assert.Equal("262,25", Alan<TextBox>(form, "txt_AktifEnerjiL1").Text);
         }
+
+        [Fact]
+        public void TheQueryScreenListsTheEnergyOfTheConfiguredModbusId()
+        {
+            var katman = new EnerjiVerileriLayer();
+            Assert.True(katman.EnerjiKaydet(Doldur(new EnerjiVerileriModel { CihazID = 8, ModbusID = 1, Tarih = DateTime.Now }, 1f)));
+            Assert.True(katman.EnerjiKaydet(Doldur(new EnerjiVerileriModel { CihazID = 8, ModbusID = 5, Tarih = DateTime.Now }, 5f)));
+            var form = Ac(() => new m_Sorgu());
+            Ayarlar.ModbusID = "5";
+            Cagir(form, "m_Sorgu_Load", null, EventArgs.Empty);
+
+            DataGridViewRow satir = Assert.Single(Alan<DataGridView>(form, "Grid_Aktif").Rows.Cast<DataGridViewRow>());
+            Assert.Equal(5f, satir.Cells[1].Value);
+        }
+
     }
 }
