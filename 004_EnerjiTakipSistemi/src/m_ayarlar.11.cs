@@ -402,9 +402,15 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    // Open throws if the port is missing or in use. It is outside any try, so the
-                    // exception propagates to the caller.
-                    settings.comport.Open();
+                    // Open throws if the port is missing or in use. The port then stays closed
+                    // and nothing is sent.
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch
+                    {
+                    }
                 }
                 if (settings.comport.IsOpen)
                 {
