@@ -50,8 +50,9 @@ namespace EnerjiTakipSistemi
            
 
                 double deg;
-                // Zero is the default. A field that is empty or not a number leaves its value at
-                // 0, and 0 is then written to the device.
+                // Zero is the default. A wait, reset or hysteresis field that is empty or not a
+                // number leaves its value at 0, and 0 is then written to the device. A limit field
+                // that is empty or not a number stops the upload with a message.
                 Int16 yuk_akim_hata_bekleme = 0;
                 Int16 yuk_akim_hata_reset = 0;
                 Int16 yuk_akim_his = 0;
@@ -70,7 +71,9 @@ namespace EnerjiTakipSistemi
                 }
                 catch
                 {
-
+                    toolVeriAl.Visible = false;
+                    MessageBox.Show(Lang.LangTur.YuksekAkim + " Set " + Lang.LangTur.CihazaYuklenemedi);
+                    return;
                 }
 
                 try
