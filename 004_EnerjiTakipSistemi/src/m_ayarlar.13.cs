@@ -88,12 +88,16 @@ namespace EnerjiTakipSistemi
                 // it.
                 if (!settings.comport.IsOpen)
                 {
-                    settings.comport.BaudRate = settings.BaudRate;
-                    settings.comport.DataBits = settings.DataBits;
-                    settings.comport.StopBits = settings.StopBits;
-                    settings.comport.Parity = settings.Parity;
-                    settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.BaudRate = settings.BaudRate;
+                        settings.comport.DataBits = settings.DataBits;
+                        settings.comport.StopBits = settings.StopBits;
+                        settings.comport.Parity = settings.Parity;
+                        settings.comport.PortName = settings.PortName;
+                        settings.comport.Open();
+                    }
+                    catch { }
                 }
 
                 if (settings.comport.IsOpen)
