@@ -343,6 +343,21 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show(Lang.LangTur.HataReset + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.AkimAsimetri + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
                     }
+
+                    else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 0 & Akim_Asimetri_Hata_Reset_Ayarlayici == 1 & Akim_Asimetri_Histerezis_Ayarlayici == 0)
+                    {
+                        MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
+
+                    else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 0 & Akim_Asimetri_Hata_Reset_Ayarlayici == 1 & Akim_Asimetri_Histerezis_Ayarlayici == 1)
+                    {
+                        MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set, " + Lang.LangTur.HataReset + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
+
+                    else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 1 & Akim_Asimetri_Hata_Reset_Ayarlayici == 0 & Akim_Asimetri_Histerezis_Ayarlayici == 1)
+                    {
+                        MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set, " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
                 }
             }
 
@@ -577,6 +592,21 @@ namespace EnerjiTakipSistemi
                         else if (Akim_Asimetri_Ayarlayici == 0 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 0 & Akim_Asimetri_Hata_Reset_Ayarlayici == 1 & Akim_Asimetri_Histerezis_Ayarlayici == 1)
                         {
                             MessageBox.Show(Lang.LangTur.HataReset + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.AkimAsimetri + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+
+                        else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 0 & Akim_Asimetri_Hata_Reset_Ayarlayici == 1 & Akim_Asimetri_Histerezis_Ayarlayici == 0)
+                        {
+                            MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+
+                        else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 0 & Akim_Asimetri_Hata_Reset_Ayarlayici == 1 & Akim_Asimetri_Histerezis_Ayarlayici == 1)
+                        {
+                            MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set, " + Lang.LangTur.HataReset + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+
+                        else if (Akim_Asimetri_Ayarlayici == 1 & Akim_Asimetri_Hata_Bekleme_Ayarlayici == 1 & Akim_Asimetri_Hata_Reset_Ayarlayici == 0 & Akim_Asimetri_Histerezis_Ayarlayici == 1)
+                        {
+                            MessageBox.Show(Lang.LangTur.AkimAsimetri + " Set, " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklenemedi);
                         }
                     }
                     catch
