@@ -41,12 +41,14 @@ namespace EnerjiTakipSistemi
             try
             {
                 // The cast truncates toward zero, so "15.7" is sent as 15. Text that does not
-                // parse leaves 0, and that 0 is still written. Parsing follows the current
+                // parse shows a message and sends nothing. Parsing follows the current
                 // culture's decimal separator.
                 delayTime = (short) Convert.ToDouble(this.nm_demeraj_zamani.Text);
             }
             catch
             {
+                MessageBox.Show(LangTur.DemerajZamani + " " + LangTur.CihazaYuklenemedi);
+                return;
             }
             try
             {
@@ -326,11 +328,14 @@ namespace EnerjiTakipSistemi
             try
             {
                 // The ratio is truncated toward zero. "100" is sent as 0x00, 0x64. Text that does
-                // not parse sends 0.
+                // not parse shows a message and sends nothing.
                 ratio = (short) Convert.ToDouble(this.nm_ato.Text);
             }
             catch
             {
+                this.toolVeriAl.Visible = false;
+                MessageBox.Show(LangTur.AkimTrafo + "   Set " + LangTur.CihazaYuklenemedi);
+                return;
             }
             if ((ethIp == "") && (ethPort == 0))
             {
