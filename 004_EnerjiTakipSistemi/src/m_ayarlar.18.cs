@@ -44,9 +44,9 @@ namespace EnerjiTakipSistemi
                         settings.comport.StopBits = settings.StopBits;
                         settings.comport.Parity = settings.Parity;
                         settings.comport.PortName = settings.PortName;
-                        // Open() is outside every try, so a bad port name or a busy port throws
-                        // out of the click handler.
-                        settings.comport.Open();
+                        // A bad port name or a busy port leaves the port closed, so nothing is sent.
+                        try { settings.comport.Open(); }
+                        catch { }
                     }
                 }
                 if (settings.comport.IsOpen)
