@@ -246,7 +246,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 // If the open above did not succeed, nothing is sent and no box appears.
                 if (settings.comport.IsOpen) //Port açık ise, kendisini tekrar açmıyor.
