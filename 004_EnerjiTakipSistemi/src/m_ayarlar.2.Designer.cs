@@ -427,7 +427,11 @@ namespace EnerjiTakipSistemi
                 }
                 toolVeriAl.Visible = false;
             }
-            catch { }
+            catch
+            {
+                toolVeriAl.Visible = false;
+                System.Windows.Forms.MessageBox.Show(LangTur.HaberlesmeKurulamadi);
+            }
         }
 
         private void btnEnerjiSil_Click(object sender, EventArgs e)
@@ -543,7 +547,11 @@ namespace EnerjiTakipSistemi
                 }
                 toolVeriAl.Visible = false;
             }
-            catch { }
+            catch
+            {
+                toolVeriAl.Visible = false;
+                System.Windows.Forms.MessageBox.Show(LangTur.TekrarDeneyin);
+            }
         }
 
         private void BtnOkuEK_Click(object sender, EventArgs e)
