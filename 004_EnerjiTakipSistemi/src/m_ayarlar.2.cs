@@ -142,13 +142,20 @@ namespace EnerjiTakipSistemi
 
                         Array.Clear(receive_buffer, 0, receive_buffer.Length);
 
-                        int length = (int)stream.Read(receive_buffer, 0, receive_buffer.Length);
+                        int length = 0;
+                        try
+                        {
+                            length = (int)stream.Read(receive_buffer, 0, receive_buffer.Length);
+                        }
+                        catch (System.IO.IOException)
+                        {
+                        }
 
-                        int crc = Register.crc16(receive_buffer, length - 2);
+                        int crc = length >= 2 ? Register.crc16(receive_buffer, length - 2) : 0;
 
                         byte[] array = BitConverter.GetBytes(crc);
 
-                        if (receive_buffer[0] == byte_MODBUSID && receive_buffer[1] == 3 && receive_buffer[length - 2] == array[1] && receive_buffer[length - 1] == array[0])
+                        if (length >= 2 && receive_buffer[0] == byte_MODBUSID && receive_buffer[1] == 3 && receive_buffer[length - 2] == array[1] && receive_buffer[length - 1] == array[0])
                         {
                             ClBaglantiDurum.HaberlesmeKuruldu(toolVeriAl);
                             Gerilim_Oku();
