@@ -58,7 +58,18 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch (Exception)
+                    {
+                        toolVeriAl.Visible = true;
+                        toolVeriAl.Text = Lang.LangTur.HaberlesmeKurulamadi;
+                        toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
+                        toolVeriAl.ForeColor = Color.Red;
+                        MessageBox.Show(Lang.LangTur.HaberlesmeKurulamadi);
+                    }
                 }
                 if (settings.comport.IsOpen)
                 {
@@ -361,7 +372,11 @@ namespace EnerjiTakipSistemi
                     }
                     catch
                     {
-
+                        toolVeriAl.Visible = true;
+                        toolVeriAl.Text = Lang.LangTur.HaberlesmeKurulamadi;
+                        toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
+                        toolVeriAl.ForeColor = Color.Red;
+                        MessageBox.Show(Lang.LangTur.TekrarDeneyin);
                     }
                 }
             }
