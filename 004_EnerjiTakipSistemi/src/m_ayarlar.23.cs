@@ -50,7 +50,17 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch
+                    {
+                        toolVeriAl.Visible = true;
+                        toolVeriAl.Text = LangTur.HaberlesmeKurulamadi;
+                        toolVeriAl.Image = Properties.Resources.close_button;
+                        toolVeriAl.ForeColor = Color.Red;
+                    }
                 }
                 if (settings.comport.IsOpen)
                 {
