@@ -46,7 +46,16 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch (Exception)
+                    {
+                        toolVeriAl.Text = Lang.LangTur.HaberlesmeKurulamadi;
+                        toolVeriAl.Image = Properties.Resources.close_button;
+                        toolVeriAl.ForeColor = Color.Red;
+                    }
                 }
                 if (settings.comport.IsOpen == true)
                 {
