@@ -59,9 +59,9 @@ namespace EnerjiTakipSistemi
                 }
                 if (Gerilim_Baglanti == 1) //DELTA
                 {
-                    // For delta the ratio result is further divided by the "1,72" constant, so the
+                    // For delta the ratio result is further divided by the 1.72 constant, so the
                     // register value is smaller than in the Y case for the same input.
-                    hesapla = (Convert.ToDouble(nm_gerilim_yuk.Text) / Gerilim_Trafo) / Convert.ToDouble("1,72");
+                    hesapla = (Convert.ToDouble(nm_gerilim_yuk.Text) / Gerilim_Trafo) / 1.72;
                     sonuc_yuk_gerilim = (Int16)hesapla;
                 }
             }
@@ -103,7 +103,14 @@ namespace EnerjiTakipSistemi
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
 
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch
+                    {
+                        ClBaglantiDurum.HaberlesmeKurulamadi(toolVeriAl);
+                    }
                 }
                 if (settings.comport.IsOpen)
                 {
