@@ -88,8 +88,8 @@ namespace EnerjiTakipSistemi
             if (ipadres == "" & Port == 0)
             {
                 // SerialPort settings such as PortName cannot be changed while the port is open,
-                // so they are applied only before opening. Open is outside any try, so a missing
-                // or busy port raises out of this handler.
+                // so they are applied only before opening. If a missing or busy port makes Open
+                // fail, an error is shown, the label is hidden and the handler returns.
                 if (!settings.comport.IsOpen)
                 {
                     settings.comport.BaudRate = settings.BaudRate;
@@ -97,7 +97,16 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.Open();
+                    }
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.IO.IOException)
+                    {
+                        MessageBox.Show(LangTur.HaberlesmeKurulamadi);
+                        toolVeriAl.Visible = false;
+                        return;
+                    }
                 }
 
                 if (settings.comport.IsOpen)
