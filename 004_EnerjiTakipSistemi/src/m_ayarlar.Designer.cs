@@ -9,7 +9,7 @@ namespace EnerjiTakipSistemi
         {
             if (nm_demeraj_carpani.Text != "")
             {
-                if (Convert.ToDouble(nm_demeraj_carpani.Text) < Convert.ToDouble("1,0") || Convert.ToDouble(nm_demeraj_carpani.Text) > Convert.ToDouble("10,0"))
+                if (Convert.ToDouble(nm_demeraj_carpani.Text) < 1.0 || Convert.ToDouble(nm_demeraj_carpani.Text) > 10.0)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
                     {
@@ -19,7 +19,7 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show("Akım Demeraj Çarpanı 1,0 ile 10,0 Arasında Olmalıdır !");
                     }
-                    nm_demeraj_carpani.Text = "3,0";
+                    nm_demeraj_carpani.Text = (3.0).ToString("0.0");
                 }
             }
         }
@@ -27,7 +27,7 @@ namespace EnerjiTakipSistemi
         {
             if (nm_yuk_frekans.Text != "")
             {
-                if (Convert.ToDouble(nm_yuk_frekans.Text) < Convert.ToDouble("45,0") || Convert.ToDouble(nm_yuk_frekans.Text) > Convert.ToDouble("70,0"))
+                if (Convert.ToDouble(nm_yuk_frekans.Text) < 45.0 || Convert.ToDouble(nm_yuk_frekans.Text) > 70.0)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
                     {
@@ -37,7 +37,7 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show("Yüksek Frekans Değeri 45,0 (Hz) ile 70,0 (Hz) Arasında Olmalıdır !");
                     }
-                    nm_yuk_frekans.Text = "51,0";
+                    nm_yuk_frekans.Text = (51.0).ToString("0.0");
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace EnerjiTakipSistemi
         {
             if (nm_yuk_frekans_his.Text != "")
             {
-                if (Convert.ToDouble(nm_yuk_frekans_his.Text) < Convert.ToDouble("0,1") || Convert.ToDouble(nm_yuk_frekans_his.Text) > Convert.ToDouble("20,0"))
+                if (Convert.ToDouble(nm_yuk_frekans_his.Text) < 0.1 || Convert.ToDouble(nm_yuk_frekans_his.Text) > 20.0)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
                     {
@@ -91,7 +91,7 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show("Yüksek Frekans Histerezis Değeri 0,1 (Hz) ile 20,0 (Hz) Arasında Olmalıdır !");
                     }
-                    nm_yuk_frekans_his.Text = "0,5";
+                    nm_yuk_frekans_his.Text = (0.5).ToString("0.0");
                 }
             }
         }
@@ -99,7 +99,7 @@ namespace EnerjiTakipSistemi
         {
             if (nm_dus_frekans.Text != "")
             {
-                if (Convert.ToDouble(nm_dus_frekans.Text) < Convert.ToDouble("45,0") || Convert.ToDouble(nm_dus_frekans.Text) > Convert.ToDouble("70,0"))
+                if (Convert.ToDouble(nm_dus_frekans.Text) < 45.0 || Convert.ToDouble(nm_dus_frekans.Text) > 70.0)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
                     {
@@ -109,7 +109,7 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show("Düşük Frekans Değeri 45,0 (Hz) ile 70,0 (Hz) Arasında Olmalıdır !");
                     }
-                    nm_dus_frekans.Text = "49,0";
+                    nm_dus_frekans.Text = (49.0).ToString("0.0");
                 }
             }
         }
@@ -153,7 +153,7 @@ namespace EnerjiTakipSistemi
         {
             if (nm_dus_frekans_his.Text != "")
             {
-                if (Convert.ToDouble(nm_dus_frekans_his.Text) < Convert.ToDouble("0,1") || Convert.ToDouble(nm_dus_frekans_his.Text) > Convert.ToDouble("20,0"))
+                if (Convert.ToDouble(nm_dus_frekans_his.Text) < 0.1 || Convert.ToDouble(nm_dus_frekans_his.Text) > 20.0)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
                     {
@@ -163,7 +163,7 @@ namespace EnerjiTakipSistemi
                     {
                         MessageBox.Show("Düşük Frekans Histerezis Değeri 0,1 (Hz) ile 20,0 (Hz) Arasında Olmalıdır !");
                     }
-                    nm_dus_frekans_his.Text = "0,5";
+                    nm_dus_frekans_his.Text = (0.5).ToString("0.0");
                 }
             }
         }
