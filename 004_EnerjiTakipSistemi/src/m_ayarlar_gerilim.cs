@@ -210,17 +210,26 @@ namespace EnerjiTakipSistemi
                 if (ip == "" & port == 0)
                 {
                     // Port settings are copied only while the port is closed, so new settings take
-                    // effect only once the port has been closed elsewhere. Open sits outside any
-                    // try. A missing or busy port throws from here and ends the click with nothing
+                    // effect only once the port has been closed elsewhere. A missing or busy port
+                    // is caught here, the strip turns red, and the click ends with nothing
                     // sent.
                     if (!settings.comport.IsOpen)
                     {
-                        settings.comport.BaudRate = settings.BaudRate;
-                        settings.comport.DataBits = settings.DataBits;
-                        settings.comport.StopBits = settings.StopBits;
-                        settings.comport.Parity = settings.Parity;
-                        settings.comport.PortName = settings.PortName;
-                        settings.comport.Open();
+                        try
+                        {
+                            settings.comport.BaudRate = settings.BaudRate;
+                            settings.comport.DataBits = settings.DataBits;
+                            settings.comport.StopBits = settings.StopBits;
+                            settings.comport.Parity = settings.Parity;
+                            settings.comport.PortName = settings.PortName;
+                            settings.comport.Open();
+                        }
+                        catch
+                        {
+                            toolVeriAl.Text = Lang.LangTur.HaberlesmeKurulamadi;
+                            toolVeriAl.Image = Properties.Resources.close_button;
+                            toolVeriAl.ForeColor = Color.Red;
+                        }
                     }
                     // Reached only after Open has succeeded. The four groups are then sent in a
                     // fixed order: high voltage, low voltage, asymmetry, then transformer ratio
