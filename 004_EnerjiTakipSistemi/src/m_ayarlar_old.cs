@@ -57,31 +57,51 @@ namespace EnerjiTakipSistemi
                 hstm_ys = Convert.ToDouble(nm_yuk_frekans.Text) * 10;
                 ys = (short)hstm_ys;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                toolVeriAl.Visible = false;
+                return;
+            }
             try
             {
                 // The wait time is sent unscaled, and the cast drops any fraction, so "2.7" is
-                // sent as 2. On a parse failure bkl stays 0 and 0 is written.
+                // sent as 2. On a parse failure nothing is written.
                 hstm_ys = Convert.ToDouble(nm_yuk_frekansBekleme.Text);
                 bkl = (short)hstm_ys;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                toolVeriAl.Visible = false;
+                return;
+            }
             try
             {
-                // The reset time is unscaled like the wait time. On a parse failure rst stays 0
-                // and 0 is written.
+                // The reset time is unscaled like the wait time. On a parse failure nothing is
+                // written.
                 hstm_ys = Convert.ToDouble(nm_yuk_frekansReset.Text);
                 rst = (short)hstm_ys;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                toolVeriAl.Visible = false;
+                return;
+            }
             try
             {
                 // Hysteresis is sent in tenths like the setpoint, so "0.5" becomes 5. On a parse
-                // failure hstm stays 0 and 0 is written.
+                // failure nothing is written.
                 hstm_ys = Convert.ToDouble(nm_yuk_frekans_his.Text) * 10;
                 hstm = (short)hstm_ys;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                toolVeriAl.Visible = false;
+                return;
+            }
             #endregion
 
             # region Seri Haberleşme
@@ -92,16 +112,23 @@ namespace EnerjiTakipSistemi
             {
                 #region Port acılıyor
                 // Settings are applied only while the port is closed. An already open port keeps
-                // its current baud rate, framing and name. Open() is not inside any try in this
-                // method.
+                // its current baud rate, framing and name. A failure to open is shown in a
+                // message box and nothing is sent.
                 if (!settings.comport.IsOpen)
                 {
-                    settings.comport.BaudRate = settings.BaudRate;
-                    settings.comport.DataBits = settings.DataBits;
-                    settings.comport.StopBits = settings.StopBits;
-                    settings.comport.Parity = settings.Parity;
-                    settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try
+                    {
+                        settings.comport.BaudRate = settings.BaudRate;
+                        settings.comport.DataBits = settings.DataBits;
+                        settings.comport.StopBits = settings.StopBits;
+                        settings.comport.Parity = settings.Parity;
+                        settings.comport.PortName = settings.PortName;
+                        settings.comport.Open();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 #endregion port acılıyor
 
@@ -361,6 +388,18 @@ namespace EnerjiTakipSistemi
                     else if (hata_1 == 0 && hata_2 == 0 && hata_3 == 1 && hata_4 == 1)
                     {
                         MessageBox.Show(Lang.LangTur.HataReset + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.YuksekFrekans + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
+                    else if (hata_1 == 1 && hata_2 == 0 && hata_3 == 1 && hata_4 == 0)
+                    {
+                        MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
+                    else if (hata_1 == 1 && hata_2 == 0 && hata_3 == 1 && hata_4 == 1)
+                    {
+                        MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set, " + Lang.LangTur.HataReset + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                    }
+                    else if (hata_1 == 1 && hata_2 == 1 && hata_3 == 0 && hata_4 == 1)
+                    {
+                        MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set, " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklenemedi);
                     }
                     #endregion
                 }
@@ -636,6 +675,18 @@ namespace EnerjiTakipSistemi
                         else if (hata_1 == 0 && hata_2 == 0 && hata_3 == 1 && hata_4 == 1)
                         {
                             MessageBox.Show(Lang.LangTur.HataReset + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.YuksekFrekans + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+                        else if (hata_1 == 1 && hata_2 == 0 && hata_3 == 1 && hata_4 == 0)
+                        {
+                            MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set " + Lang.LangTur.Ve + " " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + ", " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+                        else if (hata_1 == 1 && hata_2 == 0 && hata_3 == 1 && hata_4 == 1)
+                        {
+                            MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set, " + Lang.LangTur.HataReset + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
+                        }
+                        else if (hata_1 == 1 && hata_2 == 1 && hata_3 == 0 && hata_4 == 1)
+                        {
+                            MessageBox.Show(Lang.LangTur.YuksekFrekans + " Set, " + Lang.LangTur.HataBekleme + " " + Lang.LangTur.Ve + " " + Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklendi + ". " + Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklenemedi);
                         }
                         #endregion
                     }
