@@ -305,9 +305,13 @@ public partial class m_gucverileri : Form
                                     // use the same machine byte order, so the round trip keeps the
                                     // bit pattern exactly as parsed.
                                     Byte[] swenergy = BitConverter.GetBytes(uwenergy);
-                                    // L1 energy is the float divided by 1000, whatever
-                                    // multiversiyon holds.
+                                    // L1 energy follows the same multiversiyon rule as L2 and
+                                    // L3.
                                     float ActiveWatt = ((BitConverter.ToSingle(swenergy, 0)) / 1000);
+                                    if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                    {
+                                        ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
+                                    }
                                     txt_AktifEnerjiL1.Text = ActiveWatt.ToString();
 
                                     uwenergy = uint.Parse(
@@ -774,7 +778,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                             try
                             {
                                 // Same three swapped-word floats as the serial energy read, with
-                                // the same multiversiyon rule for L2 and L3.
+                                // the same multiversiyon rule for each phase.
                                 Register.RegisterIslem(send_buffer, BMSID, 3, 16, 21, 0, 6);
 
                                 if (stream.CanWrite)
@@ -803,6 +807,10 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
         System.Globalization.NumberStyles.AllowHexSpecifier);
                                         Byte[] swenergy = BitConverter.GetBytes(uwenergy);
                                         float ActiveWatt = ((BitConverter.ToSingle(swenergy, 0)) / 1000);
+                                        if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                        {
+                                            ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
+                                        }
                                         txt_AktifEnerjiL1.Text = ActiveWatt.ToString();
 
                                         uwenergy = uint.Parse(
