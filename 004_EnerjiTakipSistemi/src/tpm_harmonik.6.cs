@@ -792,8 +792,8 @@ namespace EnerjiTakipSistemi
                             stream = settings.client.GetStream();
                             Thread.Sleep(500);
                             // ReadTimeout is in milliseconds. A first Read that receives nothing
-                            // within it throws, and the outer empty catch then leaves every chart
-                            // as it was.
+                            // within it throws, and the outer catch then marks the link down and
+                            // empties the charts.
                             stream.ReadTimeout = Convert.ToInt32(Timeout);
 
                             if (stream.CanWrite)
@@ -1446,7 +1446,13 @@ namespace EnerjiTakipSistemi
                 }
                 catch
                 {
-
+                    Haberlesmiyor();
+                    chart2.Series["HDV-L1"].Points.Clear();
+                    chart2.Series["HDV-L2"].Points.Clear();
+                    chart2.Series["HDV-L3"].Points.Clear();
+                    chart1.Series["HDV L1-2"].Points.Clear();
+                    chart1.Series["HDV L2-3"].Points.Clear();
+                    chart1.Series["HDV L3-1"].Points.Clear();
                 }
             }
 
