@@ -438,7 +438,7 @@ namespace EnerjiTakipSistemi
                             }
                             // Cancelling and hiding keeps this instance and its control state for
                             // the next time the dialog is shown.
-                            e.Cancel = true;
+                            e.Cancel = e.CloseReason == CloseReason.UserClosing;
                             this.Hide();
                         }
                     }
@@ -488,7 +488,7 @@ namespace EnerjiTakipSistemi
                                 form1.tmrbtnkontrol.Enabled = true;
                             }
                         }
-                        e.Cancel = true;
+                        e.Cancel = e.CloseReason == CloseReason.UserClosing;
                         this.Hide();
                     }
                 }
@@ -603,7 +603,7 @@ namespace EnerjiTakipSistemi
                         {
                         }
                     }
-                    e.Cancel = true;
+                    e.Cancel = e.CloseReason == CloseReason.UserClosing;
                     this.Hide();
                 }
 
@@ -694,7 +694,7 @@ namespace EnerjiTakipSistemi
                             }
                         }
                     }
-                    e.Cancel = true;
+                    e.Cancel = e.CloseReason == CloseReason.UserClosing;
                     this.Hide();
                 }
 
@@ -704,7 +704,7 @@ namespace EnerjiTakipSistemi
                 {
                     // Any other combination of button texts only hides the form, without touching
                     // the open windows.
-                    e.Cancel = true;
+                    e.Cancel = e.CloseReason == CloseReason.UserClosing;
                     this.Hide();
                 }
             }

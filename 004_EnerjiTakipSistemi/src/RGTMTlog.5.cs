@@ -472,7 +472,7 @@ namespace EnerjiTakipSistemi
 
         #region ///////////////////// LOGU DURDUR ///////////////////////
         /// <summary>
-        /// Closing only hides the form and cancels the close. The recording timers are not touched
+        /// Closing by the user only hides the form and cancels the close. The recording timers are not touched
         /// here, so logging goes on in the background.
         /// </summary>
         private void Tpm_mt_log_FormClosing(object sender, FormClosingEventArgs e)
@@ -526,7 +526,7 @@ namespace EnerjiTakipSistemi
             dt_veri2.Value = dt_veri2.Value;
             dt2.Value = dt2.Value;
             this.Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
         #endregion
 

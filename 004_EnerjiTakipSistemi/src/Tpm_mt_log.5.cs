@@ -835,7 +835,7 @@ namespace EnerjiTakipSistemi
             this.Hide();
             // Cancelling the close keeps this instance alive. The logging timers are not stopped
             // here and keep running while the form is hidden.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
            
         }
 

@@ -669,10 +669,10 @@ namespace EnerjiTakipSistemi
 
                 }
             }
-            // The close is always cancelled and the form hidden. The instance, its grids and its
+            // A user's close is cancelled and the form hidden. The instance, its grids and its
             // Load-once setup survive for the next Show.
             Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
 
         }
 

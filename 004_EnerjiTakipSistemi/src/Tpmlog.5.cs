@@ -222,7 +222,7 @@ namespace EnerjiTakipSistemi
         }
 
         /// <summary>
-        /// Closing only hides the form, so the form keeps its timers and state and can be shown
+        /// Closing by the user only hides the form, so the form keeps its timers and state and can be shown
         /// again. It also hands auto-querying back to the main page. The main page timer is turned
         /// on only when logging is off and that page's query button is on.
         /// </summary>
@@ -284,7 +284,7 @@ namespace EnerjiTakipSistemi
 
             this.Hide();
             // Cancelling means Dispose is not reached by closing this form.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         #region Formu ve tabpageleri Dil göre Çevir

@@ -1303,10 +1303,10 @@ namespace EnerjiTakipSistemi
 
 
         /// <summary>
-        /// Closing is always cancelled and the form is only hidden. This instance and its grids
+        /// A user's close is cancelled and the form is only hidden. This instance and its grids
         /// survive, and Load is not repeated when the form is shown again, because it runs only
-        /// before the first showing. Cancel is set whatever the CloseReason, so a close that comes
-        /// through Application.Exit is vetoed here too.
+        /// before the first showing. A close for another reason, such as Application.Exit or a
+        /// shutdown, goes through.
         /// </summary>
         private void m_Sorgu_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1344,7 +1344,7 @@ namespace EnerjiTakipSistemi
             this.Hide();
             // Without this cancel the form would be disposed, and only the static fields would
             // carry over to a new instance.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         /// <summary>
