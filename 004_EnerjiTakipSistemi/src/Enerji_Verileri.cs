@@ -11,6 +11,7 @@ using EnerjiTakip.BLL;
 using System.IO;
 using EnerjiTakipSistemi.Class;
 using EnerjiTakipSistemi.Properties;
+using System.Linq;
 
 namespace EnerjiTakipSistemi
 {
@@ -489,7 +490,7 @@ namespace EnerjiTakipSistemi
                         toolVeriAl.Visible = false;
                     }
                 }
-                else if ((remoteHost != Dns.GetHostAddresses(settings.ETHID.ToString())))
+                else if (!remoteHost.SequenceEqual(Dns.GetHostAddresses(settings.ETHID.ToString())))
                 {
                     settings.client.Close();
                 }

@@ -424,7 +424,7 @@ namespace EnerjiTakipSistemi
                     else
                         ClBaglantiDurum.BaglantiYok(toolBaglanti);
                 }
-                else if (remoteHost != Dns.GetHostAddresses(settings.ETHID.ToString()))
+                else if (!remoteHost.SequenceEqual(Dns.GetHostAddresses(settings.ETHID.ToString())))
                     settings.client.Close();
             }
             catch { }

@@ -13,6 +13,7 @@ using EnerjiTakip.BLL;
 using EnerjiTakip.Model;
 using EnerjiTakipSistemi.Class;
 using System.Deployment.Application;
+using System.Linq;
 
 
 namespace EnerjiTakipSistemi {
@@ -640,7 +641,7 @@ namespace EnerjiTakipSistemi {
                         toolVeriAl.Visible = false;
                     }
                 }
-                else if(remoteHost != Dns.GetHostAddresses(settings.ETHID.ToString()))
+                else if(!remoteHost.SequenceEqual(Dns.GetHostAddresses(settings.ETHID.ToString())))
                 {
                     settings.client.Close();
                 }

@@ -17,6 +17,7 @@ using EnerjiTakipSistemi.Lang;
 using System.Windows.Forms.DataVisualization.Charting;
 using EnerjiTakip.BLL;
 using EnerjiTakip.Model;
+using System.Linq;
 
 namespace EnerjiTakipSistemi
 {
@@ -361,7 +362,7 @@ namespace EnerjiTakipSistemi
                     // success.
                     bool success = ar.AsyncWaitHandle.WaitOne(5000, true);
                 }
-                else if (remoteHost != Dns.GetHostAddresses(settings.ETHID.ToString()))
+                else if (!remoteHost.SequenceEqual(Dns.GetHostAddresses(settings.ETHID.ToString())))
                 {
                     settings.client.Close();
                 }
