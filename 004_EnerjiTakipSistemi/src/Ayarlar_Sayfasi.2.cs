@@ -87,7 +87,7 @@ namespace EnerjiTakipSistemi
                                 // driver buffer. BytesToRead is taken once, so a reply still
                                 // arriving at this point is read only in part and fails the CRC
                                 // check.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 // The CRC covers every received byte except the final two, which
@@ -138,7 +138,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 // CRC Calculation of received data
@@ -260,7 +260,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC = Register.crc16(receive_buffer, global_length - 2);
@@ -297,7 +297,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC = Register.crc16(receive_buffer, global_length - 2);
@@ -333,7 +333,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC = Register.crc16(receive_buffer, global_length - 2);
@@ -369,7 +369,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC = Register.crc16(receive_buffer, global_length - 2);
@@ -409,7 +409,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(out_data, 0, out_data.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC = Register.crc16(receive_buffer, global_length - 2);

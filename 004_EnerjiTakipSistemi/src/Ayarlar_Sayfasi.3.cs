@@ -274,7 +274,7 @@ namespace EnerjiTakipSistemi
                             // reply, global_length is 0 and the write is not counted, either
                             // through an exception caught below or through the failed header
                             // check.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The last two bytes are the CRC, computed over everything before
                             // them.
@@ -310,7 +310,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(tmp, 0, tmp.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc_degeri = Register.crc16(receive_buffer, global_length - 2);
                             byte[] data8 = BitConverter.GetBytes(crc_degeri);
@@ -333,7 +333,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(tmp, 0, tmp.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc_degeri = Register.crc16(receive_buffer, global_length - 2);
                             byte[] data8 = BitConverter.GetBytes(crc_degeri);
@@ -359,7 +359,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(tmp, 0, tmp.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc_degeri = Register.crc16(receive_buffer, global_length - 2);
                             byte[] data8 = BitConverter.GetBytes(crc_degeri);
@@ -385,7 +385,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(tmp, 0, tmp.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc_degeri = Register.crc16(receive_buffer, global_length - 2);
                             byte[] data8 = BitConverter.GetBytes(crc_degeri);
@@ -411,7 +411,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(tmp, 0, tmp.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc_degeri = Register.crc16(receive_buffer, global_length - 2);
                             byte[] data8 = BitConverter.GetBytes(crc_degeri);

@@ -101,7 +101,7 @@ namespace EnerjiTakipSistemi
                                 // Only the span filled by the previous reply is cleared, since
                                 // global_length still holds that reply's length at this point.
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 // The checksum covers every byte but the last two. Those two must
                                 // hold bits 8-15 and then bits 0-7 of the crc16 result, as split
@@ -147,7 +147,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(SendBuffer, 0, SendBuffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
@@ -401,7 +401,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(SendBuffer, 0, SendBuffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);
@@ -437,7 +437,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(SendBuffer, 0, SendBuffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int checksum = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_ = BitConverter.GetBytes(checksum);

@@ -90,7 +90,7 @@ namespace EnerjiTakipSistemi
                         // global_length is still 0, so nothing is cleared.
                         Array.Clear(receive_buffer, 0, global_length);
 
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                         // If nothing arrived within the wait, global_length is 0 and the index
                         // global_length - 2 below is negative. The exception is caught and the
@@ -135,7 +135,7 @@ namespace EnerjiTakipSistemi
 
                         Array.Clear(receive_buffer, 0, global_length);
 
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                         settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -378,7 +378,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(myWritedata, 0, myWritedata.Length);
                                 Thread.Sleep(1500);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -427,7 +427,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(myWritedata, 0, myWritedata.Length);
                                 Thread.Sleep(1500);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                                 settings.comport.Read(receive_buffer, 0, global_length);
 

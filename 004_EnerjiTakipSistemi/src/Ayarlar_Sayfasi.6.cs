@@ -122,7 +122,7 @@ namespace EnerjiTakipSistemi
                                 // 2 below is negative and throws at the latest. The empty catch
                                 // then leaves sya_TAG at 0, and the register is reported as not
                                 // loaded.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 // crc16 covers every byte except the last two, which hold the
@@ -167,7 +167,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(WriteBuffer, 0, WriteBuffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int dCRC = Register.crc16(receive_buffer, global_length - 2);
@@ -458,7 +458,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(WriteBuffer, 0, WriteBuffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 // The reply is read after a fixed 500 ms wait. Fewer than two
                                 // bytes makes the index below negative and leaves enA_TAG at 0.
                                 settings.comport.Read(receive_buffer, 0, global_length);
@@ -498,7 +498,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(WriteBuffer, 0, WriteBuffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int dCRC = Register.crc16(receive_buffer, global_length - 2);
@@ -739,7 +739,7 @@ namespace EnerjiTakipSistemi
                             Array.Clear(receive_buffer, 0, global_length);
                             // Fewer than two received bytes makes the index global_length - 2
                             // negative. The empty catch then leaves the text boxes unchanged.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int yCRC = Register.crc16(receive_buffer, global_length - 2);

@@ -85,7 +85,7 @@ namespace EnerjiTakipSistemi
                             // reset to 0 at the start. The Read then fills from index 0 with only
                             // the bytes that arrived during the 500 ms wait.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -149,7 +149,7 @@ namespace EnerjiTakipSistemi
                             Array.Clear(receive_buffer, 0, global_length);
                             // Whatever arrived during the wait is the whole reply, and it is read
                             // from index 0.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -462,7 +462,7 @@ namespace EnerjiTakipSistemi
                             // Clears the length of the previous reply only, the same rule as in
                             // the voltage read.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -512,7 +512,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(register, 0, register.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -812,7 +812,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(register, 0, register.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -860,7 +860,7 @@ namespace EnerjiTakipSistemi
                             // global_length still holds the length of the limits reply at this
                             // point, so exactly those bytes are cleared.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 

@@ -80,7 +80,7 @@ namespace EnerjiTakipSistemi
                             // must still hold that read's size here. On the first query it is 0
                             // and nothing is cleared beyond the two header bytes reset above.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             // With fewer than two bytes received, the length passed here and the
@@ -144,7 +144,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -405,7 +405,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -456,7 +456,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);

@@ -742,7 +742,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 // Whatever has arrived after 500 ms is taken as the whole reply.
                                 Thread.Sleep(500);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                             }
                             // The reply must echo the address and function code 3; this serial
@@ -1170,7 +1170,7 @@ namespace EnerjiTakipSistemi
                                 Array.Clear(receive_buffer, 0, global_length);
                                 // Whatever has arrived after 500 ms is taken as the whole reply; a
                                 // reply still arriving then fails the CRC check.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int calc_crc = Register.crc16(receive_buffer, global_length - 2);
@@ -1223,7 +1223,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int calc_crc = Register.crc16(receive_buffer, global_length - 2);
@@ -1264,7 +1264,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int calc_crc = Register.crc16(receive_buffer, global_length - 2);
@@ -1304,7 +1304,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int calc_crc = Register.crc16(receive_buffer, global_length - 2);
@@ -1453,7 +1453,7 @@ namespace EnerjiTakipSistemi
                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                         Thread.Sleep(500);
                         Array.Clear(receive_buffer, 0, global_length);
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                         settings.comport.Read(receive_buffer, 0, global_length);
 
                         int calc_crc = Register.crc16(receive_buffer, global_length - 2);
@@ -1525,7 +1525,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int calc_crc = Register.crc16(receive_buffer,global_length - 2);
@@ -1590,7 +1590,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int calc_crc = Register.crc16(receive_buffer, global_length - 2);

@@ -552,7 +552,7 @@ namespace EnerjiTakipSistemi
                         // overwritten on the next line. Swapping the two lines would clear the new
                         // length instead.
                         Array.Clear(receive_buffer, 0, global_length);
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                         settings.comport.Read(receive_buffer, 0, global_length);
 
                         int CRC_kontrol = 0;
@@ -773,7 +773,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(herhangikomut, 0, herhangikomut.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int CRC_kontrol = 0;

@@ -238,9 +238,9 @@ namespace EnerjiTakipSistemi
                             // This clears only the span filled by the previous read, because
                             // global_length still holds the old length at this point.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
-                            // If more bytes are waiting than receive_buffer holds, Read throws and
-                            // the catch below skips this record set.
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
+                            // At most receive_buffer's length is read; later bytes wait for the
+                            // next read.
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             // With fewer than two bytes received, the length and indexes here
@@ -274,7 +274,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(msg, 0, msg.Length);
                             System.Threading.Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int CRCiki = Register.crc16(receive_buffer, global_length - 2);

@@ -72,7 +72,7 @@ namespace EnerjiTakipSistemi {
                             // Only the previous reply's bytes need clearing, since global_length
                             // still holds that reply's length until the next line.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             // The CRC covers every byte except the last two, which carry the CRC
@@ -117,7 +117,7 @@ namespace EnerjiTakipSistemi {
                             settings.comport.Write(register, 0, register.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc1 = Register.crc16(receive_buffer, global_length - 2);
@@ -163,7 +163,7 @@ namespace EnerjiTakipSistemi {
                             settings.comport.Write(register, 0, register.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc1 = Register.crc16(receive_buffer, global_length - 2);
@@ -208,7 +208,7 @@ namespace EnerjiTakipSistemi {
                                 settings.comport.Write(register, 0, register.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc1 = Register.crc16(receive_buffer, global_length - 2);
@@ -241,7 +241,7 @@ namespace EnerjiTakipSistemi {
                                 settings.comport.Write(register, 0, register.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc1 = Register.crc16(receive_buffer, global_length - 2);
@@ -278,7 +278,7 @@ namespace EnerjiTakipSistemi {
                                 settings.comport.Write(register, 0, register.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc1 = Register.crc16(receive_buffer, global_length - 2);

@@ -114,9 +114,9 @@ namespace EnerjiTakipSistemi
                                     // whole buffer, because global_length still holds that earlier
                                     // count.
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    // Read throws if more bytes are waiting than receive_buffer
-                                    // can take. The step's catch then skips this query.
-                                    global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                    // At most receive_buffer's length is read; later bytes wait
+                                    // for the next read.
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                     settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                     // The CRC is computed over every received byte except the last
@@ -164,7 +164,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(buffer, 0, buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                     settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                     int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -216,7 +216,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(buffer, 0, buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                     settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                     int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -270,7 +270,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(buffer, 0, buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                         settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -309,7 +309,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(buffer, 0, buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                         settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -353,7 +353,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(buffer, 0, buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;                                                        //Serial Comport buffer data check
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);                                                        //Serial Comport buffer data check
                                         settings.comport.Read(receive_buffer, 0, global_length);                        //read serialport-data
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);

@@ -103,7 +103,7 @@ namespace EnerjiTakipSistemi
                                     // is read short and then fails the CRC test. Its remaining
                                     // bytes stay in the driver and are read in front of the next
                                     // reply.
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
 
                                     // For a reply of N bytes the CRC covers bytes 0 to N−3 and
@@ -198,7 +198,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -268,7 +268,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -320,7 +320,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -370,7 +370,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -418,7 +418,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -469,7 +469,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -521,7 +521,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(buffer, 0, buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
 
                                     int result = Register.crc16(receive_buffer, (global_length - 2));
@@ -583,7 +583,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -632,7 +632,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -684,7 +684,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -734,7 +734,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -783,7 +783,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -832,7 +832,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -885,7 +885,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -934,7 +934,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));
@@ -987,7 +987,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int result1 = Register.crc16(receive_buffer, (global_length - 2));

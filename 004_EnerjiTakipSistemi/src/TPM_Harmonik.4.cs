@@ -70,7 +70,7 @@ namespace EnerjiTakipSistemi
 										// BytesToRead is whatever has arrived so far. The frame
 										// length, and therefore the CRC range, comes from this
 										// count, not from the byte count in byte 2.
-										global_length = settings.comport.BytesToRead;
+										global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 										settings.comport.Read(receive_buffer, 0, global_length);
 										// The CRC covers the frame except its last two bytes.
 										int crc = Register.crc16(receive_buffer,global_length-2);
@@ -113,7 +113,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -156,7 +156,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -187,7 +187,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -219,7 +219,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -251,7 +251,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -282,7 +282,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -330,7 +330,7 @@ namespace EnerjiTakipSistemi
 										settings.comport.Write(b, 0, b.Length);
 										Thread.Sleep(500);
 										Array.Clear(receive_buffer,0,global_length);
-										global_length = settings.comport.BytesToRead;
+										global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 										settings.comport.Read(receive_buffer, 0, global_length);
 										int crc = Register.crc16(receive_buffer,global_length-2);
 										byte[] CRC = BitConverter.GetBytes(crc);
@@ -358,7 +358,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -389,7 +389,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -420,7 +420,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -451,7 +451,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -482,7 +482,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -513,7 +513,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -544,7 +544,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -575,7 +575,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer,0,global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);
@@ -607,7 +607,7 @@ namespace EnerjiTakipSistemi
 												settings.comport.Write(b, 0, b.Length);
 												Thread.Sleep(500);
 												Array.Clear(receive_buffer, 0, global_length);
-												global_length = settings.comport.BytesToRead;
+												global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 												settings.comport.Read(receive_buffer, 0, global_length);
 												int crc = Register.crc16(receive_buffer,global_length-2);
 												byte[] CRC = BitConverter.GetBytes(crc);

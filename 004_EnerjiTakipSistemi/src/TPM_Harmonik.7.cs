@@ -99,7 +99,7 @@ namespace EnerjiTakipSistemi
                                 // This clears using the previous reply's length, so it has to run
                                 // before global_length is overwritten.
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                 // BitConverter is little-endian on Windows, so index 0 holds bits
@@ -151,7 +151,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -206,7 +206,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -257,7 +257,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -318,7 +318,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -352,7 +352,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -403,7 +403,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
@@ -450,7 +450,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         System.Threading.Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);

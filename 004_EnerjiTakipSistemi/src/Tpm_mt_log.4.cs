@@ -258,7 +258,7 @@ namespace EnerjiTakipSistemi
                         // cut short and fails the checksum at 238.
                         Thread.Sleep(500);
                         Array.Clear(receive_buffer, 0, global_length);
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                         settings.comport.Read(receive_buffer, 0, global_length);
 

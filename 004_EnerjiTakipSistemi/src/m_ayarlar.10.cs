@@ -74,7 +74,7 @@ namespace EnerjiTakipSistemi
                                 // buffer. That is enough because every byte this read uses is
                                 // overwritten or lies beyond the new length.
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 // The reply length is whatever had arrived after the wait, not a
                                 // length taken from the frame. With an empty reply, global_length
                                 // - 2 and global_length - 1 are negative, so the code throws (at
@@ -123,7 +123,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(ax, 0, ax.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
@@ -157,7 +157,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(ax, 0, ax.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
@@ -213,7 +213,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(ax, 0, ax.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
@@ -257,7 +257,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(ax, 0, ax.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
@@ -290,7 +290,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(ax, 0, ax.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])

@@ -435,7 +435,7 @@ namespace EnerjiTakipSistemi
                                 // global_length - 2 small or negative. It then either fails the
                                 // checks or throws, and the empty catch below swallows the
                                 // exception without showing either status message.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int receive_count = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] receive_Crc = BitConverter.GetBytes(receive_count);
@@ -472,7 +472,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(Veri_gonder, 0, Veri_gonder.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int receive_count = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] receive_Crc = BitConverter.GetBytes(receive_count);

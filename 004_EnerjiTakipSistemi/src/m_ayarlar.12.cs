@@ -154,7 +154,7 @@ namespace EnerjiTakipSistemi
                             // Clears only the bytes the previous reply used. global_length carries
                             // that count from one register to the next.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
 
@@ -210,7 +210,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(msg_send, 0, msg_send.Length);
                             System.Threading.Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int CRC = Register.crc16(receive_buffer, (global_length - 2));
@@ -257,7 +257,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(msg_send, 0, msg_send.Length);
                             System.Threading.Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int CRC = Register.crc16(receive_buffer, (global_length - 2));
@@ -305,7 +305,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(msg_send, 0, msg_send.Length);
                             System.Threading.Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int CRC = Register.crc16(receive_buffer, (global_length - 2));
@@ -351,7 +351,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(msg_send, 0, msg_send.Length);
                             System.Threading.Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int CRC = Register.crc16(receive_buffer, (global_length - 2));

@@ -122,7 +122,7 @@ namespace EnerjiTakipSistemi
                             // BytesToRead is sampled only once, after the wait. Bytes that arrive
                             // later stay in the port's input buffer and end up at the front of the
                             // next step's reply.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // If fewer than two bytes were received, the CRC length and the tail
                             // indexes go negative. The step then either fails the check or throws
@@ -167,7 +167,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             //değerin Teyit edilmesi.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_2 = BitConverter.GetBytes(crc);
@@ -199,7 +199,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             //değerin Teyit edilmesi.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_2 = BitConverter.GetBytes(crc);
@@ -232,7 +232,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             //değerin Teyit edilmesi.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_2 = BitConverter.GetBytes(crc);
@@ -269,7 +269,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             //değerin Teyit edilmesi.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_2 = BitConverter.GetBytes(crc);

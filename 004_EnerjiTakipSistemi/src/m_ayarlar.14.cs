@@ -104,7 +104,7 @@ namespace EnerjiTakipSistemi
                                 // global_length carries that length over from the step before,
                                 // which is why it is set to 0 at the start of the click.
                                 System.Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 // With no bytes waiting, global_length is 0 and the reply indexes
                                 // below become -2 and -1. The exception that follows lands in the
@@ -163,7 +163,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(deger, 0, deger.Length);
                                 Thread.Sleep(500);
                                 System.Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] veri = BitConverter.GetBytes(crc);
@@ -204,7 +204,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(deger, 0, deger.Length);
                                 Thread.Sleep(500);
                                 System.Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] veri = BitConverter.GetBytes(crc);
@@ -245,7 +245,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(deger, 0, deger.Length);
                                 Thread.Sleep(500);
                                 System.Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] veri = BitConverter.GetBytes(crc);

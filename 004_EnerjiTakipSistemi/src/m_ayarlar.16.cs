@@ -78,7 +78,7 @@ namespace EnerjiTakipSistemi
                             Array.Clear(receive_buffer, 0, global_length);
                             // BytesToRead sets the read length. receive_buffer must be at least
                             // that large, or Read throws ArgumentException.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The last two bytes of the reply carry the checksum, so crc16 covers
                             // everything before them. For an 8-byte reply it runs over bytes 0 to
@@ -124,7 +124,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CRCinfo = Register.crc16(receive_buffer, global_length - 2);
                             Byte[] CRC = BitConverter.GetBytes(CRCinfo);
@@ -297,7 +297,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CRCinfo = Register.crc16(receive_buffer, global_length - 2);
                             Byte[] CRC = BitConverter.GetBytes(CRCinfo);
@@ -330,7 +330,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CRCinfo = Register.crc16(receive_buffer, global_length - 2);
                             Byte[] CRC = BitConverter.GetBytes(CRCinfo);
@@ -480,7 +480,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CRCinfo = Register.crc16(receive_buffer, global_length - 2);
                             Byte[] CRC = BitConverter.GetBytes(CRCinfo);
@@ -512,7 +512,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CRCinfo = Register.crc16(receive_buffer, global_length - 2);
                             Byte[] CRC = BitConverter.GetBytes(CRCinfo);

@@ -91,7 +91,7 @@ namespace EnerjiTakipSistemi
 
                             // For a function-6 write the echo is the same 8 bytes as the request,
                             // so a complete reply leaves global_length at 8.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -142,7 +142,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -329,7 +329,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -366,7 +366,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -608,7 +608,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -656,7 +656,7 @@ namespace EnerjiTakipSistemi
                             // this clears exactly those bytes before the baud reply is read.
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 

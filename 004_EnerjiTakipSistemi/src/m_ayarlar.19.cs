@@ -285,7 +285,7 @@ namespace EnerjiTakipSistemi
                                 // register's Array.Clear wipes. Bytes that arrive after the
                                 // snapshot stay in the port's input buffer and become the start of
                                 // the next read.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 // The read takes exactly the bytes counted by BytesToRead,
                                 // starting at index 0.
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
@@ -346,7 +346,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -384,7 +384,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -421,7 +421,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -455,7 +455,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -564,7 +564,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -600,7 +600,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -634,7 +634,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -671,7 +671,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -712,7 +712,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -815,7 +815,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -849,7 +849,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -883,7 +883,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -917,7 +917,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -1012,7 +1012,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -1046,7 +1046,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                                 Thread.Sleep(500);       //0,5 sn bekletiliyor
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                                 int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor
@@ -1102,7 +1102,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(message, 0, message.Length); //Bilgisayardaki Set değerini portlayıp cihaza gönderiliyor
                             Thread.Sleep(500);       //0,5 sn bekletiliyor
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length); //Porttan gelen buffer değer okunuyor
 
                             int crccalc = Register.crc16(receive_buffer, global_length - 2);  //Crc hesaplanıyor

@@ -83,7 +83,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(@sbyte, 0, @sbyte.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -117,7 +117,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(@sbyte, 0, @sbyte.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -152,7 +152,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(@sbyte, 0, @sbyte.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -187,7 +187,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(@sbyte, 0, @sbyte.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -470,7 +470,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(@sbyte, 0, @sbyte.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);

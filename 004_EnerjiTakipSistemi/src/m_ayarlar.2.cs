@@ -87,7 +87,7 @@ namespace EnerjiTakipSistemi
                         Thread.Sleep(500);
                         Array.Clear(receive_buffer, 0, global_length);
 
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                         settings.comport.Read(receive_buffer, 0, global_length);
 
                         // The checksum covers every byte but the last two. BitConverter is

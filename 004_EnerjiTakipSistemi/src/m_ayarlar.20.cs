@@ -96,7 +96,7 @@ namespace EnerjiTakipSistemi
                             // Read is asked for exactly BytesToRead, so it returns without waiting
                             // for more. Bytes that arrive after this point stay in the port's
                             // buffer and are read as the start of the next reply.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             // The CRC covers every byte except the last two. On little-endian
@@ -155,7 +155,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int test = Register.crc16(receive_buffer, global_length - 2);
@@ -396,7 +396,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int test = Register.crc16(receive_buffer, global_length - 2);
@@ -446,7 +446,7 @@ namespace EnerjiTakipSistemi
                             // read.
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int test = Register.crc16(receive_buffer, global_length - 2);
@@ -696,7 +696,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int test = Register.crc16(receive_buffer, global_length - 2);
@@ -742,7 +742,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int test = Register.crc16(receive_buffer, global_length - 2);

@@ -90,7 +90,7 @@ namespace EnerjiTakipSistemi
                             // global_length was set to 0 above, so this clears nothing here. The
                             // buffer is filled again by the Read that follows.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crcBytes = BitConverter.GetBytes(crc);
@@ -126,7 +126,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(b, 0, b.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crcBytes = BitConverter.GetBytes(crc);
@@ -302,7 +302,7 @@ namespace EnerjiTakipSistemi
                         settings.comport.Write(b, 0, b.Length);
                         Thread.Sleep(500);
                         Array.Clear(receive_buffer, 0, global_length);
-                        global_length = settings.comport.BytesToRead;
+                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                         settings.comport.Read(receive_buffer, 0, global_length);
                         int crc = Register.crc16(receive_buffer, global_length - 2);
                         byte[] crcBytes = BitConverter.GetBytes(crc);

@@ -154,7 +154,7 @@ namespace EnerjiTakipSistemi
                                 Array.Clear(receive_buffer, 0, global_length);
                                 // This takes whatever arrived during the sleep. A reply still
                                 // arriving is read short and then fails the checksum.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 // The checksum covers every byte except the last two, which carry
                                 // the device's own checksum.
@@ -198,7 +198,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int control_num = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] control = BitConverter.GetBytes(control_num);
@@ -259,7 +259,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int control_num = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] control = BitConverter.GetBytes(control_num);
@@ -291,7 +291,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int control_num = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] control = BitConverter.GetBytes(control_num);
@@ -563,7 +563,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int control_num = Register.crc16(receive_buffer, global_length - 2);
                             byte[] control = BitConverter.GetBytes(control_num);

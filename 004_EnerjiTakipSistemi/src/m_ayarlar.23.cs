@@ -79,7 +79,7 @@ namespace EnerjiTakipSistemi
                             // This clears only the bytes of the previous reply. global_length was
                             // set to 0 above, so on the first pass nothing is cleared.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int deger = Register.crc16(receive_buffer, global_length - 2);
                             byte[] ki = BitConverter.GetBytes(deger);
@@ -115,7 +115,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(buffer, 0, buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int deger = Register.crc16(receive_buffer, global_length - 2);
                             byte[] ki = BitConverter.GetBytes(deger);

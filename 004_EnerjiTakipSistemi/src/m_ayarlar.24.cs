@@ -131,7 +131,7 @@ namespace EnerjiTakipSistemi
                             // partial reply fails the CRC test. With no reply, global_length is 0
                             // and the indexes below go negative. Either the test fails on the
                             // cleared bytes or the exception is swallowed, and the flag stays 0.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The CRC covers every byte except the last two. The reply's first CRC
                             // byte is matched against crc1[1] and its last against crc1[0].
@@ -183,7 +183,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int val = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc1 = BitConverter.GetBytes(val);
@@ -222,7 +222,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int val = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc1 = BitConverter.GetBytes(val);
@@ -262,7 +262,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int val = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc1 = BitConverter.GetBytes(val);

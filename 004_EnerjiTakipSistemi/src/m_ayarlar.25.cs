@@ -81,7 +81,7 @@ namespace EnerjiTakipSistemi
                             // CRC comparison and shows the communication error.
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crcpic = BitConverter.GetBytes(crc);
@@ -121,7 +121,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(register, 0, register.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crcpic = BitConverter.GetBytes(crc);

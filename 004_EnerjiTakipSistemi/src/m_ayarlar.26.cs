@@ -186,7 +186,7 @@ namespace EnerjiTakipSistemi
                                 // Only the bytes of the previous reply are cleared. Bytes beyond
                                 // that length are left as they are.
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 // An empty or too-short reply cannot set the flag: either the id
                                 // check fails or the negative length or index throws into the
                                 // empty catch.
@@ -235,7 +235,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(package, 0, package.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int tmp = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] b = BitConverter.GetBytes(tmp);
@@ -270,7 +270,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(package, 0, package.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int tmp = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] b = BitConverter.GetBytes(tmp);
@@ -305,7 +305,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(package, 0, package.Length);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int tmp = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] b = BitConverter.GetBytes(tmp);
@@ -404,7 +404,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(package, 0, package.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int tmp = Register.crc16(receive_buffer, global_length - 2);
                             byte[] b = BitConverter.GetBytes(tmp);
@@ -439,7 +439,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(package, 0, package.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int tmp = Register.crc16(receive_buffer, global_length - 2);
                             byte[] b = BitConverter.GetBytes(tmp);
@@ -473,7 +473,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(package, 0, package.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int tmp = Register.crc16(receive_buffer, global_length - 2);
                             byte[] b = BitConverter.GetBytes(tmp);
@@ -508,7 +508,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(package, 0, package.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int tmp = Register.crc16(receive_buffer, global_length - 2);
                             byte[] b = BitConverter.GetBytes(tmp);

@@ -186,7 +186,7 @@ namespace EnerjiTakipSistemi
                                 // thread is blocked meanwhile.
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 byte[] crc = new byte[2];
@@ -233,7 +233,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(SERIALport_array, 0, 8);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 byte[] crc = new byte[2];
@@ -413,7 +413,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(SERIALport_array, 0, 8);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             byte[] crc = new byte[2];
@@ -616,7 +616,7 @@ namespace EnerjiTakipSistemi
                                 // BytesToRead is sampled once after the wait. Bytes arriving later
                                 // stay in the port buffer and are read as the start of the next
                                 // reply.
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 byte[] crc = new byte[2];
@@ -669,7 +669,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.Write(SERIALport_array, 0, 8);
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 byte[] crc = new byte[2];

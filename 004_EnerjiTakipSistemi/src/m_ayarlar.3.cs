@@ -130,7 +130,7 @@ namespace EnerjiTakipSistemi
                             // least 2 s.
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The CRC is computed over everything except the last two bytes. It is
                             // then split with BitConverter, which is little-endian on Windows, so
@@ -170,7 +170,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(Buffer, 0, Buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CrcHesapla = Register.crc16(receive_buffer, global_length - 2);
                             byte[] ByteDegeriHesap = BitConverter.GetBytes(CrcHesapla);
@@ -201,7 +201,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(Buffer, 0, Buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CrcHesapla = Register.crc16(receive_buffer, global_length - 2);
                             byte[] ByteDegeriHesap = BitConverter.GetBytes(CrcHesapla);
@@ -232,7 +232,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(Buffer, 0, Buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int CrcHesapla = Register.crc16(receive_buffer, global_length - 2);
                             byte[] ByteDegeriHesap = BitConverter.GetBytes(CrcHesapla);

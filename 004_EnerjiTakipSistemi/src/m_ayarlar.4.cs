@@ -75,7 +75,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
 
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             //Crc16 Doğrulaması
@@ -109,7 +109,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
 
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             //Crc16 Doğrulaması

@@ -126,7 +126,7 @@ namespace EnerjiTakipSistemi
                             // Clears just the bytes the previous reply filled; global_length is
                             // that reply's size.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The CRC covers every reply byte except the last two.
                             int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -171,7 +171,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_degeri = BitConverter.GetBytes(crc);
@@ -206,7 +206,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_degeri = BitConverter.GetBytes(crc);
@@ -241,7 +241,7 @@ namespace EnerjiTakipSistemi
                             settings.comport.Write(send_buffer, 0, send_buffer.Length);
                             Thread.Sleep(500);
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_degeri = BitConverter.GetBytes(crc);

@@ -166,7 +166,7 @@ namespace EnerjiTakipSistemi
                                 // the last two read.
                                 Array.Clear(receive_buffer, 0, global_length);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 // The CRC covers every reply byte except the last two. On
@@ -226,7 +226,7 @@ namespace EnerjiTakipSistemi
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -288,7 +288,7 @@ namespace EnerjiTakipSistemi
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -341,7 +341,7 @@ namespace EnerjiTakipSistemi
                                 Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
 
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 int crc = Register.crc16(receive_buffer, global_length - 2);

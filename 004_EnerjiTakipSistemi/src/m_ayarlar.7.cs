@@ -83,7 +83,7 @@ namespace EnerjiTakipSistemi
                                       // below overwrites from index 0. Because global_length was
                                       // reset above, the first clear in a click clears nothing.
                                       Array.Clear(receive_buffer, 0, global_length);
-                                      global_length = settings.comport.BytesToRead;
+                                      global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                       settings.comport.Read(receive_buffer, 0, global_length);
                                       // The CRC covers the reply minus its two trailing CRC bytes,
                                       // so an 8-byte echo is checked over its first 6 bytes.
@@ -126,7 +126,7 @@ namespace EnerjiTakipSistemi
                                       Thread.Sleep(500);
                                       #region sonuç alma
                                       Array.Clear(receive_buffer, 0, global_length);
-                                      global_length = settings.comport.BytesToRead;
+                                      global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                       settings.comport.Read(receive_buffer, 0, global_length);
                                       int crc = Register.crc16(receive_buffer, (global_length - 2));
                                       byte[] crc_ = BitConverter.GetBytes(crc);
@@ -313,7 +313,7 @@ namespace EnerjiTakipSistemi
                                       Thread.Sleep(500);
                                       #region sonuç alma
                                       Array.Clear(receive_buffer, 0, global_length);
-                                      global_length = settings.comport.BytesToRead;
+                                      global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                       settings.comport.Read(receive_buffer, 0, global_length);
                                       int crc = Register.crc16(receive_buffer, (global_length - 2));
                                       byte[] crc_ = BitConverter.GetBytes(crc);
@@ -347,7 +347,7 @@ namespace EnerjiTakipSistemi
                                       Thread.Sleep(500);
                                       #region sonuç alma
                                       Array.Clear(receive_buffer, 0, global_length);
-                                      global_length = settings.comport.BytesToRead;
+                                      global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                       settings.comport.Read(receive_buffer, 0, global_length);
                                       int crc = Register.crc16(receive_buffer, (global_length - 2));
                                       byte[] crc_ = BitConverter.GetBytes(crc);
@@ -550,7 +550,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             #region sonuç alma
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, (global_length - 2));
                             byte[] crc_ = BitConverter.GetBytes(crc);
@@ -591,7 +591,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             #region sonuç alma
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             int crc = Register.crc16(receive_buffer, (global_length - 2));
                             byte[] crc_ = BitConverter.GetBytes(crc);

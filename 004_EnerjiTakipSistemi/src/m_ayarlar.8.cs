@@ -86,7 +86,7 @@ namespace EnerjiTakipSistemi
                             // BytesToRead counts only what has arrived during the 500 ms wait. A
                             // reply that is still arriving is read short, and the CRC comparison
                             // fails.
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             // The checksum covers every received byte except the two trailing CRC
@@ -135,7 +135,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -330,7 +330,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -371,7 +371,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
 
                             int crc = Register.crc16(receive_buffer, global_length - 2);

@@ -85,7 +85,7 @@ namespace EnerjiTakipSistemi
 
                 // Takes everything received so far as one frame. Any stray bytes in the port
                 // buffer become part of it.
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 // If nothing arrived, global_length is 0, and indexing at global_length - 2
@@ -135,7 +135,7 @@ namespace EnerjiTakipSistemi
 
                 Array.Clear(receive_buffer, 0, global_length);
 
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -176,7 +176,7 @@ namespace EnerjiTakipSistemi
 
                 Array.Clear(receive_buffer, 0, global_length);
 
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -217,7 +217,7 @@ namespace EnerjiTakipSistemi
 
                 Array.Clear(receive_buffer, 0, global_length);
 
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -258,7 +258,7 @@ namespace EnerjiTakipSistemi
 
                 Array.Clear(receive_buffer, 0, global_length);
 
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -299,7 +299,7 @@ namespace EnerjiTakipSistemi
 
                 Array.Clear(receive_buffer, 0, global_length);
 
-                global_length = settings.comport.BytesToRead;
+                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                 settings.comport.Read(receive_buffer, 0, global_length);
 
                 int crc = Register.crc16(receive_buffer, global_length - 2);

@@ -275,7 +275,7 @@ namespace EnerjiTakipSistemi
                                     // BytesToRead counts only the bytes that have arrived by the
                                     // end of the 500 ms wait. A reply that is still arriving is
                                     // read short, fails the check, and leaves the flag at 0.
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     // receive_buffer must be at least as long as the bytes
                                     // waiting, or Read throws. That exception ends in the empty
                                     // catch around this step and the flag stays 0.
@@ -345,7 +345,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -385,7 +385,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -424,7 +424,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -573,7 +573,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -610,7 +610,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -646,7 +646,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -682,7 +682,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -824,7 +824,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -860,7 +860,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -896,7 +896,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -938,7 +938,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -1087,7 +1087,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);
@@ -1122,7 +1122,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(transmit_buffer, 0, transmit_buffer.Length);
                                     Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int checksum = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] crcValue = System.BitConverter.GetBytes(checksum);

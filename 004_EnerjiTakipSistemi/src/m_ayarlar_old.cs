@@ -161,7 +161,7 @@ namespace EnerjiTakipSistemi
                             // matching an older reply.
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -216,7 +216,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -259,7 +259,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 
@@ -302,7 +302,7 @@ namespace EnerjiTakipSistemi
 
                             Array.Clear(receive_buffer, 0, global_length);
 
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
 
                             settings.comport.Read(receive_buffer, 0, global_length);
 

@@ -81,7 +81,7 @@ public partial class m_gucverileri : Form
                             // request, so bytes from an earlier, longer reply never show up behind
                             // a shorter one.
                             Array.Clear(receive_buffer, 0, global_length);
-                            global_length = settings.comport.BytesToRead;
+                            global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                             settings.comport.Read(receive_buffer, 0, global_length);
                             // The checksum covers every received byte except the last two. On a
                             // little-endian Windows host, GetBytes of the int puts the low byte
@@ -137,7 +137,7 @@ public partial class m_gucverileri : Form
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -177,7 +177,7 @@ public partial class m_gucverileri : Form
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -231,7 +231,7 @@ public partial class m_gucverileri : Form
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -280,7 +280,7 @@ public partial class m_gucverileri : Form
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -382,7 +382,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -441,7 +441,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);
@@ -495,7 +495,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                                 settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                 System.Threading.Thread.Sleep(500);
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
                                 int crcreceive = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] crcReceived = BitConverter.GetBytes(crcreceive);

@@ -91,7 +91,7 @@ namespace EnerjiTakipSistemi
                                     // Clearing only the previous reply's length is enough, because
                                     // the earlier Read wrote at most global_length bytes.
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     // receive_buffer must be at least as long as the largest
                                     // reply; a longer count makes Read throw, and the catch below
                                     // then skips the status update.
@@ -145,7 +145,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);
@@ -205,7 +205,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);
@@ -256,7 +256,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);
@@ -363,7 +363,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);
@@ -423,7 +423,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);
@@ -481,7 +481,7 @@ namespace EnerjiTakipSistemi
                                     settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                     System.Threading.Thread.Sleep(500);
                                     Array.Clear(receive_buffer, 0, global_length);
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     settings.comport.Read(receive_buffer, 0, global_length);
                                     int gln = Register.crc16(receive_buffer, global_length - 2);
                                     byte[] modcrc = BitConverter.GetBytes(gln);

@@ -126,7 +126,7 @@ namespace EnerjiTakipSistemi
                                     // This is a snapshot of what has arrived so far. This count,
                                     // not the expected length, decides how much is read and where
                                     // the checksum is looked for.
-                                    global_length = settings.comport.BytesToRead;
+                                    global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                     // If more bytes are pending than receive_buffer holds, Read
                                     // throws and the catch below abandons this request.
                                     settings.comport.Read(receive_buffer, 0, global_length);
@@ -192,7 +192,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -233,7 +233,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -291,7 +291,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -338,7 +338,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -432,7 +432,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -495,7 +495,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);
@@ -551,7 +551,7 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Write(send_buffer, 0, send_buffer.Length);
                                         Thread.Sleep(500);
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         int crc = Register.crc16(receive_buffer, global_length - 2);

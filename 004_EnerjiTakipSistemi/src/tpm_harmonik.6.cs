@@ -95,9 +95,8 @@ namespace EnerjiTakipSistemi
                                 // Only the bytes already received after the fixed wait are taken,
                                 // and no loop collects the rest of the frame. A reply slower than
                                 // the wait arrives short, fails the CRC check and counts as no
-                                // communication. A count larger than receive_buffer makes Read
-                                // throw.
-                                global_length = settings.comport.BytesToRead;
+                                // communication. At most receive_buffer's length is read.
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 // If nothing has arrived, global_length is 0 and the index
@@ -162,7 +161,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -239,7 +238,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -297,7 +296,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -370,7 +369,7 @@ namespace EnerjiTakipSistemi
                                 Thread.Sleep(500);
 
                                 Array.Clear(receive_buffer, 0, global_length);
-                                global_length = settings.comport.BytesToRead;
+                                global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length);
 
                                 Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -412,7 +411,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -470,7 +469,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -528,7 +527,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -591,7 +590,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -649,7 +648,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
@@ -707,7 +706,7 @@ namespace EnerjiTakipSistemi
                                         Thread.Sleep(500);
 
                                         Array.Clear(receive_buffer, 0, global_length);
-                                        global_length = settings.comport.BytesToRead;
+                                        global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                         settings.comport.Read(receive_buffer, 0, global_length);
 
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
