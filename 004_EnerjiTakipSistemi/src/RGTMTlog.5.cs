@@ -831,6 +831,10 @@ namespace EnerjiTakipSistemi
                         {
                             PdfTable.AddCell(new Phrase(grid_log[lstHeader[k].Index, j].Value.ToString(), rowFont));
                         }
+                        else
+                        {
+                            PdfTable.AddCell(new Phrase(string.Empty, rowFont));
+                        }
                     }
                 }
 

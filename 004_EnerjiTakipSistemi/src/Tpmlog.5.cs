@@ -643,6 +643,10 @@ namespace EnerjiTakipSistemi
                         {
                             pdfTable.AddCell(new Phrase(grid_log[dgvVisibleColumns[j].Index, i].Value.ToString(), bodyFont));
                         }
+                        else
+                        {
+                            pdfTable.AddCell(new Phrase(string.Empty, bodyFont));
+                        }
                     }
                 }
 
