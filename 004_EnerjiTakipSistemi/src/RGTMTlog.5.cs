@@ -38,42 +38,42 @@ namespace EnerjiTakipSistemi
                 gltrnsp.CihazID = 1;
                 // Parsed with the current culture, like the energy placeholders. The comma must be
                 // the decimal separator for this to be 0.00001.
-                gltrnsp.Gerilim_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Gerilim_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Gerilim_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.Akim_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Akim_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Akim_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.Akim_Toplam = Convert.ToSingle("0,00001");
-                gltrnsp.Gerilim_L12 = Convert.ToSingle("0,00001");
-                gltrnsp.Gerilim_L23 = Convert.ToSingle("0,00001");
-                gltrnsp.Gerilim_L31 = Convert.ToSingle("0,00001");
-                gltrnsp.Aktif_Guc_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Aktif_Guc_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Aktif_Guc_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.Aktif_Guc_Toplam = Convert.ToSingle("0,00001");
-                gltrnsp.Reaktif_Guc_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Reaktif_Guc_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Reaktif_Guc_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.Reaktif_Guc_Toplam = Convert.ToSingle("0,00001");
-                gltrnsp.Gorunur_Guc_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Gorunur_Guc_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Gorunur_Guc_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.Gorunur_Guc_Toplam = Convert.ToSingle("0,00001");
-                gltrnsp.Frekans_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Frekans_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Frekans_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.THDV_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.THDV_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.THDV_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.THDI_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.THDI_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.THDI_L3 = Convert.ToSingle("0,00001");
-                gltrnsp.CTR = Convert.ToSingle("0,00001");
-                gltrnsp.VTR = Convert.ToSingle("0,00001");
-                gltrnsp.Power_Faktor_L1 = Convert.ToSingle("0,00001");
-                gltrnsp.Power_Faktor_L2 = Convert.ToSingle("0,00001");
-                gltrnsp.Power_Faktor_L3 = Convert.ToSingle("0,00001");
+                gltrnsp.Gerilim_L1 = 0.00001F;
+                gltrnsp.Gerilim_L2 = 0.00001F;
+                gltrnsp.Gerilim_L3 = 0.00001F;
+                gltrnsp.Akim_L1 = 0.00001F;
+                gltrnsp.Akim_L2 = 0.00001F;
+                gltrnsp.Akim_L3 = 0.00001F;
+                gltrnsp.Akim_Toplam = 0.00001F;
+                gltrnsp.Gerilim_L12 = 0.00001F;
+                gltrnsp.Gerilim_L23 = 0.00001F;
+                gltrnsp.Gerilim_L31 = 0.00001F;
+                gltrnsp.Aktif_Guc_L1 = 0.00001F;
+                gltrnsp.Aktif_Guc_L2 = 0.00001F;
+                gltrnsp.Aktif_Guc_L3 = 0.00001F;
+                gltrnsp.Aktif_Guc_Toplam = 0.00001F;
+                gltrnsp.Reaktif_Guc_L1 = 0.00001F;
+                gltrnsp.Reaktif_Guc_L2 = 0.00001F;
+                gltrnsp.Reaktif_Guc_L3 = 0.00001F;
+                gltrnsp.Reaktif_Guc_Toplam = 0.00001F;
+                gltrnsp.Gorunur_Guc_L1 = 0.00001F;
+                gltrnsp.Gorunur_Guc_L2 = 0.00001F;
+                gltrnsp.Gorunur_Guc_L3 = 0.00001F;
+                gltrnsp.Gorunur_Guc_Toplam = 0.00001F;
+                gltrnsp.Frekans_L1 = 0.00001F;
+                gltrnsp.Frekans_L2 = 0.00001F;
+                gltrnsp.Frekans_L3 = 0.00001F;
+                gltrnsp.THDV_L1 = 0.00001F;
+                gltrnsp.THDV_L2 = 0.00001F;
+                gltrnsp.THDV_L3 = 0.00001F;
+                gltrnsp.THDI_L1 = 0.00001F;
+                gltrnsp.THDI_L2 = 0.00001F;
+                gltrnsp.THDI_L3 = 0.00001F;
+                gltrnsp.CTR = 0.00001F;
+                gltrnsp.VTR = 0.00001F;
+                gltrnsp.Power_Faktor_L1 = 0.00001F;
+                gltrnsp.Power_Faktor_L2 = 0.00001F;
+                gltrnsp.Power_Faktor_L3 = 0.00001F;
                 bool l = gltrans.GucLogKaydet(gltrnsp);
             }
             catch { }
@@ -249,11 +249,11 @@ namespace EnerjiTakipSistemi
                 // 0.00001 marks a failed read so it can be told apart from a real zero. The string
                 // is parsed with the current culture, so its comma must be that culture's decimal
                 // separator for the stored value to be 0.00001.
-                gltrnsp.Import = Convert.ToSingle("0,00001");
-                gltrnsp.Export = Convert.ToSingle("0,00001"); ;
-                gltrnsp.KVArLH = Convert.ToSingle("0,00001"); ;
-                gltrnsp.KVArCH = Convert.ToSingle("0,00001"); ;
-                gltrnsp.GorunurEnerji = Convert.ToSingle("0,00001"); ;
+                gltrnsp.Import = 0.00001F;
+                gltrnsp.Export = 0.00001F; ;
+                gltrnsp.KVArLH = 0.00001F; ;
+                gltrnsp.KVArCH = 0.00001F; ;
+                gltrnsp.GorunurEnerji = 0.00001F; ;
                 bool l = gltrans.EnerjiLogKaydet(gltrnsp);
             }
             catch { }

@@ -33,42 +33,42 @@ namespace EnerjiTakipSistemi
                 // The text is parsed with the current culture, so it gives 0.00001 only where the
                 // comma is the decimal separator. The same value fills every field of a record
                 // stored when no valid reply came.
-                gucLogModel.Gerilim_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Gerilim_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Gerilim_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.Akim_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Akim_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Akim_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.Akim_Toplam = Convert.ToSingle("0,00001");
-                gucLogModel.Gerilim_L12 = Convert.ToSingle("0,00001");
-                gucLogModel.Gerilim_L23 = Convert.ToSingle("0,00001");
-                gucLogModel.Gerilim_L31 = Convert.ToSingle("0,00001");
-                gucLogModel.Aktif_Guc_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Aktif_Guc_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Aktif_Guc_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.Aktif_Guc_Toplam = Convert.ToSingle("0,00001");
-                gucLogModel.Reaktif_Guc_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Reaktif_Guc_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Reaktif_Guc_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.Reaktif_Guc_Toplam = Convert.ToSingle("0,00001");
-                gucLogModel.Gorunur_Guc_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Gorunur_Guc_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Gorunur_Guc_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.Gorunur_Guc_Toplam = Convert.ToSingle("0,00001");
-                gucLogModel.Frekans_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Frekans_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Frekans_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.THDV_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.THDV_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.THDV_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.THDI_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.THDI_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.THDI_L3 = Convert.ToSingle("0,00001");
-                gucLogModel.CTR = Convert.ToSingle("0,00001");
-                gucLogModel.VTR = Convert.ToSingle("0,00001");
-                gucLogModel.Power_Faktor_L1 = Convert.ToSingle("0,00001");
-                gucLogModel.Power_Faktor_L2 = Convert.ToSingle("0,00001");
-                gucLogModel.Power_Faktor_L3 = Convert.ToSingle("0,00001");
+                gucLogModel.Gerilim_L1 = 0.00001F;
+                gucLogModel.Gerilim_L2 = 0.00001F;
+                gucLogModel.Gerilim_L3 = 0.00001F;
+                gucLogModel.Akim_L1 = 0.00001F;
+                gucLogModel.Akim_L2 = 0.00001F;
+                gucLogModel.Akim_L3 = 0.00001F;
+                gucLogModel.Akim_Toplam = 0.00001F;
+                gucLogModel.Gerilim_L12 = 0.00001F;
+                gucLogModel.Gerilim_L23 = 0.00001F;
+                gucLogModel.Gerilim_L31 = 0.00001F;
+                gucLogModel.Aktif_Guc_L1 = 0.00001F;
+                gucLogModel.Aktif_Guc_L2 = 0.00001F;
+                gucLogModel.Aktif_Guc_L3 = 0.00001F;
+                gucLogModel.Aktif_Guc_Toplam = 0.00001F;
+                gucLogModel.Reaktif_Guc_L1 = 0.00001F;
+                gucLogModel.Reaktif_Guc_L2 = 0.00001F;
+                gucLogModel.Reaktif_Guc_L3 = 0.00001F;
+                gucLogModel.Reaktif_Guc_Toplam = 0.00001F;
+                gucLogModel.Gorunur_Guc_L1 = 0.00001F;
+                gucLogModel.Gorunur_Guc_L2 = 0.00001F;
+                gucLogModel.Gorunur_Guc_L3 = 0.00001F;
+                gucLogModel.Gorunur_Guc_Toplam = 0.00001F;
+                gucLogModel.Frekans_L1 = 0.00001F;
+                gucLogModel.Frekans_L2 = 0.00001F;
+                gucLogModel.Frekans_L3 = 0.00001F;
+                gucLogModel.THDV_L1 = 0.00001F;
+                gucLogModel.THDV_L2 = 0.00001F;
+                gucLogModel.THDV_L3 = 0.00001F;
+                gucLogModel.THDI_L1 = 0.00001F;
+                gucLogModel.THDI_L2 = 0.00001F;
+                gucLogModel.THDI_L3 = 0.00001F;
+                gucLogModel.CTR = 0.00001F;
+                gucLogModel.VTR = 0.00001F;
+                gucLogModel.Power_Faktor_L1 = 0.00001F;
+                gucLogModel.Power_Faktor_L2 = 0.00001F;
+                gucLogModel.Power_Faktor_L3 = 0.00001F;
                 bool islem = gucLogLayer.GucLogKaydet(gucLogModel);
             }
             catch
@@ -270,11 +270,11 @@ namespace EnerjiTakipSistemi
                 enerjiLogModel.Tarih = now;
                 enerjiLogModel.ModbusID = Convert.ToInt32(settings.ModbusID);
                 enerjiLogModel.CihazID = 5;
-                enerjiLogModel.Import = Convert.ToSingle("0,00001");
-                enerjiLogModel.Export = Convert.ToSingle("0,00001");
-                enerjiLogModel.KVArLH = Convert.ToSingle("0,00001");
-                enerjiLogModel.KVArCH = Convert.ToSingle("0,00001");
-                enerjiLogModel.GorunurEnerji = Convert.ToSingle("0,00001");
+                enerjiLogModel.Import = 0.00001F;
+                enerjiLogModel.Export = 0.00001F;
+                enerjiLogModel.KVArLH = 0.00001F;
+                enerjiLogModel.KVArCH = 0.00001F;
+                enerjiLogModel.GorunurEnerji = 0.00001F;
                 bool islem = enerjiLogLayer.EnerjiLogKaydet(enerjiLogModel);
             }
             catch

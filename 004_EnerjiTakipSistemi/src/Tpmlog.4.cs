@@ -324,51 +324,51 @@ namespace EnerjiTakipSistemi {
                 // Convert.ToSingle parses this text with the current culture. Where comma is the
                 // decimal separator it gives 0.00001. Elsewhere the comma is read differently, so
                 // the stored marker depends on the machine's regional settings.
-                cm.Gerilim_L1 = Convert.ToSingle("0,00001");
-                cm.Gerilim_L2 = Convert.ToSingle("0,00001");
-                cm.Gerilim_L3 = Convert.ToSingle("0,00001");
+                cm.Gerilim_L1 = 0.00001F;
+                cm.Gerilim_L2 = 0.00001F;
+                cm.Gerilim_L3 = 0.00001F;
 
-                cm.Akim_L1 = Convert.ToSingle("0,00001");
-                cm.Akim_L2 = Convert.ToSingle("0,00001");
-                cm.Akim_L3 = Convert.ToSingle("0,00001");
-                cm.Akim_Toplam = Convert.ToSingle("0,00001");
+                cm.Akim_L1 = 0.00001F;
+                cm.Akim_L2 = 0.00001F;
+                cm.Akim_L3 = 0.00001F;
+                cm.Akim_Toplam = 0.00001F;
 
-                cm.Gerilim_L12 = Convert.ToSingle("0,00001");
-                cm.Gerilim_L23 = Convert.ToSingle("0,00001");
-                cm.Gerilim_L31 = Convert.ToSingle("0,00001");
+                cm.Gerilim_L12 = 0.00001F;
+                cm.Gerilim_L23 = 0.00001F;
+                cm.Gerilim_L31 = 0.00001F;
 
-                cm.Aktif_Guc_L1 = Convert.ToSingle("0,00001");
-                cm.Aktif_Guc_L2 = Convert.ToSingle("0,00001");
-                cm.Aktif_Guc_L3 = Convert.ToSingle("0,00001");
-                cm.Aktif_Guc_Toplam = Convert.ToSingle("0,00001");
+                cm.Aktif_Guc_L1 = 0.00001F;
+                cm.Aktif_Guc_L2 = 0.00001F;
+                cm.Aktif_Guc_L3 = 0.00001F;
+                cm.Aktif_Guc_Toplam = 0.00001F;
 
-                cm.Reaktif_Guc_L1 = Convert.ToSingle("0,00001");
-                cm.Reaktif_Guc_L2 = Convert.ToSingle("0,00001");
-                cm.Reaktif_Guc_L3 = Convert.ToSingle("0,00001");
-                cm.Reaktif_Guc_Toplam = Convert.ToSingle("0,00001");
+                cm.Reaktif_Guc_L1 = 0.00001F;
+                cm.Reaktif_Guc_L2 = 0.00001F;
+                cm.Reaktif_Guc_L3 = 0.00001F;
+                cm.Reaktif_Guc_Toplam = 0.00001F;
 
-                cm.Gorunur_Guc_L1 = Convert.ToSingle("0,00001");
-                cm.Gorunur_Guc_L2 = Convert.ToSingle("0,00001");
-                cm.Gorunur_Guc_L3 = Convert.ToSingle("0,00001");
-                cm.Gorunur_Guc_Toplam = Convert.ToSingle("0,00001");
+                cm.Gorunur_Guc_L1 = 0.00001F;
+                cm.Gorunur_Guc_L2 = 0.00001F;
+                cm.Gorunur_Guc_L3 = 0.00001F;
+                cm.Gorunur_Guc_Toplam = 0.00001F;
 
-                cm.Frekans_L1 = Convert.ToSingle("0,00001");
-                cm.Frekans_L2 = Convert.ToSingle("0,00001");
-                cm.Frekans_L3 = Convert.ToSingle("0,00001");
+                cm.Frekans_L1 = 0.00001F;
+                cm.Frekans_L2 = 0.00001F;
+                cm.Frekans_L3 = 0.00001F;
 
-                cm.THDV_L1 = Convert.ToSingle("0,00001");
-                cm.THDV_L2 = Convert.ToSingle("0,00001");
-                cm.THDV_L3 = Convert.ToSingle("0,00001");
+                cm.THDV_L1 = 0.00001F;
+                cm.THDV_L2 = 0.00001F;
+                cm.THDV_L3 = 0.00001F;
 
-                cm.THDI_L1 = Convert.ToSingle("0,00001");
-                cm.THDI_L2 = Convert.ToSingle("0,00001");
-                cm.THDI_L3 = Convert.ToSingle("0,00001");
+                cm.THDI_L1 = 0.00001F;
+                cm.THDI_L2 = 0.00001F;
+                cm.THDI_L3 = 0.00001F;
 
-                cm.CTR = Convert.ToSingle("0,00001");
-                cm.VTR = Convert.ToSingle("0,00001");
-                cm.Power_Faktor_L1 = Convert.ToSingle("0,00001");
-                cm.Power_Faktor_L2 = Convert.ToSingle("0,00001");
-                cm.Power_Faktor_L3 = Convert.ToSingle("0,00001");
+                cm.CTR = 0.00001F;
+                cm.VTR = 0.00001F;
+                cm.Power_Faktor_L1 = 0.00001F;
+                cm.Power_Faktor_L2 = 0.00001F;
+                cm.Power_Faktor_L3 = 0.00001F;
                 Boolean flag = cp.GucLogKaydet(cm);
 
             } catch {
@@ -574,11 +574,11 @@ namespace EnerjiTakipSistemi {
                 }
                 cm.Tarih = t;
                 cm.ModbusID = Convert.ToInt32(settings.ModbusID);
-                cm.Import = Convert.ToSingle("0,00001");
-                cm.Export = Convert.ToSingle("0,00001");
-                cm.KVArLH = Convert.ToSingle("0,00001");
-                cm.KVArCH = Convert.ToSingle("0,00001");
-                cm.GorunurEnerji = Convert.ToSingle("0,00001");
+                cm.Import = 0.00001F;
+                cm.Export = 0.00001F;
+                cm.KVArLH = 0.00001F;
+                cm.KVArCH = 0.00001F;
+                cm.GorunurEnerji = 0.00001F;
                 Boolean flag = cp.EnerjiLogKaydet(cm);
 
             } catch {

@@ -258,19 +258,19 @@ namespace EnerjiTakipSistemi
             // of Akim_Trafo. The "5,0" and "0,1" literals are parsed with the current culture, so
             // they mean 5 and 0.1 only where the decimal separator is a comma; under en-US, "5,0"
             // reads as 50. With Akim_Trafo 40, the accepted range is 0.1–200 A.
-            nm_akim_yuk.Maximum = (int)Akim_Trafo * Convert.ToDecimal("5,0");
+            nm_akim_yuk.Maximum = (int)Akim_Trafo * 5.0M;
             if (nm_akim_yuk.Text != "")
             {
                 // An empty Text is skipped so the box can be cleared while typing. An out-of-range
                 // entry is replaced with the ceiling, not the floor.
-                if (Convert.ToDouble(nm_akim_yuk.Text) < Convert.ToDouble("0,1") || Convert.ToDecimal(nm_akim_yuk.Text) > ((int)Akim_Trafo * Convert.ToDecimal("5,0")))
+                if (Convert.ToDouble(nm_akim_yuk.Text) < 0.1 || Convert.ToDecimal(nm_akim_yuk.Text) > ((int)Akim_Trafo * 5.0M))
                 {
                     // Only the exact setting value "İngilizce" selects English text; every other
                     // value gets the Turkish message.
                     if (Properties.Settings.Default.dil == "İngilizce")
-                        MessageBox.Show(Lang.LangTur.DusukAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * Convert.ToDouble("5,0") + " (A)!");
+                        MessageBox.Show(Lang.LangTur.DusukAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * 5.0 + " (A)!");
                     else
-                        MessageBox.Show("Düşük Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * Convert.ToDouble("5,0") + " (A) Arasında Olmalıdır !");
+                        MessageBox.Show("Düşük Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * 5.0 + " (A) Arasında Olmalıdır !");
 
                     nm_akim_yuk.Text = Convert.ToString(nm_akim_yuk.Maximum);
                 }
@@ -281,15 +281,15 @@ namespace EnerjiTakipSistemi
         {
             // Hysteresis is capped at 3 times the current ratio, against 5 times for the
             // thresholds. With ratio 40 this allows 0.1–120 A.
-            nm_akim_yuk_his.Maximum = ((int)Akim_Trafo) * Convert.ToDecimal("3,0");
+            nm_akim_yuk_his.Maximum = ((int)Akim_Trafo) * 3.0M;
             if (nm_akim_yuk_his.Text != "")
             {
-                if (Convert.ToDouble(nm_akim_yuk_his.Text) < Convert.ToDouble("0,1") || Convert.ToDecimal(nm_akim_yuk_his.Text) > ((int)Akim_Trafo) * Convert.ToDecimal("3,0"))
+                if (Convert.ToDouble(nm_akim_yuk_his.Text) < 0.1 || Convert.ToDecimal(nm_akim_yuk_his.Text) > ((int)Akim_Trafo) * 3.0M)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
-                        MessageBox.Show(Lang.LangTur.YuksekAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * Convert.ToDouble("3,0") + " (A)!");
+                        MessageBox.Show(Lang.LangTur.YuksekAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * 3.0 + " (A)!");
                     else
-                        MessageBox.Show("Yüksek Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * Convert.ToDouble("3,0") + " (A) Arasında Olmalıdır !");
+                        MessageBox.Show("Yüksek Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * 3.0 + " (A) Arasında Olmalıdır !");
 
                     nm_akim_yuk_his.Text = Convert.ToString(nm_akim_yuk_his.Maximum);
                 }
@@ -298,15 +298,15 @@ namespace EnerjiTakipSistemi
 
         private void nm_akim_dus_ValueChanged(object sender, EventArgs e)
         {
-            nm_akim_dus.Maximum = (int)Akim_Trafo * Convert.ToDecimal("5,0");
+            nm_akim_dus.Maximum = (int)Akim_Trafo * 5.0M;
             if (nm_akim_dus.Text != "")
             {
-                if (Convert.ToDouble(nm_akim_dus.Text) < Convert.ToDouble("0,1") || Convert.ToDouble(nm_akim_dus.Text) > ((int)Akim_Trafo * Convert.ToDouble("5,0")))
+                if (Convert.ToDouble(nm_akim_dus.Text) < 0.1 || Convert.ToDouble(nm_akim_dus.Text) > ((int)Akim_Trafo * 5.0))
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
-                        MessageBox.Show(Lang.LangTur.DusukAkim + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * Convert.ToDouble("5,0") + " (A)!");
+                        MessageBox.Show(Lang.LangTur.DusukAkim + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * 5.0 + " (A)!");
                     else
-                        MessageBox.Show("Düşük Akım Değeri 0,1 (A) ile " + (int)Akim_Trafo * Convert.ToDouble("5,0") + " (A) Arasında Olmalıdır !");
+                        MessageBox.Show("Düşük Akım Değeri 0,1 (A) ile " + (int)Akim_Trafo * 5.0 + " (A) Arasında Olmalıdır !");
 
                     nm_akim_dus.Text = Convert.ToString(nm_akim_dus.Maximum);
                 }
@@ -321,23 +321,23 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void nm_akim()
         {
-            nm_dus_akim_his.Maximum = (int)Akim_Trafo * Convert.ToDecimal("3,0");
-            nm_akim_dus.Maximum = (int)Akim_Trafo * Convert.ToDecimal("5,0");
-            nm_akim_yuk_his.Maximum = (int)Akim_Trafo * Convert.ToDecimal("3,0");
-            nm_akim_yuk.Maximum = (int)Akim_Trafo * Convert.ToDecimal("5,0");
+            nm_dus_akim_his.Maximum = (int)Akim_Trafo * 3.0M;
+            nm_akim_dus.Maximum = (int)Akim_Trafo * 5.0M;
+            nm_akim_yuk_his.Maximum = (int)Akim_Trafo * 3.0M;
+            nm_akim_yuk.Maximum = (int)Akim_Trafo * 5.0M;
         }
 
         private void nm_dus_akim_his_ValueChanged(object sender, EventArgs e)
         {
-            nm_dus_akim_his.Maximum = (int)Akim_Trafo * Convert.ToDecimal("3,0");
+            nm_dus_akim_his.Maximum = (int)Akim_Trafo * 3.0M;
             if (nm_dus_akim_his.Text != "")
             {
-                if (Convert.ToDouble(nm_dus_akim_his.Text) < Convert.ToDouble("0,1") || Convert.ToDecimal(nm_dus_akim_his.Text) > ((int)Akim_Trafo) * Convert.ToDecimal("3,0"))
+                if (Convert.ToDouble(nm_dus_akim_his.Text) < 0.1 || Convert.ToDecimal(nm_dus_akim_his.Text) > ((int)Akim_Trafo) * 3.0M)
                 {
                     if (Properties.Settings.Default.dil == "İngilizce")
-                        MessageBox.Show(Lang.LangTur.DusukAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * Convert.ToDouble("3,0") + " (A)!");
+                        MessageBox.Show(Lang.LangTur.DusukAkim + " " + Lang.LangTur.Histerezis + " SET value is between 0,1 (A) and " + (int)Akim_Trafo * 3.0 + " (A)!");
                     else
-                        MessageBox.Show("Düşük Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * Convert.ToDouble("3,0") + " (A) Arasında Olmalıdır !");
+                        MessageBox.Show("Düşük Akım Histerezis Değeri 0,1 (A) ile " + (int)Akim_Trafo * 3.0 + " (A) Arasında Olmalıdır !");
 
                     nm_dus_akim_his.Text = Convert.ToString(nm_dus_akim_his.Maximum);
                 }
@@ -442,12 +442,12 @@ namespace EnerjiTakipSistemi
                 if (Gerilim_Baglanti == 1)
                 {
                     // With ratio 2, this branch accepts 3.46–1038 V, against 2–600 V in mode 0.
-                    if (Convert.ToDouble(nm_gerilim_yuk.Text) < (short)Gerilim_Trafo * Convert.ToDouble("1,73") || Convert.ToDouble(nm_gerilim_yuk.Text) > ((short)Gerilim_Trafo * 300) * Convert.ToDouble("1,73"))
+                    if (Convert.ToDouble(nm_gerilim_yuk.Text) < (short)Gerilim_Trafo * 1.73 || Convert.ToDouble(nm_gerilim_yuk.Text) > ((short)Gerilim_Trafo * 300) * 1.73)
                     {
                         if (Properties.Settings.Default.dil == "İngilizce")
-                            MessageBox.Show(Lang.LangTur.YuksekGerilim + " SET value is between " + (short)Gerilim_Trafo + "(V) and " + (short)Gerilim_Trafo * 300 * Convert.ToDouble("1,73") + " (V)!");
+                            MessageBox.Show(Lang.LangTur.YuksekGerilim + " SET value is between " + (short)Gerilim_Trafo + "(V) and " + (short)Gerilim_Trafo * 300 * 1.73 + " (V)!");
                         else
-                            MessageBox.Show("Yüksek Gerilim Değeri " + (short)Gerilim_Trafo + " (V) ile " + (short)Gerilim_Trafo * 300 * Convert.ToDouble("1,73") + " (V) Arasında Olmalıdır !");
+                            MessageBox.Show("Yüksek Gerilim Değeri " + (short)Gerilim_Trafo + " (V) ile " + (short)Gerilim_Trafo * 300 * 1.73 + " (V) Arasında Olmalıdır !");
 
                         nm_gerilim_yuk.Text = Convert.ToString(nm_gerilim_yuk.Minimum);
                     }
@@ -530,12 +530,12 @@ namespace EnerjiTakipSistemi
                 }
                 if (Gerilim_Baglanti == 1)
                 {
-                    if (Convert.ToDouble(nm_gerilim_dus.Text) < (short)Gerilim_Trafo * Convert.ToDouble("1,73") || Convert.ToDouble(nm_gerilim_dus.Text) > ((short)Gerilim_Trafo * 300) * Convert.ToDouble("1,73"))
+                    if (Convert.ToDouble(nm_gerilim_dus.Text) < (short)Gerilim_Trafo * 1.73 || Convert.ToDouble(nm_gerilim_dus.Text) > ((short)Gerilim_Trafo * 300) * 1.73)
                     {
                         if (Properties.Settings.Default.dil == "İngilizce")
-                            MessageBox.Show(Lang.LangTur.DusukGerilim + " SET value is between " + (short)Gerilim_Trafo * Convert.ToDouble("1,72") + " (V) and " + ((short)Gerilim_Trafo * 300) * Convert.ToDouble("1,73") + " (V) !");
+                            MessageBox.Show(Lang.LangTur.DusukGerilim + " SET value is between " + (short)Gerilim_Trafo * 1.72 + " (V) and " + ((short)Gerilim_Trafo * 300) * 1.73 + " (V) !");
                         else
-                            MessageBox.Show("Düşük Gerilim Değeri " + (short)Gerilim_Trafo * Convert.ToDouble("1,72") + " (V) ile " + (short)Gerilim_Trafo * 300 * Convert.ToDouble("1,73") + " (V) Arasında Olmalıdır !");
+                            MessageBox.Show("Düşük Gerilim Değeri " + (short)Gerilim_Trafo * 1.72 + " (V) ile " + (short)Gerilim_Trafo * 300 * 1.73 + " (V) Arasında Olmalıdır !");
 
                         nm_gerilim_dus.Text = Convert.ToString(nm_gerilim_dus.Minimum);
                     }
