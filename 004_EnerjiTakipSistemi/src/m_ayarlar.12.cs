@@ -127,8 +127,8 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    // A failure to open the port is not caught in this method.
-                    settings.comport.Open();
+                    // A failure to open the port leaves it closed, so nothing is sent.
+                    try { settings.comport.Open(); } catch { }
                 }
 
                 if (settings.comport.IsOpen)

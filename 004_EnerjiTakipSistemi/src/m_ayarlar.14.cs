@@ -73,9 +73,8 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    // Open is outside any try. A missing or busy port throws out of the handler,
-                    // and the hide at the end is skipped, so the status item stays visible.
-                    settings.comport.Open();
+                    // A missing or busy port leaves the port closed, so nothing is sent.
+                    try { settings.comport.Open(); } catch { }
                 }
 
                 if (settings.comport.IsOpen == true)

@@ -72,9 +72,8 @@ namespace EnerjiTakipSistemi
                     this.settings.comport.StopBits = this.settings.StopBits;
                     this.settings.comport.Parity = this.settings.Parity;
                     this.settings.comport.PortName = this.settings.PortName;
-                    // Open is not inside a try, so a missing or busy port raises out of this
-                    // handler.
-                    this.settings.comport.Open();
+                    // A missing or busy port leaves the port closed, so nothing is sent.
+                    try { this.settings.comport.Open(); } catch { }
                 }
                 if (this.settings.comport.IsOpen)
                 {
@@ -346,7 +345,7 @@ namespace EnerjiTakipSistemi
                     this.settings.comport.StopBits = this.settings.StopBits;
                     this.settings.comport.Parity = this.settings.Parity;
                     this.settings.comport.PortName = this.settings.PortName;
-                    this.settings.comport.Open();
+                    try { this.settings.comport.Open(); } catch { }
                 }
                 if (this.settings.comport.IsOpen)
                 {
@@ -486,7 +485,7 @@ namespace EnerjiTakipSistemi
                     this.settings.comport.StopBits = this.settings.StopBits;
                     this.settings.comport.Parity = this.settings.Parity;
                     this.settings.comport.PortName = this.settings.PortName;
-                    this.settings.comport.Open();
+                    try { this.settings.comport.Open(); } catch { }
                 }
                 if (this.settings.comport.IsOpen)
                 {

@@ -52,9 +52,9 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    // Open throws when the port cannot be opened, for example when the name does
-                    // not exist or another program holds the port.
-                    settings.comport.Open();
+                    // When the port cannot be opened, for example when the name does not exist or
+                    // another program holds the port, it stays closed and nothing is sent.
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)//Eğer port açtıysa 1 işlem yap
                 {
@@ -283,7 +283,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)//Eğer port açtıysa 1 işlem yap
                 {
@@ -466,7 +466,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)//Eğer port açtıysa 1 işlem yap
                 {

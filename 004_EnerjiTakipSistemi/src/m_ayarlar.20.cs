@@ -60,7 +60,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 #endregion
                 if (settings.comport.IsOpen)
@@ -370,7 +370,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 #endregion
                 if (settings.comport.IsOpen)
@@ -672,7 +672,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 #endregion
                 if (settings.comport.IsOpen)

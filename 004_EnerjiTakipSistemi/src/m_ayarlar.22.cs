@@ -123,14 +123,14 @@ namespace EnerjiTakipSistemi
                 if (!settings.comport.IsOpen)
                 {
                     // Settings are copied only while the port is closed, since SerialPort refuses
-                    // a new PortName on an open port. Open sits outside every try, so a busy or
-                    // missing port throws out of this handler.
+                    // a new PortName on an open port. A busy or missing port stays closed, and
+                    // nothing is sent.
                     settings.comport.BaudRate = settings.BaudRate;
                     settings.comport.DataBits = settings.DataBits;
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)
                 {
@@ -549,7 +549,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)
                 {

@@ -93,9 +93,8 @@ namespace EnerjiTakipSistemi
             if (SERVER_ID == "" & PORT_NO == 0)              //--------------------RS232 -----------------------------
             {
                 // The port is configured from the stored settings only when it is closed; an
-                // already open port keeps its current parameters. Open is outside any try, so a
-                // failure here leaves the handler through an exception with the status label still
-                // visible.
+                // already open port keeps its current parameters. A failure to open leaves the
+                // port closed, so nothing is sent.
                 if (!settings.comport.IsOpen)
                 {
                     settings.comport.BaudRate = settings.BaudRate;
@@ -103,7 +102,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
                 // The port is not closed in this handler, so the next click reuses it with the
                 // same parameters.

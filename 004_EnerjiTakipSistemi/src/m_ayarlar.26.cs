@@ -153,9 +153,8 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    // Open sits outside every try, so a failure to open leaves this handler. In
-                    // that case the label is not hidden.
-                    settings.comport.Open();
+                    // A failure to open leaves the port closed, so nothing is sent.
+                    try { settings.comport.Open(); } catch { }
                 }
                 if (settings.comport.IsOpen)
                 {

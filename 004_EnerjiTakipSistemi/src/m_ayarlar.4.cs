@@ -53,7 +53,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
 
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
 
                 if (settings.comport.IsOpen)

@@ -298,7 +298,7 @@ namespace EnerjiTakipSistemi
                                 settings.comport.StopBits = settings.StopBits;
                                 settings.comport.Parity = settings.Parity;
                                 settings.comport.PortName = settings.PortName;
-                                settings.comport.Open();
+                                try { settings.comport.Open(); } catch { }
                                 }    
                 if (settings.comport.IsOpen == true)
                 {
@@ -532,7 +532,7 @@ namespace EnerjiTakipSistemi
                     settings.comport.StopBits = settings.StopBits;
                     settings.comport.Parity = settings.Parity;
                     settings.comport.PortName = settings.PortName;
-                    settings.comport.Open();
+                    try { settings.comport.Open(); } catch { }
                 }
 
                 if (settings.comport.IsOpen == true)

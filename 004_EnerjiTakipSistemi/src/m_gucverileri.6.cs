@@ -88,9 +88,9 @@ namespace EnerjiTakipSistemi
                             settings.comport.StopBits = settings.StopBits;
                             settings.comport.Parity = settings.Parity;
                             settings.comport.PortName = settings.PortName;
-                            // Open runs outside the try blocks. If the port is missing or in use,
-                            // the exception leaves this method instead of producing a red status.
-                            settings.comport.Open();
+                            // If the port is missing or in use, it stays closed and nothing is
+                            // sent.
+                            try { settings.comport.Open(); } catch { }
                         }
                         if (settings.comport.IsOpen)
                         {

@@ -90,6 +90,18 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void AMissingSerialPortSendsNothingAndEndsTheClick()
+        {
+            var form = Ac(() => new m_ayarlar());
+            Ayarlar.ETHID = "";
+            Ayarlar.ETHPORT = 0;
+            Ayarlar.PortName = "/dev/ttyYOK";
+            Alan<NumericUpDown>(form, "nm_ato").Text = "150";
+            Cagir(form, "btn_ato_gonder_Click", null, EventArgs.Empty);
+            Assert.NotEqual(150, Cihaz.Registers[3040]);
+        }
+
+        [Fact]
         public void AnOutOfRangeModbusIdIsNotWritten()
         {
             Cihaz.Registers[0x0C0D] = 1;
