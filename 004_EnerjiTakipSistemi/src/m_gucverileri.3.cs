@@ -286,6 +286,10 @@ namespace EnerjiTakipSistemi
                                         byte[] floatbytes1 = BitConverter.GetBytes(val1);
                                         // Example: a raw float of 12345.0 is shown as 12.345.
                                         float fo1 = (float)BitConverter.ToSingle(floatbytes1, 0) / 1000.0f;
+                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        {
+                                            fo1 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
+                                        }
                                         txt_AktifEnerjiL1.Text = Convert.ToString(fo1);
 
                                         val1 = UInt32.Parse(Convert.ToString(
@@ -778,6 +782,10 @@ namespace EnerjiTakipSistemi
                                             System.Globalization.NumberStyles.AllowHexSpecifier);
                                         byte[] floatbytes1 = BitConverter.GetBytes(val1);
                                         float fo1 = (float)BitConverter.ToSingle(floatbytes1, 0) / 1000.0f;
+                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        {
+                                            fo1 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
+                                        }
                                         txt_AktifEnerjiL1.Text = Convert.ToString(fo1);
 
                                         val1 = UInt32.Parse(Convert.ToString(

@@ -182,5 +182,26 @@ namespace EnerjiTakip.Tests
             Assert.Equal(5f, satir.Cells[1].Value);
         }
 
+        [Fact]
+        public void OnAMultiversionOneMeterL1EnergyIsScaledByTheRatiosLikeL2()
+        {
+            OlcumYaz();
+            Cihaz.Registers[4117] = Cihaz.Registers[4119] = 0x0D40;
+            Cihaz.Registers[4118] = Cihaz.Registers[4120] = 0x4880;
+            Baglanti_Ayarlari.multiversiyon = 1;
+            try
+            {
+                var form = Ac(() => new m_gucverileri());
+                Cagir(form, "btn_gerilimakim_Click", null, EventArgs.Empty);
+                Cagir(form, "btn_powerfrekans_Click", null, EventArgs.Empty);
+                Assert.True(Bekle(() => !Alan<Thread>(form, "baslat").IsAlive));
+                Assert.Equal("20980", Alan<TextBox>(form, "txt_AktifEnerjiL2").Text);
+                Assert.Equal("20980", Alan<TextBox>(form, "txt_AktifEnerjiL1").Text);
+            }
+            finally
+            {
+                Baglanti_Ayarlari.multiversiyon = 0;
+            }
+        }
     }
 }
