@@ -6,8 +6,8 @@ namespace EnerjiTakipSistemi
 
         /// <summary>
         /// Builds the multimeter main page. The fields, components and Dispose are declared in
-        /// Multi_anasayfa.cs and Multi_anasayfa.4.cs, so this piece holds only the layout. The captions
-        /// are the Turkish defaults; DiliCevir replaces the translated ones at Load.
+        /// Multi_anasayfa.cs and Multi_anasayfa.OtoSorgu.cs, so this piece holds only the layout.
+        /// The captions are the Turkish defaults; DiliCevir replaces the translated ones at Load.
         /// </summary>
         private void InitializeComponent()
         {

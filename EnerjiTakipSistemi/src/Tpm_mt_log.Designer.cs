@@ -9,7 +9,7 @@ namespace EnerjiTakipSistemi
         /// <summary>
         /// Builds the TPM-MT log screen: the log settings and the log list on the first page, the
         /// power and energy charts on the second, the status strip and the timers. Dispose is in
-        /// Tpm_mt_log.6.cs. The captions are the Turkish defaults; DiliCevir replaces the translated
+        /// Tpm_mt_log.Aktar.cs. The captions are the Turkish defaults; DiliCevir replaces the translated
         /// ones at Load.
         /// </summary>
         private void InitializeComponent()

@@ -7,7 +7,7 @@ namespace EnerjiTakipSistemi
         /// <summary>
         /// Builds the TPM-02/03/05 log screen: the log settings and the log list on the first page, the
         /// power and energy charts on the second, the status strip and the timers. The fields and Dispose
-        /// are in Tpmlog.cs and Tpmlog.5.cs. The captions are the Turkish defaults; DiliCevir replaces the
+        /// are in Tpmlog.cs and Tpmlog.Zamanlayicilar.cs. The captions are the Turkish defaults; DiliCevir replaces the
         /// translated ones at Load. chart_GerilimLN also holds, empty and out of the legend, every other
         /// series name that Chart_Kontrol and Chart_EnerjiKontrol look up on it.
         /// </summary>
