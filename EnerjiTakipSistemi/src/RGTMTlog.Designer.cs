@@ -1299,8 +1299,8 @@ namespace EnerjiTakipSistemi
             this.Name = "RGTMTlog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "RGT-MT Log";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Tpm_mt_log_FormClosing);
-            this.Load += new System.EventHandler(this.Tpm_mt_log_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RGTMTlog_FormClosing);
+            this.Load += new System.EventHandler(this.RGTMTlog_Load);
             this.tabControl1.ResumeLayout(false);
             this.log_List.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid_log)).EndInit();

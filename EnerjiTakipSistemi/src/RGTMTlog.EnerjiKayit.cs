@@ -475,7 +475,7 @@ namespace EnerjiTakipSistemi
         /// Closing by the user only hides the form and cancels the close. The recording timers are not touched
         /// here, so logging goes on in the background.
         /// </summary>
-        private void Tpm_mt_log_FormClosing(object sender, FormClosingEventArgs e)
+        private void RGTMTlog_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (settings.logSorguDurum == "Kapali")
             {

@@ -216,7 +216,7 @@ namespace EnerjiTakipSistemi
         /// saved settings, and the polling timers start only after that, so their first tick sees
         /// restored dates. Language switching runs last, so it overrides designer text.
         /// </summary>
-        private void Tpm_mt_log_Load(object sender, EventArgs e)
+        private void RGTMTlog_Load(object sender, EventArgs e)
         {
             // This turns off the cross-thread check, so later code running on worker threads can
             // touch controls without InvalidOperationException being thrown.

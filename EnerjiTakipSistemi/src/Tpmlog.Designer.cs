@@ -1639,8 +1639,8 @@ namespace EnerjiTakipSistemi
             this.Name = "Tpmlog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TPM Log";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Tpm_mt_log_FormClosing);
-            this.Load += new System.EventHandler(this.Tpm_mt_log_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Tpmlog_FormClosing);
+            this.Load += new System.EventHandler(this.Tpmlog_Load);
             this.tabControl1.ResumeLayout(false);
             this.log_List.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -226,7 +226,7 @@ namespace EnerjiTakipSistemi
         /// again. It also hands auto-querying back to the main page. The main page timer is turned
         /// on only when logging is off and that page's query button is on.
         /// </summary>
-        private void Tpm_mt_log_FormClosing(object sender, FormClosingEventArgs e)
+        private void Tpmlog_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (settings.logSorguDurum == "Kapali")
             {

@@ -229,7 +229,7 @@ namespace EnerjiTakipSistemi
         #endregion
 
         #region Load
-        private void Tpm_mt_log_Load(object sender, EventArgs e)
+        private void Tpmlog_Load(object sender, EventArgs e)
         {
             {
                 // This is a static property of Control. Setting it turns off the cross-thread
