@@ -217,7 +217,7 @@ namespace EnerjiTakipSistemi
                         Thread.Sleep(500);
                         // ETHTimeout is in milliseconds. A read that gets nothing within it throws
                         // IOException, which the query's empty catch swallows.
-                        stream.ReadTimeout = Convert.ToInt32(_ETHTimeout);
+                        stream.ReadTimeout = _ETHTimeout;
 
                         #region Yüksek/Düşük Gerilim
                         try
@@ -535,7 +535,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(_ETHTimeout);
+                        stream.ReadTimeout = _ETHTimeout;
 
                         #region Kapasitif/Endüktif Alarm Okuma
                         try

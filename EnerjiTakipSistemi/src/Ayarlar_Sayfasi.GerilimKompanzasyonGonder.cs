@@ -185,7 +185,7 @@ namespace EnerjiTakipSistemi
 
                         // ReadTimeout is in milliseconds. A Read that times out throws
                         // IOException, which the inner catch turns into not loaded.
-                        stream.ReadTimeout = Convert.ToInt32(bekleme_suresi);
+                        stream.ReadTimeout = bekleme_suresi;
 
                         try
                         {
@@ -482,7 +482,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(1000);
-                        stream.ReadTimeout = Convert.ToInt32(bekleme_suresi);
+                        stream.ReadTimeout = bekleme_suresi;
 
                         try
                         {

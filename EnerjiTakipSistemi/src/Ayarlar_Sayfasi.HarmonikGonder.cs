@@ -210,7 +210,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds, taken from the settings, and bounds each
                     // blocking Read below.
-                    stream.ReadTimeout = Convert.ToInt32(timeout);
+                    stream.ReadTimeout = timeout;
                     //Gerilim Harmonik Set
                     try
                     {
@@ -499,7 +499,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         try
                         {
                             Register.RegisterIslem(SendBuffer, ModbusID, 6, 2, 34, (byte)(islem_sayisi_akim_harmonik >> 8), (byte)islem_sayisi_akim_harmonik);

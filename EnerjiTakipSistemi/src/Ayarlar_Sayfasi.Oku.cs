@@ -254,7 +254,7 @@ namespace EnerjiTakipSistemi
                         // NetworkStream.ReadTimeout is in milliseconds. If nothing arrives in
                         // time, Read throws an IOException that the catch below absorbs, and the
                         // fields and status stay as they were.
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
 
                         try
                         {
@@ -588,7 +588,7 @@ namespace EnerjiTakipSistemi
                         System.Threading.Thread.Sleep(500);
                         // A read timeout applies to both requests on this stream, since it is set
                         // once before them.
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
 
                         try
                         {
@@ -939,7 +939,7 @@ namespace EnerjiTakipSistemi
                          stream = settings.client.GetStream();
 
                         System.Threading.Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
 
 
                         try

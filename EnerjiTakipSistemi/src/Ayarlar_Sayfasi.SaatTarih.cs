@@ -39,7 +39,7 @@ namespace EnerjiTakipSistemi
                     settings.client.SendBufferSize = 0;
                     // The port passes through Int16, so values above 32767 throw, and the catch
                     // below skips the connection attempt.
-                    IAsyncResult async = settings.client.BeginConnect(remoteHost, (int)Convert.ToInt16(settings.ETHPORT.ToString()), new
+                    IAsyncResult async = settings.client.BeginConnect(remoteHost, Convert.ToInt16(settings.ETHPORT.ToString()), new
                     AsyncCallback(ConnectCallback), settings.client);//asyc-aðdaki istemcilerde bir sorun baþ gösterirse sistem devam edecektir.
                     // WaitOne returns true once the attempt completes within 15 s, whether it
                     // connected or not. The outcome itself is read from client.Connected.
@@ -463,7 +463,7 @@ namespace EnerjiTakipSistemi
                         #region Sistem Deðerlerini Ayarlama
                         // Each wait for a reply is bounded by the same ETHTimeout used for the
                         // socket.
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         //register 55
                         try
                         {

@@ -38,7 +38,7 @@ namespace EnerjiTakipSistemi
            byte MODBUSID = Convert.ToByte(settings.ModbusID);
            string ETHIP = settings.ETHID;
            int ETHPORT = Convert.ToInt16(settings.ETHPORT); //Ethernet Port
-           int Tiemout = Convert.ToInt32(settings.ETHTimeout);    
+           int Timeout = Convert.ToInt32(settings.ETHTimeout);    
 
             #endregion
 
@@ -240,7 +240,7 @@ namespace EnerjiTakipSistemi
                         // NetworkStream.ReadTimeout is in milliseconds. A read that times out
                         // throws IOException, which the empty catch turns into a not-loaded
                         // result.
-                        stream.ReadTimeout = Convert.ToInt32(Tiemout);
+                        stream.ReadTimeout = Timeout;
 
                         #region Yüksek Sıcaklık
                         try
@@ -386,7 +386,7 @@ namespace EnerjiTakipSistemi
             byte MODBUSID = Convert.ToByte(settings.ModbusID);
             string ETHIP = settings.ETHID;
             int ETHPORT = Convert.ToInt16(settings.ETHPORT); //Ethernet Port
-            int Tiemout = Convert.ToInt32(settings.ETHTimeout);
+            int Timeout = Convert.ToInt32(settings.ETHTimeout);
 
             #endregion
 
@@ -567,7 +567,7 @@ namespace EnerjiTakipSistemi
                         System.Threading.Thread.Sleep(500);
                         // ReadTimeout is in milliseconds. A timeout throws into the empty catch,
                         // and the alarm is reported as not loaded.
-                        stream.ReadTimeout = Convert.ToInt32(Tiemout);
+                        stream.ReadTimeout = Timeout;
 
                         #region Endüktif Alarm
                         try
@@ -701,7 +701,7 @@ namespace EnerjiTakipSistemi
             byte MODBUSID = Convert.ToByte(settings.ModbusID);
             string ETHIP = settings.ETHID;
             int ETHPORT = Convert.ToInt16(settings.ETHPORT); //Ethernet Port
-            int Tiemout = Convert.ToInt32(settings.ETHTimeout);
+            int Timeout = Convert.ToInt32(settings.ETHTimeout);
 
             #endregion
 
@@ -802,7 +802,7 @@ namespace EnerjiTakipSistemi
                         System.Threading.Thread.Sleep(500);
                         // A read timeout throws into the empty catch, and the set-point boxes keep
                         // their old text.
-                        stream.ReadTimeout = Convert.ToInt32(Tiemout);
+                        stream.ReadTimeout = Timeout;
 
                         #region Kompanzasyon Okuma
 

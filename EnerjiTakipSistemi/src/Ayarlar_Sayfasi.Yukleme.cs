@@ -459,7 +459,7 @@ namespace EnerjiTakipSistemi
                         // Stream reads that get no data within com_timeout milliseconds throw. The
                         // empty catch of that block swallows the exception, and the next request
                         // still runs.
-                        stream.ReadTimeout = Convert.ToInt32(com_timeout);
+                        stream.ReadTimeout = com_timeout;
 
                         try
                         {

@@ -1838,7 +1838,7 @@ namespace EnerjiTakipSistemi
                                 settings.client.ReceiveBufferSize = 0;
                                 settings.client.SendBufferSize = 0;
 
-                                IAsyncResult ar = settings.client.BeginConnect(remoteHost, (int)Convert.ToInt16(settings.ETHPORT.ToString()), new AsyncCallback(ConnectCallback), settings.client);
+                                IAsyncResult ar = settings.client.BeginConnect(remoteHost, Convert.ToInt16(settings.ETHPORT.ToString()), new AsyncCallback(ConnectCallback), settings.client);
 
                                 //wait..
                                 bool success = ar.AsyncWaitHandle.WaitOne(15000, true);

@@ -311,7 +311,7 @@ namespace EnerjiTakipSistemi
                         System.Threading.Thread.Sleep(500);
                         // ETHTimeout is in milliseconds, so a Read that gets no data within that
                         // time throws and the catch skips this record set.
-                        stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                        stream.ReadTimeout = ETHTimeout;
 
                         try
                         {

@@ -342,7 +342,7 @@ namespace EnerjiTakipSistemi {
                         Thread.Sleep(500);
                         // ETHTimeout is in milliseconds. A Read that waits longer throws
                         // IOException, which ends only the current block.
-                        stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                        stream.ReadTimeout = ETHTimeout;
                         #region GÖRÜNÜR GÜÇ------------------------------
                         try {
                             Register.RegisterIslem(register, ChipID, 3, 15, 160, 0, 40);
@@ -625,7 +625,7 @@ namespace EnerjiTakipSistemi {
                     // With an address array, BeginConnect tries the resolved addresses in turn,
                     // and ConnectCallback runs when the attempt ends. The port must again fit in a
                     // signed 16-bit value.
-                    var result = settings.client.BeginConnect(remoteHost, (int)Convert.ToInt16(settings.ETHPORT.ToString()), new AsyncCallback(ConnectCallback), settings.client);
+                    var result = settings.client.BeginConnect(remoteHost, Convert.ToInt16(settings.ETHPORT.ToString()), new AsyncCallback(ConnectCallback), settings.client);
 
                     // True only means the connect attempt has finished. A refused connect finishes
                     // too, so settings.client.Connected, not this flag, tells whether the socket

@@ -438,7 +438,7 @@ namespace EnerjiTakipSistemi
                                     // ReadTimeout is in milliseconds. When it runs out, Read
                                     // throws IOException, and that step's empty catch skips it
                                     // without changing the status label.
-                                    stream.ReadTimeout = Convert.ToInt32(EthernetTimeout);
+                                    stream.ReadTimeout = EthernetTimeout;
 
                                     try
                                     {

@@ -62,7 +62,7 @@ namespace EnerjiTakipSistemi
                             // A trailing gap has no later reading to average with, so it is
                             // dropped instead of filled. Removing from the end leaves every index
                             // before it unchanged, so i is not adjusted.
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(ptsay);
                                 if (i >= chart_GerilimLN.Series["Gerilim_L1"].Points.Count) break;
@@ -70,7 +70,7 @@ namespace EnerjiTakipSistemi
 
                             // A leading gap has no earlier reading to average with, so it is
                             // removed.
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(0);
                                 // This cancels the loop's increment, so the same index is checked
@@ -84,7 +84,7 @@ namespace EnerjiTakipSistemi
                                 // This is reached only while point 0 holds a reading, so i = 0
                                 // never matches here and point i - 1 always exists below.
                                 string say3 = chart_GerilimLN.Series["Gerilim_L1"].Points[i].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     // The earlier neighbour may be a value filled on a previous
                                     // pass, so a run of gaps fills as a chain. For example, 220,
@@ -96,7 +96,7 @@ namespace EnerjiTakipSistemi
                                     for (int j = 0; j < chart_GerilimLN.Series["Gerilim_L1"].Points.Count - i - 1; j++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L1"].Points[i + j + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // The fill is the plain mean of the two neighbours,
                                             // e.g. 229.6 V and 230.4 V give 230.0 V. Both
@@ -135,13 +135,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_GerilimLN.Series["Gerilim_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_GerilimLN.Series["Gerilim_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(ptsay);
                                 if (i1 >= chart_GerilimLN.Series["Gerilim_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(0);
                                 i1--;
@@ -150,13 +150,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_GerilimLN.Series["Gerilim_L2"].Points[i1].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_GerilimLN.Series["Gerilim_L2"].Points[i1 - 1].YValues[0].ToString();
                                     for (int j1 = 0; j1 < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - i1 - 1; j1++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L2"].Points[i1 + j1 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // Filled as the mean of neighbours, e.g. 231.0 V and
                                             // 232.0 V give 231.5 V. The tooltip below carries the
@@ -182,13 +182,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_GerilimLN.Series["Gerilim_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_GerilimLN.Series["Gerilim_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(ptsay);
                                 if (i2 >= chart_GerilimLN.Series["Gerilim_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(0);
                                 i2--;
@@ -197,13 +197,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_GerilimLN.Series["Gerilim_L3"].Points[i2].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_GerilimLN.Series["Gerilim_L3"].Points[i2 - 1].YValues[0].ToString();
                                     for (int j2 = 0; j2 < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - i2 - 1; j2++)
                                     {
                                         string say5 = chart_GerilimLN.Series["Gerilim_L3"].Points[i2 + j2 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 228.8 V and 229.2 V give 229.0 V for
                                             // the filled point.
@@ -243,13 +243,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_GerilimLL.Series["Gerilim_L12"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L12"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(ptsay);
                                 if (i3 >= chart_GerilimLL.Series["Gerilim_L12"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(0);
                                 i3--;
@@ -258,13 +258,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_GerilimLL.Series["Gerilim_L12"].Points[i3].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L12"].Points[i3 - 1].YValues[0].ToString();
                                     for (int j3 = 0; j3 < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - i3 - 1; j3++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L12"].Points[i3 + j3 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 398 V and 402 V give 400 V.
                                             chart_GerilimLL.Series["Gerilim_L12"].Points[i3].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -288,13 +288,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_GerilimLL.Series["Gerilim_L23"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L23"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(ptsay);
                                 if (i4 >= chart_GerilimLL.Series["Gerilim_L23"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(0);
                                 i4--;
@@ -303,13 +303,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_GerilimLL.Series["Gerilim_L23"].Points[i4].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L23"].Points[i4 - 1].YValues[0].ToString();
                                     for (int j4 = 0; j4 < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - i4 - 1; j4++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L23"].Points[i4 + j4 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 401, gap, gap, 405 fills to 403 and then
                                             // 404.
@@ -333,13 +333,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_GerilimLL.Series["Gerilim_L31"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_GerilimLL.Series["Gerilim_L31"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(ptsay);
                                 if (i5 >= chart_GerilimLL.Series["Gerilim_L31"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(0);
                                 i5--;
@@ -348,13 +348,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_GerilimLL.Series["Gerilim_L31"].Points[i5].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_GerilimLL.Series["Gerilim_L31"].Points[i5 - 1].YValues[0].ToString();
                                     for (int j5 = 0; j5 < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - i5 - 1; j5++)
                                     {
                                         string say5 = chart_GerilimLL.Series["Gerilim_L31"].Points[i5 + j5 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 399.5 V and 400.5 V give 400 V.
                                             chart_GerilimLL.Series["Gerilim_L31"].Points[i5].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -391,13 +391,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_Akim.Series["Akim_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(ptsay);
                                 if (i6 >= chart_Akim.Series["Akim_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(0);
                                 i6--;
@@ -406,13 +406,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_Akim.Series["Akim_L1"].Points[i6].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_Akim.Series["Akim_L1"].Points[i6 - 1].YValues[0].ToString();
                                     for (int j6 = 0; j6 < chart_Akim.Series["Akim_L1"].Points.Count - i6 - 1; j6++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L1"].Points[i6 + j6 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 12.4 A and 13.0 A give 12.7 A.
                                             chart_Akim.Series["Akim_L1"].Points[i6].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -435,13 +435,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_Akim.Series["Akim_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(ptsay);
                                 if (i7 >= chart_Akim.Series["Akim_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(0);
                                 i7--;
@@ -450,13 +450,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_Akim.Series["Akim_L2"].Points[i7].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_Akim.Series["Akim_L2"].Points[i7 - 1].YValues[0].ToString();
                                     for (int j7 = 0; j7 < chart_Akim.Series["Akim_L2"].Points.Count - i7 - 1; j7++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L2"].Points[i7 + j7 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 10, gap, gap, 14 fills to 12 and then 13.
                                             chart_Akim.Series["Akim_L2"].Points[i7].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -480,13 +480,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_Akim.Series["Akim_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(ptsay);
                                 if (i8 >= chart_Akim.Series["Akim_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(0);
                                 i8--;
@@ -495,13 +495,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_Akim.Series["Akim_L3"].Points[i8].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_Akim.Series["Akim_L3"].Points[i8 - 1].YValues[0].ToString();
                                     for (int j8 = 0; j8 < chart_Akim.Series["Akim_L3"].Points.Count - i8 - 1; j8++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_L3"].Points[i8 + j8 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 8.1 A and 8.5 A give 8.3 A.
                                             chart_Akim.Series["Akim_L3"].Points[i8].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -527,13 +527,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_Akim.Series["Akim_Toplam"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_Akim.Series["Akim_Toplam"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(ptsay);
                                 if (i9 >= chart_Akim.Series["Akim_Toplam"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(0);
                                 i9--;
@@ -542,13 +542,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_Akim.Series["Akim_Toplam"].Points[i9].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_Akim.Series["Akim_Toplam"].Points[i9 - 1].YValues[0].ToString();
                                     for (int j9 = 0; j9 < chart_Akim.Series["Akim_Toplam"].Points.Count - i9 - 1; j9++)
                                     {
                                         string say5 = chart_Akim.Series["Akim_Toplam"].Points[i9 + j9 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 30 A and 36 A give 33 A.
                                             chart_Akim.Series["Akim_Toplam"].Points[i9].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -585,13 +585,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_frekans.Series["Frekans_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(ptsay);
                                 if (i10 >= chart_frekans.Series["Frekans_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(0);
                                 i10--;
@@ -600,13 +600,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_frekans.Series["Frekans_L1"].Points[i10].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L1"].Points[i10 - 1].YValues[0].ToString();
                                     for (int j10 = 0; j10 < chart_frekans.Series["Frekans_L1"].Points.Count - i10 - 1; j10++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L1"].Points[i10 + j10 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 49.98 Hz and 50.02 Hz give 50.00 Hz.
                                             chart_frekans.Series["Frekans_L1"].Points[i10].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -629,13 +629,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_frekans.Series["Frekans_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(ptsay);
                                 if (i11 >= chart_frekans.Series["Frekans_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(0);
                                 i11--;
@@ -644,13 +644,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_frekans.Series["Frekans_L2"].Points[i11].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L2"].Points[i11 - 1].YValues[0].ToString();
                                     for (int j11 = 0; j11 < chart_frekans.Series["Frekans_L2"].Points.Count - i11 - 1; j11++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L2"].Points[i11 + j11 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 50.01 Hz and 50.03 Hz give 50.02 Hz.
                                             chart_frekans.Series["Frekans_L2"].Points[i11].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -674,13 +674,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_frekans.Series["Frekans_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_frekans.Series["Frekans_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(ptsay);
                                 if (i12 >= chart_frekans.Series["Frekans_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(0);
                                 i12--;
@@ -689,13 +689,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_frekans.Series["Frekans_L3"].Points[i12].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_frekans.Series["Frekans_L3"].Points[i12 - 1].YValues[0].ToString();
                                     for (int j12 = 0; j12 < chart_frekans.Series["Frekans_L3"].Points.Count - i12 - 1; j12++)
                                     {
                                         string say5 = chart_frekans.Series["Frekans_L3"].Points[i12 + j12 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 49.96, gap, gap, 50.00 fills to 49.98 and
                                             // then 49.99.
@@ -733,13 +733,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_power.Series["Power_Faktor_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(ptsay);
                                 if (i13 >= chart_power.Series["Power_Faktor_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(0);
                                 i13--;
@@ -748,13 +748,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_power.Series["Power_Faktor_L1"].Points[i13].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L1"].Points[i13 - 1].YValues[0].ToString();
                                     for (int j13 = 0; j13 < chart_power.Series["Power_Faktor_L1"].Points.Count - i13 - 1; j13++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L1"].Points[i13 + j13 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 0.95 and 0.97 give 0.96.
                                             chart_power.Series["Power_Faktor_L1"].Points[i13].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -777,13 +777,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_power.Series["Power_Faktor_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(ptsay);
                                 if (i14 >= chart_power.Series["Power_Faktor_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(0);
                                 i14--;
@@ -792,13 +792,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_power.Series["Power_Faktor_L2"].Points[i14].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L2"].Points[i14 - 1].YValues[0].ToString();
                                     for (int j14 = 0; j14 < chart_power.Series["Power_Faktor_L2"].Points.Count - i14 - 1; j14++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L2"].Points[i14 + j14 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 0.90 and 0.94 give 0.92.
                                             chart_power.Series["Power_Faktor_L2"].Points[i14].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -821,13 +821,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_power.Series["Power_Faktor_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_power.Series["Power_Faktor_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(ptsay);
                                 if (i15 >= chart_power.Series["Power_Faktor_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(0);
                                 i15--;
@@ -836,13 +836,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_power.Series["Power_Faktor_L3"].Points[i15].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_power.Series["Power_Faktor_L3"].Points[i15 - 1].YValues[0].ToString();
                                     for (int j15 = 0; j15 < chart_power.Series["Power_Faktor_L3"].Points.Count - i15 - 1; j15++)
                                     {
                                         string say5 = chart_power.Series["Power_Faktor_L3"].Points[i15 + j15 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours -0.98 and 0.98 give 0, because the
                                             // mean is taken on the signed values.
@@ -881,13 +881,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(ptsay);
                                 if (i16 >= chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(0);
                                 i16--;
@@ -896,13 +896,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16 - 1].YValues[0].ToString();
                                     for (int j16 = 0; j16 < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - i16 - 1; j16++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16 + j16 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours -120 and 80 give -20.
                                             chart_reaktif.Series["Reaktif_Guc_L1"].Points[i16].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -926,13 +926,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(ptsay);
                                 if (i17 >= chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(0);
                                 i17--;
@@ -941,13 +941,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17 - 1].YValues[0].ToString();
                                     for (int j17 = 0; j17 < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - i17 - 1; j17++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17 + j17 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 150 and 170 give 160.
                                             chart_reaktif.Series["Reaktif_Guc_L2"].Points[i17].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -970,13 +970,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(ptsay);
                                 if (i18 >= chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(0);
                                 i18--;
@@ -985,13 +985,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[i18].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[i18 - 1].YValues[0].ToString();
                                     for (int j18 = 0; j18 < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - i18 - 1; j18++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[i18 + j18 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 100, gap, gap, 140 fills to 120 and then
                                             // 130.
@@ -1016,13 +1016,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(ptsay);
                                 if (i19 >= chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(0);
                                 i19--;
@@ -1031,13 +1031,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19 - 1].YValues[0].ToString();
                                     for (int j19 = 0; j19 < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - i19 - 1; j19++)
                                     {
                                         string say5 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19 + j19 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 400 and 440 give 420.
                                             chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[i19].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1074,13 +1074,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_aktif.Series["Aktif_Guc_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(ptsay);
                                 if (i20 >= chart_aktif.Series["Aktif_Guc_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(0);
                                 i20--;
@@ -1089,13 +1089,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_aktif.Series["Aktif_Guc_L1"].Points[i20].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L1"].Points[i20 - 1].YValues[0].ToString();
                                     for (int j20 = 0; j20 < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - i20 - 1; j20++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L1"].Points[i20 + j20 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 1500 W and 1700 W give 1600 W.
                                             chart_aktif.Series["Aktif_Guc_L1"].Points[i20].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1119,13 +1119,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_aktif.Series["Aktif_Guc_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(ptsay);
                                 if (i21 >= chart_aktif.Series["Aktif_Guc_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(0);
                                 i21--;
@@ -1134,13 +1134,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_aktif.Series["Aktif_Guc_L2"].Points[i21].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L2"].Points[i21 - 1].YValues[0].ToString();
                                     for (int j21 = 0; j21 < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - i21 - 1; j21++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L2"].Points[i21 + j21 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 1200 W and 1250 W give 1225 W.
                                             chart_aktif.Series["Aktif_Guc_L2"].Points[i21].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1164,13 +1164,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_aktif.Series["Aktif_Guc_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(ptsay);
                                 if (i22 >= chart_aktif.Series["Aktif_Guc_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(0);
                                 i22--;
@@ -1179,13 +1179,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_aktif.Series["Aktif_Guc_L3"].Points[i22].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_L3"].Points[i22 - 1].YValues[0].ToString();
                                     for (int j22 = 0; j22 < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - i22 - 1; j22++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_L3"].Points[i22 + j22 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 900, gap, gap, 1000 fills to 950 and then
                                             // 975.
@@ -1210,13 +1210,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(ptsay);
                                 if (i23 >= chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(0);
                                 i23--;
@@ -1225,13 +1225,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23 - 1].YValues[0].ToString();
                                     for (int j23 = 0; j23 < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - i23 - 1; j23++)
                                     {
                                         string say5 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23 + j23 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 4500 W and 4700 W give 4600 W.
                                             chart_aktif.Series["Aktif_Guc_Toplam"].Points[i23].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1269,13 +1269,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(ptsay);
                                 if (i24 >= chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(0);
                                 i24--;
@@ -1284,13 +1284,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24 - 1].YValues[0].ToString();
                                     for (int j24 = 0; j24 < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - i24 - 1; j24++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24 + j24 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 1800 VA and 2000 VA give 1900 VA.
                                             chart_gorunur.Series["Gorunur_Guc_L1"].Points[i24].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1313,13 +1313,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(ptsay);
                                 if (i25 >= chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(0);
                                 i25--;
@@ -1328,13 +1328,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25 - 1].YValues[0].ToString();
                                     for (int j25 = 0; j25 < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - i25 - 1; j25++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25 + j25 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 1650 VA and 1750 VA give 1700 VA.
                                             chart_gorunur.Series["Gorunur_Guc_L2"].Points[i25].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1358,13 +1358,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(ptsay);
                                 if (i26 >= chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(0);
                                 i26--;
@@ -1373,13 +1373,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[i26].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[i26 - 1].YValues[0].ToString();
                                     for (int j26 = 0; j26 < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - i26 - 1; j26++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[i26 + j26 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 1000, gap, gap, 1200 fills to 1100 and
                                             // then 1150.
@@ -1403,13 +1403,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(ptsay);
                                 if (i27 >= chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(0);
                                 i27--;
@@ -1418,13 +1418,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27 - 1].YValues[0].ToString();
                                     for (int j27 = 0; j27 < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - i27 - 1; j27++)
                                     {
                                         string say5 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27 + j27 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 5400 VA and 5600 VA give 5500 VA.
                                             chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[i27].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1463,13 +1463,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdi.Series["THDI_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(ptsay);
                                 if (i28 >= chart_thdi.Series["THDI_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(0);
                                 i28--;
@@ -1478,13 +1478,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdi.Series["THDI_L1"].Points[i28].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdi.Series["THDI_L1"].Points[i28 - 1].YValues[0].ToString();
                                     for (int j28 = 0; j28 < chart_thdi.Series["THDI_L1"].Points.Count - i28 - 1; j28++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L1"].Points[i28 + j28 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 4.2 and 4.6 give 4.4.
                                             chart_thdi.Series["THDI_L1"].Points[i28].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1508,13 +1508,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdi.Series["THDI_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(ptsay);
                                 if (i29 >= chart_thdi.Series["THDI_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(0);
                                 i29--;
@@ -1523,13 +1523,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdi.Series["THDI_L2"].Points[i29].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdi.Series["THDI_L2"].Points[i29 - 1].YValues[0].ToString();
                                     for (int j29 = 0; j29 < chart_thdi.Series["THDI_L2"].Points.Count - i29 - 1; j29++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L2"].Points[i29 + j29 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 6.0 and 7.0 give 6.5.
                                             chart_thdi.Series["THDI_L2"].Points[i29].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1553,13 +1553,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdi.Series["THDI_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdi.Series["THDI_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(ptsay);
                                 if (i30 >= chart_thdi.Series["THDI_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(0);
                                 i30--;
@@ -1568,13 +1568,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdi.Series["THDI_L3"].Points[i30].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdi.Series["THDI_L3"].Points[i30 - 1].YValues[0].ToString();
                                     for (int j30 = 0; j30 < chart_thdi.Series["THDI_L3"].Points.Count - i30 - 1; j30++)
                                     {
                                         string say5 = chart_thdi.Series["THDI_L3"].Points[i30 + j30 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 3.0, gap, gap, 4.0 fills to 3.5 and then
                                             // 3.75.
@@ -1613,13 +1613,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdv.Series["THDV_L1"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L1"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(ptsay);
                                 if (i31 >= chart_thdv.Series["THDV_L1"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(0);
                                 i31--;
@@ -1628,13 +1628,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdv.Series["THDV_L1"].Points[i31].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdv.Series["THDV_L1"].Points[i31 - 1].YValues[0].ToString();
                                     for (int j31 = 0; j31 < chart_thdv.Series["THDV_L1"].Points.Count - i31 - 1; j31++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L1"].Points[i31 + j31 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 1.8 and 2.2 give 2.0.
                                             chart_thdv.Series["THDV_L1"].Points[i31].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1658,13 +1658,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdv.Series["THDV_L2"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L2"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(ptsay);
                                 if (i32 >= chart_thdv.Series["THDV_L2"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(0);
                                 i32--;
@@ -1673,13 +1673,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdv.Series["THDV_L2"].Points[i32].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdv.Series["THDV_L2"].Points[i32 - 1].YValues[0].ToString();
                                     for (int j32 = 0; j32 < chart_thdv.Series["THDV_L2"].Points.Count - i32 - 1; j32++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L2"].Points[i32 + j32 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. neighbours 2.4 and 2.6 give 2.5.
                                             chart_thdv.Series["THDV_L2"].Points[i32].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1703,13 +1703,13 @@ namespace EnerjiTakipSistemi
                             int pt = chart_thdv.Series["THDV_L3"].Points.Count;
                             int ptsay = pt - 1;
                             string say2 = chart_thdv.Series["THDV_L3"].Points[ptsay].YValues[0].ToString();
-                            if (say2 == Convert.ToString("1E-05"))
+                            if (say2 == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(ptsay);
                                 if (i33 >= chart_thdv.Series["THDV_L3"].Points.Count) break;
                             }
 
-                            if (say == Convert.ToString("1E-05"))
+                            if (say == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(0);
                                 i33--;
@@ -1718,13 +1718,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string say3 = chart_thdv.Series["THDV_L3"].Points[i33].YValues[0].ToString();
-                                if (say3 == Convert.ToString("1E-05"))
+                                if (say3 == "1E-05")
                                 {
                                     string say4 = chart_thdv.Series["THDV_L3"].Points[i33 - 1].YValues[0].ToString();
                                     for (int j33 = 0; j33 < chart_thdv.Series["THDV_L3"].Points.Count - i33 - 1; j33++)
                                     {
                                         string say5 = chart_thdv.Series["THDV_L3"].Points[i33 + j33 + 1].YValues[0].ToString();
-                                        if (say5 != Convert.ToString("1E-05"))
+                                        if (say5 != "1E-05")
                                         {
                                             // e.g. a run 1.0, gap, gap, 2.0 fills to 1.5 and then
                                             // 1.75.
@@ -1774,13 +1774,13 @@ namespace EnerjiTakipSistemi
                         int pt = chart_enerji.Series["Import"].Points.Count;
                         int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["Import"].Points[ptsay].YValues[0].ToString();
-                        if (say2 == Convert.ToString("1E-05"))
+                        if (say2 == "1E-05")
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(ptsay);
                             if (i >= chart_enerji.Series["Import"].Points.Count) break;
                         }
 
-                        if (say == Convert.ToString("1E-05"))
+                        if (say == "1E-05")
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(0);
                             i--;
@@ -1789,13 +1789,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string say3 = chart_enerji.Series["Import"].Points[i].YValues[0].ToString();
-                            if (say3 == Convert.ToString("1E-05"))
+                            if (say3 == "1E-05")
                             {
                                 string say4 = chart_enerji.Series["Import"].Points[i - 1].YValues[0].ToString();
                                 for (int j = 0; j < chart_enerji.Series["Import"].Points.Count - i - 1; j++)
                                 {
                                     string say5 = chart_enerji.Series["Import"].Points[i + j + 1].YValues[0].ToString();
-                                    if (say5 != Convert.ToString("1E-05"))
+                                    if (say5 != "1E-05")
                                     {
                                         // e.g. a run 1200, gap, gap, 1210 fills to 1205 and then
                                         // 1207.5.
@@ -1819,13 +1819,13 @@ namespace EnerjiTakipSistemi
                         int pt = chart_enerji.Series["Export"].Points.Count;
                         int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["Export"].Points[ptsay].YValues[0].ToString();
-                        if (say2 == Convert.ToString("1E-05"))
+                        if (say2 == "1E-05")
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(ptsay);
                             if (i1 >= chart_enerji.Series["Export"].Points.Count) break;
                         }
 
-                        if (say == Convert.ToString("1E-05"))
+                        if (say == "1E-05")
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(0);
                             i1--;
@@ -1834,13 +1834,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string say3 = chart_enerji.Series["Export"].Points[i1].YValues[0].ToString();
-                            if (say3 == Convert.ToString("1E-05"))
+                            if (say3 == "1E-05")
                             {
                                 string say4 = chart_enerji.Series["Export"].Points[i1 - 1].YValues[0].ToString();
                                 for (int j1 = 0; j1 < chart_enerji.Series["Export"].Points.Count - i1 - 1; j1++)
                                 {
                                     string say5 = chart_enerji.Series["Export"].Points[i1 + j1 + 1].YValues[0].ToString();
-                                    if (say5 != Convert.ToString("1E-05"))
+                                    if (say5 != "1E-05")
                                     {
                                         // e.g. neighbours 340 kWh and 350 kWh give 345 kWh.
                                         chart_enerji.Series["Export"].Points[i1].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1863,13 +1863,13 @@ namespace EnerjiTakipSistemi
                         int pt = chart_enerji.Series["KVArLh"].Points.Count;
                         int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVArLh"].Points[ptsay].YValues[0].ToString();
-                        if (say2 == Convert.ToString("1E-05"))
+                        if (say2 == "1E-05")
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(ptsay);
                             if (i2 >= chart_enerji.Series["KVArLh"].Points.Count) break;
                         }
 
-                        if (say == Convert.ToString("1E-05"))
+                        if (say == "1E-05")
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(0);
                             i2--;
@@ -1878,13 +1878,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string say3 = chart_enerji.Series["KVArLh"].Points[i2].YValues[0].ToString();
-                            if (say3 == Convert.ToString("1E-05"))
+                            if (say3 == "1E-05")
                             {
                                 string say4 = chart_enerji.Series["KVArLh"].Points[i2 - 1].YValues[0].ToString();
                                 for (int j2 = 0; j2 < chart_enerji.Series["KVArLh"].Points.Count - i2 - 1; j2++)
                                 {
                                     string say5 = chart_enerji.Series["KVArLh"].Points[i2 + j2 + 1].YValues[0].ToString();
-                                    if (say5 != Convert.ToString("1E-05"))
+                                    if (say5 != "1E-05")
                                     {
                                         // e.g. neighbours 80 and 84 give 82.
                                         chart_enerji.Series["KVArLh"].Points[i2].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1907,13 +1907,13 @@ namespace EnerjiTakipSistemi
                         int pt = chart_enerji.Series["KVArCh"].Points.Count;
                         int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVArCh"].Points[ptsay].YValues[0].ToString();
-                        if (say2 == Convert.ToString("1E-05"))
+                        if (say2 == "1E-05")
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(ptsay);
                             if (i3 >= chart_enerji.Series["KVArCh"].Points.Count) break;
                         }
 
-                        if (say == Convert.ToString("1E-05"))
+                        if (say == "1E-05")
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(0);
                             i3--;
@@ -1922,13 +1922,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string say3 = chart_enerji.Series["KVArCh"].Points[i3].YValues[0].ToString();
-                            if (say3 == Convert.ToString("1E-05"))
+                            if (say3 == "1E-05")
                             {
                                 string say4 = chart_enerji.Series["KVArCh"].Points[i3 - 1].YValues[0].ToString();
                                 for (int j3 = 0; j3 < chart_enerji.Series["KVArCh"].Points.Count - i3 - 1; j3++)
                                 {
                                     string say5 = chart_enerji.Series["KVArCh"].Points[i3 + j3 + 1].YValues[0].ToString();
-                                    if (say5 != Convert.ToString("1E-05"))
+                                    if (say5 != "1E-05")
                                     {
                                         // e.g. neighbours 15 and 19 give 17.
                                         chart_enerji.Series["KVArCh"].Points[i3].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;
@@ -1953,13 +1953,13 @@ namespace EnerjiTakipSistemi
                         int pt = chart_enerji.Series["KVA_Total"].Points.Count;
                         int ptsay = pt - 1;
                         string say2 = chart_enerji.Series["KVA_Total"].Points[ptsay].YValues[0].ToString();
-                        if (say2 == Convert.ToString("1E-05"))
+                        if (say2 == "1E-05")
                         {
                             chart_enerji.Series["KVA_Total"].Points.RemoveAt(ptsay);
                             if (i4 >= chart_enerji.Series["KVA_Total"].Points.Count) break;
                         }
 
-                        if (say == Convert.ToString("1E-05"))
+                        if (say == "1E-05")
                         {
                             chart_enerji.Series["KVA_Total"].Points.RemoveAt(0);
                             i4--;
@@ -1968,13 +1968,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string say3 = chart_enerji.Series["KVA_Total"].Points[i4].YValues[0].ToString();
-                            if (say3 == Convert.ToString("1E-05"))
+                            if (say3 == "1E-05")
                             {
                                 string say4 = chart_enerji.Series["KVA_Total"].Points[i4 - 1].YValues[0].ToString();
                                 for (int j4 = 0; j4 < chart_enerji.Series["KVA_Total"].Points.Count - i4 - 1; j4++)
                                 {
                                     string say5 = chart_enerji.Series["KVA_Total"].Points[i4 + j4 + 1].YValues[0].ToString();
-                                    if (say5 != Convert.ToString("1E-05"))
+                                    if (say5 != "1E-05")
                                     {
                                         // e.g. neighbours 2000 and 2020 give 2010.
                                         chart_enerji.Series["KVA_Total"].Points[i4].YValues[0] = (Convert.ToDouble(say4) + Convert.ToDouble(say5)) / 2;

@@ -160,7 +160,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(600);
-                        stream.ReadTimeout = Convert.ToInt32(setTimeOut);
+                        stream.ReadTimeout = setTimeOut;
                         if (stream.CanWrite)
                         {
                             // The same frame, CRC included, is sent over TCP as over the serial

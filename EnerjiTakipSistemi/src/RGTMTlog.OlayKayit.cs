@@ -321,7 +321,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         if (stream.CanWrite)
                         {
                             stream.Write(data_guc, 0, data_guc.Length);

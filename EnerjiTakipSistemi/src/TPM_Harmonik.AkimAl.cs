@@ -524,7 +524,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             // ReadTimeout is in milliseconds. When nothing arrives in time, Read
                             // throws and the nearest catch handles it.
-                            stream.ReadTimeout = Convert.ToInt32(TimeOut);
+                            stream.ReadTimeout = TimeOut;
                             if (stream.CanWrite)
                             {
                                 stream.Write(send_buffer, 0, send_buffer.Length);
@@ -722,7 +722,7 @@ namespace EnerjiTakipSistemi
                             float HDI_Tplm_L3 = 0;
                             stream = settings.client.GetStream();
                             Thread.Sleep(500);
-                            stream.ReadTimeout = Convert.ToInt32(TimeOut);
+                            stream.ReadTimeout = TimeOut;
                             if (stream.CanWrite)
                             {
                                 stream.Write(send_buffer, 0, send_buffer.Length);

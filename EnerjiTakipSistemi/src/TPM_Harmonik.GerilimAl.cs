@@ -793,7 +793,7 @@ namespace EnerjiTakipSistemi
                             // ReadTimeout is in milliseconds. A first Read that receives nothing
                             // within it throws, and the outer catch then marks the link down and
                             // empties the charts.
-                            stream.ReadTimeout = Convert.ToInt32(Timeout);
+                            stream.ReadTimeout = Timeout;
 
                             if (stream.CanWrite)
                             {
@@ -1037,7 +1037,7 @@ namespace EnerjiTakipSistemi
                             // the first Read.
                             stream = settings.client.GetStream();
                             Thread.Sleep(600);
-                            stream.ReadTimeout = Convert.ToInt32(Timeout);
+                            stream.ReadTimeout = Timeout;
 
                             if (stream.CanWrite)
                             {

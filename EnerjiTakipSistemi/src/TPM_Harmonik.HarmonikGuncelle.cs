@@ -690,7 +690,7 @@ namespace EnerjiTakipSistemi
 								System.Threading.Thread.Sleep(500);
 								// ReadTimeout is in milliseconds. A Read that times out throws
 								// IOException, which the enclosing catch handles.
-								stream.ReadTimeout = Convert.ToInt32(timeout);
+								stream.ReadTimeout = timeout;
 								if (stream.CanWrite) {
 									stream.Write(b, 0, b.Length);
 								}
@@ -918,7 +918,7 @@ namespace EnerjiTakipSistemi
 								float a = 0,b1 = 0,v = 0,u13 = 0,u23 = 0,u31 = 0,f =0,u12 = 0,u32 = 0;
 								stream=settings.client.GetStream();
 								System.Threading.Thread.Sleep(500);
-								stream.ReadTimeout = Convert.ToInt32(timeout);
+								stream.ReadTimeout = timeout;
 								if (stream.CanWrite) {
 									stream.Write(b, 0, b.Length);
 								}

@@ -1132,7 +1132,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(500);
                             // ReadTimeout is in milliseconds and bounds each blocking Read below.
                             // A timeout throws IOException.
-                            stream.ReadTimeout = Convert.ToInt32(Timeout);
+                            stream.ReadTimeout = Timeout;
 
                             if (stream.CanWrite == true)
                             {
@@ -1520,7 +1520,7 @@ namespace EnerjiTakipSistemi
                            
 
                             Thread.Sleep(500);
-                            stream.ReadTimeout = Convert.ToInt32(Timeout);
+                            stream.ReadTimeout = Timeout;
 
                             if (stream.CanWrite == true)
                             {

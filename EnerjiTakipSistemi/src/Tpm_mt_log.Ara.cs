@@ -67,7 +67,7 @@ namespace EnerjiTakipSistemi
                             // Only a value whose text is exactly "1E-05" is treated as missing;
                             // any other small value is plotted as read. The comparison goes
                             // through ToString with the current culture.
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLN.Series["Gerilim_L1"].Points.Count) break;
@@ -75,7 +75,7 @@ namespace EnerjiTakipSistemi
 
                             // A missing head point cannot be averaged because it has no left
                             // neighbour, so it is removed instead of filled.
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L1"].Points.RemoveAt(0);
                                 // Point 0 was removed and every later point shifted left by one.
@@ -90,7 +90,7 @@ namespace EnerjiTakipSistemi
                                 // is 0 this test fails, and Points[k - 1] below is never read at
                                 // index -1.
                                 string value = chart_GerilimLN.Series["Gerilim_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     // The left neighbour is read at the moment point k is handled.
                                     // If point k-1 was itself missing and filled on the previous
@@ -105,7 +105,7 @@ namespace EnerjiTakipSistemi
                                         // "1E-05" text. The break below stops at the first one
                                         // found, so farther readings never affect the average.
                                         string value2 = chart_GerilimLN.Series["Gerilim_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLN.Series["Gerilim_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             // Filled points get a large maroon cross so they stand
@@ -142,13 +142,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_GerilimLN.Series["Gerilim_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_GerilimLN.Series["Gerilim_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLN.Series["Gerilim_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -157,13 +157,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_GerilimLN.Series["Gerilim_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_GerilimLN.Series["Gerilim_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLN.Series["Gerilim_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLN.Series["Gerilim_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_GerilimLN.Series["Gerilim_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -189,13 +189,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_GerilimLN.Series["Gerilim_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_GerilimLN.Series["Gerilim_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLN.Series["Gerilim_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLN.Series["Gerilim_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -204,13 +204,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_GerilimLN.Series["Gerilim_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_GerilimLN.Series["Gerilim_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_GerilimLN.Series["Gerilim_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLN.Series["Gerilim_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLN.Series["Gerilim_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_GerilimLN.Series["Gerilim_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -266,13 +266,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_GerilimLL.Series["Gerilim_L12"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L12"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLL.Series["Gerilim_L12"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L12"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -281,13 +281,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_GerilimLL.Series["Gerilim_L12"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L12"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L12"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L12"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLL.Series["Gerilim_L12"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_GerilimLL.Series["Gerilim_L12"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -313,13 +313,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_GerilimLL.Series["Gerilim_L23"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L23"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLL.Series["Gerilim_L23"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L23"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -328,13 +328,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_GerilimLL.Series["Gerilim_L23"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L23"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L23"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L23"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLL.Series["Gerilim_L23"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_GerilimLL.Series["Gerilim_L23"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -360,13 +360,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_GerilimLL.Series["Gerilim_L31"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_GerilimLL.Series["Gerilim_L31"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_GerilimLL.Series["Gerilim_L31"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_GerilimLL.Series["Gerilim_L31"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -375,13 +375,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_GerilimLL.Series["Gerilim_L31"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_GerilimLL.Series["Gerilim_L31"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_GerilimLL.Series["Gerilim_L31"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_GerilimLL.Series["Gerilim_L31"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_GerilimLL.Series["Gerilim_L31"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_GerilimLL.Series["Gerilim_L31"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -434,13 +434,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_Akim.Series["Akim_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_Akim.Series["Akim_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -449,13 +449,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_Akim.Series["Akim_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_Akim.Series["Akim_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_Akim.Series["Akim_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_Akim.Series["Akim_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_Akim.Series["Akim_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -480,13 +480,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_Akim.Series["Akim_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_Akim.Series["Akim_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -495,13 +495,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_Akim.Series["Akim_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_Akim.Series["Akim_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_Akim.Series["Akim_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_Akim.Series["Akim_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_Akim.Series["Akim_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -526,13 +526,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_Akim.Series["Akim_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_Akim.Series["Akim_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_Akim.Series["Akim_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -541,13 +541,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_Akim.Series["Akim_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_Akim.Series["Akim_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_Akim.Series["Akim_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_Akim.Series["Akim_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_Akim.Series["Akim_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -575,13 +575,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_Akim.Series["Akim_Toplam"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_Akim.Series["Akim_Toplam"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_Akim.Series["Akim_Toplam"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_Akim.Series["Akim_Toplam"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -590,13 +590,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_Akim.Series["Akim_Toplam"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_Akim.Series["Akim_Toplam"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_Akim.Series["Akim_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_Akim.Series["Akim_Toplam"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_Akim.Series["Akim_Toplam"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_Akim.Series["Akim_Toplam"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -644,13 +644,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_frekans.Series["Frekans_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_frekans.Series["Frekans_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -659,13 +659,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_frekans.Series["Frekans_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_frekans.Series["Frekans_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_frekans.Series["Frekans_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_frekans.Series["Frekans_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -690,13 +690,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_frekans.Series["Frekans_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_frekans.Series["Frekans_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -705,13 +705,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_frekans.Series["Frekans_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_frekans.Series["Frekans_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_frekans.Series["Frekans_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_frekans.Series["Frekans_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -736,13 +736,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_frekans.Series["Frekans_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_frekans.Series["Frekans_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_frekans.Series["Frekans_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_frekans.Series["Frekans_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -751,13 +751,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_frekans.Series["Frekans_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_frekans.Series["Frekans_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_frekans.Series["Frekans_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_frekans.Series["Frekans_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_frekans.Series["Frekans_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_frekans.Series["Frekans_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -804,13 +804,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_power.Series["Power_Faktor_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_power.Series["Power_Faktor_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -819,13 +819,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_power.Series["Power_Faktor_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_power.Series["Power_Faktor_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_power.Series["Power_Faktor_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_power.Series["Power_Faktor_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -850,13 +850,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_power.Series["Power_Faktor_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_power.Series["Power_Faktor_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -865,13 +865,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_power.Series["Power_Faktor_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_power.Series["Power_Faktor_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_power.Series["Power_Faktor_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_power.Series["Power_Faktor_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -896,13 +896,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_power.Series["Power_Faktor_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_power.Series["Power_Faktor_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_power.Series["Power_Faktor_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_power.Series["Power_Faktor_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -911,13 +911,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_power.Series["Power_Faktor_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_power.Series["Power_Faktor_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_power.Series["Power_Faktor_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_power.Series["Power_Faktor_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_power.Series["Power_Faktor_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_power.Series["Power_Faktor_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -967,13 +967,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -982,13 +982,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_reaktif.Series["Reaktif_Guc_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_reaktif.Series["Reaktif_Guc_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_reaktif.Series["Reaktif_Guc_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1013,13 +1013,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1028,13 +1028,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_reaktif.Series["Reaktif_Guc_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_reaktif.Series["Reaktif_Guc_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_reaktif.Series["Reaktif_Guc_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1059,13 +1059,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1074,13 +1074,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_reaktif.Series["Reaktif_Guc_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_reaktif.Series["Reaktif_Guc_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_reaktif.Series["Reaktif_Guc_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1106,13 +1106,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1121,13 +1121,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_reaktif.Series["Reaktif_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_reaktif.Series["Reaktif_Guc_Toplam"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1173,13 +1173,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_aktif.Series["Aktif_Guc_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_aktif.Series["Aktif_Guc_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1188,13 +1188,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_aktif.Series["Aktif_Guc_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_aktif.Series["Aktif_Guc_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_aktif.Series["Aktif_Guc_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1219,13 +1219,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_aktif.Series["Aktif_Guc_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_aktif.Series["Aktif_Guc_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1234,13 +1234,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_aktif.Series["Aktif_Guc_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_aktif.Series["Aktif_Guc_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_aktif.Series["Aktif_Guc_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1265,13 +1265,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_aktif.Series["Aktif_Guc_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_aktif.Series["Aktif_Guc_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1280,13 +1280,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_aktif.Series["Aktif_Guc_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_aktif.Series["Aktif_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_aktif.Series["Aktif_Guc_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_aktif.Series["Aktif_Guc_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1312,13 +1312,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_aktif.Series["Aktif_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_aktif.Series["Aktif_Guc_Toplam"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1327,13 +1327,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_aktif.Series["Aktif_Guc_Toplam"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_aktif.Series["Aktif_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_aktif.Series["Aktif_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_aktif.Series["Aktif_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_aktif.Series["Aktif_Guc_Toplam"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_aktif.Series["Aktif_Guc_Toplam"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1382,13 +1382,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1397,13 +1397,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_gorunur.Series["Gorunur_Guc_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_gorunur.Series["Gorunur_Guc_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_gorunur.Series["Gorunur_Guc_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1428,13 +1428,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1443,13 +1443,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_gorunur.Series["Gorunur_Guc_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_gorunur.Series["Gorunur_Guc_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_gorunur.Series["Gorunur_Guc_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1474,13 +1474,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1489,13 +1489,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_gorunur.Series["Gorunur_Guc_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_gorunur.Series["Gorunur_Guc_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_gorunur.Series["Gorunur_Guc_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1520,13 +1520,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1535,13 +1535,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_gorunur.Series["Gorunur_Guc_Toplam"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_gorunur.Series["Gorunur_Guc_Toplam"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1592,13 +1592,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdi.Series["THDI_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdi.Series["THDI_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1607,13 +1607,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdi.Series["THDI_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdi.Series["THDI_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdi.Series["THDI_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdi.Series["THDI_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdi.Series["THDI_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1638,13 +1638,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdi.Series["THDI_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdi.Series["THDI_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1653,13 +1653,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdi.Series["THDI_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdi.Series["THDI_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdi.Series["THDI_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdi.Series["THDI_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdi.Series["THDI_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1684,13 +1684,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdi.Series["THDI_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdi.Series["THDI_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdi.Series["THDI_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdi.Series["THDI_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1699,13 +1699,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdi.Series["THDI_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdi.Series["THDI_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdi.Series["THDI_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdi.Series["THDI_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdi.Series["THDI_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdi.Series["THDI_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1752,13 +1752,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdv.Series["THDV_L1"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L1"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdv.Series["THDV_L1"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L1"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1767,13 +1767,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdv.Series["THDV_L1"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdv.Series["THDV_L1"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdv.Series["THDV_L1"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L1"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdv.Series["THDV_L1"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdv.Series["THDV_L1"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1798,13 +1798,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdv.Series["THDV_L2"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L2"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdv.Series["THDV_L2"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L2"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1813,13 +1813,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdv.Series["THDV_L2"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdv.Series["THDV_L2"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdv.Series["THDV_L2"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L2"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdv.Series["THDV_L2"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdv.Series["THDV_L2"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1844,13 +1844,13 @@ namespace EnerjiTakipSistemi
                             int count = chart_thdv.Series["THDV_L3"].Points.Count;
                             int last_index_no = count - 1;
                             string last_value = chart_thdv.Series["THDV_L3"].Points[last_index_no].YValues[0].ToString();
-                            if (last_value == Convert.ToString("1E-05"))
+                            if (last_value == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(last_index_no);
                                 if (k >= chart_thdv.Series["THDV_L3"].Points.Count) break;
                             }
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 chart_thdv.Series["THDV_L3"].Points.RemoveAt(0);
                                 k = k - 1;
@@ -1859,13 +1859,13 @@ namespace EnerjiTakipSistemi
                             else
                             {
                                 string value = chart_thdv.Series["THDV_L3"].Points[k].YValues[0].ToString();
-                                if (value == Convert.ToString("1E-05"))
+                                if (value == "1E-05")
                                 {
                                     string old_value = chart_thdv.Series["THDV_L3"].Points[k - 1].YValues[0].ToString();
                                     for (int h = 0; h < chart_thdv.Series["THDV_L3"].Points.Count - k - 1; h++)
                                     {
                                         string value2 = chart_thdv.Series["THDV_L3"].Points[k + h + 1].YValues[0].ToString();
-                                        if (value2 != Convert.ToString("1E-05"))
+                                        if (value2 != "1E-05")
                                         {
                                             chart_thdv.Series["THDV_L3"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                             chart_thdv.Series["THDV_L3"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1929,13 +1929,13 @@ namespace EnerjiTakipSistemi
                         int count = chart_enerji.Series["Import"].Points.Count;
                         int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["Import"].Points[last_index_no].YValues[0].ToString();
-                        if (last_value == Convert.ToString("1E-05"))
+                        if (last_value == "1E-05")
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(last_index_no);
                             if (k >= chart_enerji.Series["Import"].Points.Count) break;
                         }
 
-                        if (deger == Convert.ToString("1E-05"))
+                        if (deger == "1E-05")
                         {
                             chart_enerji.Series["Import"].Points.RemoveAt(0);
                             k = k - 1;
@@ -1944,13 +1944,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string value = chart_enerji.Series["Import"].Points[k].YValues[0].ToString();
-                            if (value == Convert.ToString("1E-05"))
+                            if (value == "1E-05")
                             {
                                 string old_value = chart_enerji.Series["Import"].Points[k - 1].YValues[0].ToString();
                                 for (int h = 0; h < chart_enerji.Series["Import"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["Import"].Points[k + h + 1].YValues[0].ToString();
-                                    if (value2 != Convert.ToString("1E-05"))
+                                    if (value2 != "1E-05")
                                     {
                                         chart_enerji.Series["Import"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                         chart_enerji.Series["Import"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -1974,13 +1974,13 @@ namespace EnerjiTakipSistemi
                         int count = chart_enerji.Series["Export"].Points.Count;
                         int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["Export"].Points[last_index_no].YValues[0].ToString();
-                        if (last_value == Convert.ToString("1E-05"))
+                        if (last_value == "1E-05")
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(last_index_no);
                             if (k >= chart_enerji.Series["Export"].Points.Count) break;
                         }
 
-                        if (deger == Convert.ToString("1E-05"))
+                        if (deger == "1E-05")
                         {
                             chart_enerji.Series["Export"].Points.RemoveAt(0);
                             k = k - 1;
@@ -1989,13 +1989,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string value = chart_enerji.Series["Export"].Points[k].YValues[0].ToString();
-                            if (value == Convert.ToString("1E-05"))
+                            if (value == "1E-05")
                             {
                                 string old_value = chart_enerji.Series["Export"].Points[k - 1].YValues[0].ToString();
                                 for (int h = 0; h < chart_enerji.Series["Export"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["Export"].Points[k + h + 1].YValues[0].ToString();
-                                    if (value2 != Convert.ToString("1E-05"))
+                                    if (value2 != "1E-05")
                                     {
                                         chart_enerji.Series["Export"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                         chart_enerji.Series["Export"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -2017,13 +2017,13 @@ namespace EnerjiTakipSistemi
                         int count = chart_enerji.Series["KVArLh"].Points.Count;
                         int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["KVArLh"].Points[last_index_no].YValues[0].ToString();
-                        if (last_value == Convert.ToString("1E-05"))
+                        if (last_value == "1E-05")
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(last_index_no);
                             if (k >= chart_enerji.Series["KVArLh"].Points.Count) break;
                         }
 
-                        if (deger == Convert.ToString("1E-05"))
+                        if (deger == "1E-05")
                         {
                             chart_enerji.Series["KVArLh"].Points.RemoveAt(0);
                             k = k - 1;
@@ -2032,13 +2032,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string value = chart_enerji.Series["KVArLh"].Points[k].YValues[0].ToString();
-                            if (value == Convert.ToString("1E-05"))
+                            if (value == "1E-05")
                             {
                                 string old_value = chart_enerji.Series["KVArLh"].Points[k - 1].YValues[0].ToString();
                                 for (int h = 0; h < chart_enerji.Series["KVArLh"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["KVArLh"].Points[k + h + 1].YValues[0].ToString();
-                                    if (value2 != Convert.ToString("1E-05"))
+                                    if (value2 != "1E-05")
                                     {
                                         chart_enerji.Series["KVArLh"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                         chart_enerji.Series["KVArLh"].Points[k].MarkerColor = System.Drawing.Color.Maroon;
@@ -2062,13 +2062,13 @@ namespace EnerjiTakipSistemi
                         int count = chart_enerji.Series["KVArCh"].Points.Count;
                         int last_index_no = count - 1;
                         string last_value = chart_enerji.Series["KVArCh"].Points[last_index_no].YValues[0].ToString();
-                        if (last_value == Convert.ToString("1E-05"))
+                        if (last_value == "1E-05")
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(last_index_no);
                             if (k >= chart_enerji.Series["KVArCh"].Points.Count) break;
                         }
 
-                        if (deger == Convert.ToString("1E-05"))
+                        if (deger == "1E-05")
                         {
                             chart_enerji.Series["KVArCh"].Points.RemoveAt(0);
                             k = k - 1;
@@ -2077,13 +2077,13 @@ namespace EnerjiTakipSistemi
                         else
                         {
                             string value = chart_enerji.Series["KVArCh"].Points[k].YValues[0].ToString();
-                            if (value == Convert.ToString("1E-05"))
+                            if (value == "1E-05")
                             {
                                 string old_value = chart_enerji.Series["KVArCh"].Points[k - 1].YValues[0].ToString();
                                 for (int h = 0; h < chart_enerji.Series["KVArCh"].Points.Count - k - 1; h++)
                                 {
                                     string value2 = chart_enerji.Series["KVArCh"].Points[k + h + 1].YValues[0].ToString();
-                                    if (value2 != Convert.ToString("1E-05"))
+                                    if (value2 != "1E-05")
                                     {
                                         chart_enerji.Series["KVArCh"].Points[k].YValues[0] = (Convert.ToDouble(old_value) + Convert.ToDouble(value2)) / 2;
                                         chart_enerji.Series["KVArCh"].Points[k].MarkerColor = System.Drawing.Color.Maroon;

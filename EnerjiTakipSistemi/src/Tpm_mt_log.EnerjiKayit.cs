@@ -172,7 +172,7 @@ namespace EnerjiTakipSistemi
                         Thread.Sleep(600);
                         // The timeout is in milliseconds. If no byte arrives in that time, Read
                         // throws and the catch below ends the cycle with no record stored.
-                        stream.ReadTimeout = Convert.ToInt32(ethtimeout);
+                        stream.ReadTimeout = ethtimeout;
                         if (stream.CanWrite)
                         {
                             stream.Write(mesaj, 0, mesaj.Length);
@@ -431,8 +431,8 @@ namespace EnerjiTakipSistemi
                         bool success = ar.AsyncWaitHandle.WaitOne(5000, true);
                         settings.client.ReceiveTimeout = 30000;
                         settings.client.GetStream().WriteTimeout = 5000;
-                        settings.client.SendTimeout = Convert.ToInt32(ethtimeout);
-                        settings.client.GetStream().ReadTimeout = Convert.ToInt32(ethtimeout);
+                        settings.client.SendTimeout = ethtimeout;
+                        settings.client.GetStream().ReadTimeout = ethtimeout;
                     }
                     if (settings.client.Connected)
                     {

@@ -66,13 +66,13 @@ namespace EnerjiTakipSistemi
                                 // Cells whose text equals 1E-05 are shown as NC. The comparison
                                 // uses the text ToString produces, so it depends on how the value
                                 // formats in the current culture.
-                                if (Value == Convert.ToString("1E-05"))
+                                if (Value == "1E-05")
                                 {
                                     grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                                     Count++;
                                 }
 
-                                if (Value != Convert.ToString("1E-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                if (Value != "1E-05" && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
                                 {
                                     Count = 0;
                                 }
@@ -120,7 +120,7 @@ namespace EnerjiTakipSistemi
                         for (int j = 0; j < grid_log.Columns.Count; j++)
                         {
                             string Value = grid_log.Rows[i].Cells[j].Value.ToString();
-                            if (Value == Convert.ToString("1E-05"))
+                            if (Value == "1E-05")
                             {
                                 grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                             }
@@ -300,7 +300,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
 
                         if (stream.CanWrite)
                         {

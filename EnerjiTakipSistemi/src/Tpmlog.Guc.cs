@@ -77,12 +77,12 @@ namespace EnerjiTakipSistemi
 
                                 // Cells whose text equals this sentinel are shown as "NC". Each
                                 // one extends the run counted in sayac.
-                                if (deger == Convert.ToString("1E-05"))
+                                if (deger == "1E-05")
                                 {
                                     grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                                     sayac += 1;
                                 }
-                                else if (deger != Convert.ToString("1E-05") && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                else if (deger != "1E-05" && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
                                 {
                                     sayac = 0;
                                 }
@@ -140,7 +140,7 @@ namespace EnerjiTakipSistemi
 
                             string deger = grid_log.Rows[i].Cells[j].Value.ToString();
 
-                            if (deger == Convert.ToString("1E-05"))
+                            if (deger == "1E-05")
                             {
                                 grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
                             }
@@ -347,7 +347,7 @@ namespace EnerjiTakipSistemi
                         stream = settings.client.GetStream();
                         Thread.Sleep(600);
                         // ReadTimeout is in milliseconds, taken from the ETHTimeout setting.
-                        stream.ReadTimeout = Convert.ToInt32(EthLimit);
+                        stream.ReadTimeout = EthLimit;
                         if (stream.CanWrite)
                         {
                             stream.Write(datatx_load, 0, datatx_load.Length);

@@ -376,7 +376,7 @@ namespace EnerjiTakipSistemi
                     // ReadTimeout is in milliseconds. A Read that gets nothing in that time
                     // throws, the empty catch swallows it, and that register counts as not
                     // accepted.
-                    stream.ReadTimeout = Convert.ToInt32(timeout);
+                    stream.ReadTimeout = timeout;
 
                     // The outer try also covers the summary messages. The inner ones keep each
                     // register independent, as on the serial path.

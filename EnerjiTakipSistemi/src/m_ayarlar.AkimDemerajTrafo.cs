@@ -202,7 +202,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds and is reapplied on every click from the
                     // current settings.
-                    this.stream.ReadTimeout = Convert.ToInt32(ethTimeout);
+                    this.stream.ReadTimeout = ethTimeout;
                     try
                     {
                         try
@@ -404,7 +404,7 @@ namespace EnerjiTakipSistemi
                 {
                     this.stream = this.settings.client.GetStream();
                     Thread.Sleep(500);
-                    this.stream.ReadTimeout = Convert.ToInt32(ethTimeout);
+                    this.stream.ReadTimeout = ethTimeout;
                     try
                     {
                         try
@@ -568,7 +568,7 @@ namespace EnerjiTakipSistemi
                 {
                     this.stream = this.settings.client.GetStream();
                     Thread.Sleep(500);
-                    this.stream.ReadTimeout = Convert.ToInt32(ethTimeout);
+                    this.stream.ReadTimeout = ethTimeout;
                     try
                     {
                         if (this.btn_yuk_akim_set.Text == LangTur.Pasif)

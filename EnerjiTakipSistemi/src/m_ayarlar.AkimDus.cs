@@ -374,7 +374,7 @@ namespace EnerjiTakipSistemi
                         // ReadTimeout is in milliseconds. When it expires, Read throws
                         // IOException, the step's catch takes it and the value counts as not
                         // stored.
-                        stream.ReadTimeout = Convert.ToInt32(ethernet_timeout);
+                        stream.ReadTimeout = ethernet_timeout;
                         //düşük akım değeri gönderme
                         try
                         {

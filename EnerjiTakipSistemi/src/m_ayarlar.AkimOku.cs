@@ -514,7 +514,7 @@ namespace EnerjiTakipSistemi
                         System.Threading.Thread.Sleep(500);
                         // ReadTimeout is in milliseconds. A Read that waits longer throws
                         // IOException, which is caught below.
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         #region Yuksek_Dusuk
                         try
                         {

@@ -1162,7 +1162,7 @@ namespace EnerjiTakipSistemi
                     // silent, so every silent register costs the 500 ms sleep plus this timeout.
                     // With 2500 ms and all 17 registers silent, the run lasts about 0.6 + 17 × 3 =
                     // 51.6 s, and the UI is blocked throughout.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);   //Okuma zaman aşımı örn 2500ms= 2,5sn
+                    stream.ReadTimeout = ETHTimeout;   //Okuma zaman aşımı örn 2500ms= 2,5sn
                     // The nesting matches the serial path: one try for the whole network sequence,
                     // one per group, and one per register.
                     try

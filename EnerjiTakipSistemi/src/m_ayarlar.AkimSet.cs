@@ -170,7 +170,7 @@ namespace EnerjiTakipSistemi
                     // (-1). A value of 0, or any other negative value, throws
                     // ArgumentOutOfRangeException. When the timeout expires, Read throws
                     // IOException, which the catch below ignores, so the button keeps its state.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
                     // Exceptions from the write, the read or the checksum check are caught and
                     // ignored. The button keeps its state.
                     try
@@ -366,7 +366,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // The timeout must be positive or -1, in milliseconds. When it expires, the
                     // read fails inside the try and the button keeps its state.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
                     try
                     {
                         if (btn_asimetri_akim_set.Text == LangTur.Pasif)
@@ -549,7 +549,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // The timeout must be positive or -1, in milliseconds. When it expires, the
                     // read fails inside the try and the button keeps its state.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
                     try
                     {
                         if (btn_demeraj_set.Text == LangTur.Pasif)

@@ -189,7 +189,7 @@ namespace EnerjiTakipSistemi
                     // ETHTimeout is in milliseconds. When no data comes in time, Read throws
                     // IOException, and the catch below takes it. The status strip is then hidden
                     // without any message.
-                    stream.ReadTimeout = Convert.ToInt32(_timeout);
+                    stream.ReadTimeout = _timeout;
 
                     try
                     {
@@ -408,7 +408,7 @@ namespace EnerjiTakipSistemi
 
                     Thread.Sleep(500);
 
-                    stream.ReadTimeout = Convert.ToInt32(_timeout);
+                    stream.ReadTimeout = _timeout;
 
                     try
                     {
@@ -723,7 +723,7 @@ namespace EnerjiTakipSistemi
 
                         Thread.Sleep(500);
 
-                        stream.ReadTimeout = Convert.ToInt32(_timeout);
+                        stream.ReadTimeout = _timeout;
 
                         try
                         {

@@ -528,7 +528,7 @@ namespace EnerjiTakipSistemi
                     System.Threading.Thread.Sleep(500);
                     // ReadTimeout is in milliseconds. A device that does not answer in time makes
                     // Read throw IOException, and the per-register catch leaves that flag unset.
-                    stream.ReadTimeout = Convert.ToInt32(eth_timeout);
+                    stream.ReadTimeout = eth_timeout;
 
                     
 

@@ -355,7 +355,7 @@ namespace EnerjiTakipSistemi
 
                         // ReadTimeout is in milliseconds. When it expires, Read throws, and the
                         // empty catch skips that block.
-                        stream.ReadTimeout = Convert.ToInt32(ETHTsure);
+                        stream.ReadTimeout = ETHTsure;
 
                         try
                         {

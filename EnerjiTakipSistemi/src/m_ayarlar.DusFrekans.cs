@@ -378,7 +378,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds. A read that times out throws, the per-write
                     // catch swallows it, and that flag stays 0.
-                    stream.ReadTimeout = Convert.ToInt32(TIMEOUT);
+                    stream.ReadTimeout = TIMEOUT;
 
                     // The outer try catches anything the summary code throws. Each write has its
                     // own try, so one failed write does not stop the next.

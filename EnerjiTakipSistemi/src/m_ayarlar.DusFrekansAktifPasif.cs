@@ -153,7 +153,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(600);
                     // The timeout is in milliseconds. A Read that times out throws, and the empty
                     // catch below swallows it, so the button stays unchanged.
-                    stream.ReadTimeout = Convert.ToInt32(Timout);
+                    stream.ReadTimeout = Timout;
 
                     try
                     {

@@ -224,7 +224,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(Tout);
+                        stream.ReadTimeout = Tout;
                         try
                         {
                             try
@@ -506,7 +506,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(Tout);
+                        stream.ReadTimeout = Tout;
                         try
                         {
                             Register.RegisterIslem(@sbyte, ID, 0x06, 0x0C, 0x19, 0x00, 0x01);

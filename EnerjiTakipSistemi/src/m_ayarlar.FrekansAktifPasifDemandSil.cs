@@ -169,7 +169,7 @@ namespace EnerjiTakipSistemi
                     // A Read that waits longer than this many milliseconds throws IOException. The
                     // empty catch below absorbs it, so the caption stays as it was and no failure
                     // text is set.
-                    stream.ReadTimeout = System.Convert.ToInt32(timeout);
+                    stream.ReadTimeout = timeout;
                     try
                     {
                         if (btn_frekans_yuk_aktifpasif.Text == Lang.LangTur.Pasif)
@@ -337,7 +337,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = System.Convert.ToInt32(timeout);
+                    stream.ReadTimeout = timeout;
                     try
                     {
                         Register.RegisterIslem(b, id, 6, 12, 22, 0, 1);

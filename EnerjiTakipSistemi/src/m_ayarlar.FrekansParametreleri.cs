@@ -612,7 +612,7 @@ namespace EnerjiTakipSistemi
 
                     // ETHTimeout is in milliseconds. A read that times out throws into that
                     // write's empty catch, so its flag stays 0.
-                    stream.ReadTimeout = Convert.ToInt32(timout);
+                    stream.ReadTimeout = timout;
 
                     #region
 

@@ -159,7 +159,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         // Every exception in this block ends in the empty catch below, including a
                         // read timeout or a closed connection. In that case the caption and colour
                         // keep their old state and no error text is shown.

@@ -158,7 +158,7 @@ namespace EnerjiTakipSistemi
                             Thread.Sleep(600);
                             // This is in milliseconds. A Read that times out throws, the exception
                             // is swallowed below, and no status is set.
-                            stream.ReadTimeout = System.Convert.ToInt32(Timeout);
+                            stream.ReadTimeout = Timeout;
 
                             try
                             {

@@ -348,7 +348,7 @@ namespace EnerjiTakipSistemi
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds.
-                    stream.ReadTimeout = Convert.ToInt32(ethTimeOut);
+                    stream.ReadTimeout = ethTimeOut;
                     try
                     {
                         try
@@ -602,7 +602,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = Convert.ToInt32(ethTimeOut);
+                    stream.ReadTimeout = ethTimeOut;
                     try
                     {
                         Register.RegisterIslem(send_buffer, deviceAddress, 3, 11, 234, 0, 11);

@@ -341,7 +341,7 @@ namespace EnerjiTakipSistemi
                     // value other than -1, is rejected by the setter, and this line is outside the
                     // try blocks. When a read times out it throws IOException, which the
                     // per-register catch absorbs, leaving that okN at 0.
-                    stream.ReadTimeout = Convert.ToInt32(timeout);
+                    stream.ReadTimeout = timeout;
 
                     try
                     {

@@ -494,7 +494,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds. If no data arrives in time, Read throws and
                     // the block's catch leaves the flag at 0.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTIMEOUT);
+                    stream.ReadTimeout = ETHTIMEOUT;
 
 
                     try

@@ -171,7 +171,7 @@ namespace EnerjiTakipSistemi
                     // ETHTimeout is in milliseconds. A read that times out throws IOException,
                     // which lands in the empty catch below, so the button and status stay as they
                     // were.
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
 
                     try
                     {
@@ -387,7 +387,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
                     try
                     {
                         if (btn_gerilim_asimetri.Text == LangTur.Pasif)
@@ -657,7 +657,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                    stream.ReadTimeout = ETHTimeout;
 
                     // An exception inside either inner try skips only that write. This outer catch
                     // also covers the calls and the message box after them, so a failure there

@@ -330,7 +330,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds. A Read that gets no data within it throws,
                     // the step's empty catch swallows the exception, and that flag stays 0.
-                    stream.ReadTimeout = Convert.ToInt32(Timeout);
+                    stream.ReadTimeout = Timeout;
                     try
                     {
                         // The same RTU-style frame with a trailing CRC is sent over TCP, and the

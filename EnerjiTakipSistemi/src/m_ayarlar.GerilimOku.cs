@@ -130,7 +130,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     
                     // ReadTimeout is in milliseconds.
-                    stream.ReadTimeout = Convert.ToInt32(int_ETHTimeout);
+                    stream.ReadTimeout = int_ETHTimeout;
 
                     if (stream.CanWrite)
                     {

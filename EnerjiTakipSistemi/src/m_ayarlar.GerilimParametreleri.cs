@@ -1205,7 +1205,7 @@ namespace EnerjiTakipSistemi
                         // ReadTimeout is in milliseconds. When it expires, stream.Read throws
                         // IOException, the per-step catch swallows it, and that step's flag stays
                         // 0 while the sequence moves on to the next register.
-                        stream.ReadTimeout = System.Convert.ToInt32(timeout);
+                        stream.ReadTimeout = timeout;
                         // This outer try also encloses the three calls after the last group. An
                         // exception from them therefore ends the click silently here, while on the
                         // serial path the same calls sit outside any try.

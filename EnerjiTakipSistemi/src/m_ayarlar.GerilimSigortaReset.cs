@@ -184,7 +184,7 @@ namespace EnerjiTakipSistemi
                     Thread.Sleep(500);
                     // ReadTimeout is in milliseconds. If no reply arrives in that time, Read
                     // throws and the empty catch below leaves the button state unchanged.
-                    stream.ReadTimeout = Convert.ToInt32(ethtimeout);
+                    stream.ReadTimeout = ethtimeout;
 
                     {
                         try
@@ -413,7 +413,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(600);
-                    stream.ReadTimeout = Convert.ToInt32(ethtimeout);
+                    stream.ReadTimeout = ethtimeout;
 
                     {
                         try

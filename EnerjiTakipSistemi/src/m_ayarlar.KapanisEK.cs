@@ -276,7 +276,7 @@ namespace EnerjiTakipSistemi
                         stream = settings.client.GetStream();
                         Thread.Sleep(600);
                         // ReadTimeout is in milliseconds and bounds the stream.Read calls below.
-                        stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                        stream.ReadTimeout = ETHTimeout;
 
                         try
                         {
@@ -453,7 +453,7 @@ namespace EnerjiTakipSistemi
                     {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
-                        stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                        stream.ReadTimeout = ETHTimeout;
                         try
                         {
 
@@ -737,7 +737,7 @@ namespace EnerjiTakipSistemi
                         {
                             stream = settings.client.GetStream();
                             Thread.Sleep(500);
-                            stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                            stream.ReadTimeout = ETHTimeout;
 
                             try
                             {

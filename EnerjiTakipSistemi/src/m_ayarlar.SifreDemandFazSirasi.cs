@@ -203,7 +203,7 @@ namespace EnerjiTakipSistemi
                     // catch swallows, leaving the status strip as it was.
                     stream = settings.client.GetStream();
                     Thread.Sleep(600);
-                    stream.ReadTimeout = Convert.ToInt32(EthTimeout);
+                    stream.ReadTimeout = EthTimeout;
                     try
                     {
                         #region op
@@ -516,7 +516,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = Convert.ToInt32(EthTimeout);
+                    stream.ReadTimeout = EthTimeout;
                     try
                     {
                         #region demand suresi
@@ -785,7 +785,7 @@ namespace EnerjiTakipSistemi
                 {
                     stream = settings.client.GetStream();
                     Thread.Sleep(500);
-                    stream.ReadTimeout = Convert.ToInt32(EthTimeout);
+                    stream.ReadTimeout = EthTimeout;
                     try
                     {
                         #region op

@@ -431,7 +431,7 @@ namespace EnerjiTakipSistemi
 
                     // Read throws when nothing arrives within this time. The catch around each
                     // write then leaves its flag at 0.
-                    stream.ReadTimeout = Convert.ToInt32(_timeout);
+                    stream.ReadTimeout = _timeout;
 
                     // The outer catch covers the message box section. The per-write catches keep
                     // one failed write from stopping the others.

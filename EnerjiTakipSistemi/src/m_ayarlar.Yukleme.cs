@@ -333,7 +333,7 @@ namespace EnerjiTakipSistemi
                         // A read that gets no data within ETHTimeout milliseconds throws an
                         // IOException. That exception is caught per register, so the remaining
                         // reads still run.
-                        Thread.Sleep(500); stream.ReadTimeout = Convert.ToInt32(ETHTimeout);
+                        Thread.Sleep(500); stream.ReadTimeout = ETHTimeout;
                         try
                         {
                             // The TCP branch sends the same six requests in the same order as the

@@ -110,7 +110,7 @@ namespace EnerjiTakipSistemi
 
                     // The port must fit in an Int16, so at most 32767. A larger value throws, and
                     // the empty catch leaves the status strip unchanged.
-                    IAsyncResult result = settings.client.BeginConnect(remoteHost, (int)Convert.ToInt16(settings.ETHPORT.ToString()), ConnectCallback, settings.client);
+                    IAsyncResult result = settings.client.BeginConnect(remoteHost, Convert.ToInt16(settings.ETHPORT.ToString()), ConnectCallback, settings.client);
                     // This blocks the calling thread for up to 15000 ms while the attempt
                     // finishes.
                     bool success = result.AsyncWaitHandle.WaitOne(15000, true);

@@ -286,7 +286,7 @@ namespace EnerjiTakipSistemi
                                         byte[] floatbytes1 = BitConverter.GetBytes(val1);
                                         // Example: a raw float of 12345.0 is shown as 12.345.
                                         float fo1 = (float)BitConverter.ToSingle(floatbytes1, 0) / 1000.0f;
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             fo1 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                         }
@@ -304,7 +304,7 @@ namespace EnerjiTakipSistemi
                                         // the meter's float divided by 1000. Example: a raw 5000.0
                                         // with ATO 40 and GTO 1 shows 200 in the first case and 5
                                         // in the second.
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             float foL21 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                             txt_AktifEnerjiL2.Text = Convert.ToString(foL21);
@@ -322,7 +322,7 @@ namespace EnerjiTakipSistemi
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         // Same multiversiyon rule as for L2 above.
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             float foL31 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                             txt_AktifEnerjiL3.Text = Convert.ToString(foL31);
@@ -580,7 +580,7 @@ namespace EnerjiTakipSistemi
                         // ReadTimeout is in milliseconds. When no data arrives in that time, Read
                         // throws an IOException, and the request's catch swallows it, leaving the
                         // label as it was.
-                        stream.ReadTimeout = Convert.ToInt32(time_out);
+                        stream.ReadTimeout = time_out;
 
                         if (Model == "EM-07")
                         {
@@ -782,7 +782,7 @@ namespace EnerjiTakipSistemi
                                             System.Globalization.NumberStyles.AllowHexSpecifier);
                                         byte[] floatbytes1 = BitConverter.GetBytes(val1);
                                         float fo1 = (float)BitConverter.ToSingle(floatbytes1, 0) / 1000.0f;
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             fo1 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                         }
@@ -797,7 +797,7 @@ namespace EnerjiTakipSistemi
                                         floatbytes1 = BitConverter.GetBytes(val1);
                                         // Same multiversiyon rule as the serial decode: ratio
                                         // scaling only when the value is exactly 1.0.
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             float foL21 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                             txt_AktifEnerjiL2.Text = Convert.ToString(foL21);
@@ -814,7 +814,7 @@ namespace EnerjiTakipSistemi
                                               receive_buffer[12].ToString("X2")),
                                               System.Globalization.NumberStyles.AllowHexSpecifier);
                                         floatbytes1 = BitConverter.GetBytes(val1);
-                                        if (Baglanti_Ayarlari.multiversiyon == (float)1.0)
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             float foL31 = ((float)BitConverter.ToSingle(floatbytes1, 0) * ATO * GTO) / 1000.0f;
                                             txt_AktifEnerjiL3.Text = Convert.ToString(foL31);

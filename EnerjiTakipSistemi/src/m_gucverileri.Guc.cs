@@ -308,7 +308,7 @@ public partial class m_gucverileri : Form
                                     // L1 energy follows the same multiversiyon rule as L2 and
                                     // L3.
                                     float ActiveWatt = ((BitConverter.ToSingle(swenergy, 0)) / 1000);
-                                    if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                    if (Baglanti_Ayarlari.multiversiyon == 1f)
                                     {
                                         ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
                                     }
@@ -322,7 +322,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                                     // This is an exact float comparison. Only a multiversiyon of
                                     // exactly 1 takes the scaled path; any other value, including
                                     // one close to 1, shows the raw float divided by 1000.
-                                    if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                    if (Baglanti_Ayarlari.multiversiyon == 1f)
                                     {
                                         // Only in this branch is the float multiplied by ATO and
                                         // GTO before the division by 1000.
@@ -341,7 +341,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
     + receive_buffer[11].ToString("X2") + receive_buffer[12].ToString("X2")),
    System.Globalization.NumberStyles.AllowHexSpecifier);
                                     swenergy = BitConverter.GetBytes(uwenergy);
-                                    if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                    if (Baglanti_Ayarlari.multiversiyon == 1f)
                                     {
                                         ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
                                         txt_AktifEnerjiL3.Text = ActiveWatt.ToString();
@@ -587,7 +587,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
                         System.Threading.Thread.Sleep(600);
                         // ReadTimeout is in milliseconds. When no data arrives in time, Read
                         // throws, and that request's catch leaves the label unchanged.
-                        stream.ReadTimeout = Convert.ToInt32(BMSCEVAPSURESI);
+                        stream.ReadTimeout = BMSCEVAPSURESI;
 
                         try
                         {
@@ -807,7 +807,7 @@ System.Globalization.NumberStyles.AllowHexSpecifier);
         System.Globalization.NumberStyles.AllowHexSpecifier);
                                         Byte[] swenergy = BitConverter.GetBytes(uwenergy);
                                         float ActiveWatt = ((BitConverter.ToSingle(swenergy, 0)) / 1000);
-                                        if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
                                         }
@@ -818,7 +818,7 @@ Convert.ToString(receive_buffer[9].ToString("X2") + receive_buffer[10].ToString(
      + receive_buffer[7].ToString("X2") + receive_buffer[8].ToString("X2")),
     System.Globalization.NumberStyles.AllowHexSpecifier);
                                         swenergy = BitConverter.GetBytes(uwenergy);
-                                        if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
                                             txt_AktifEnerjiL2.Text = ActiveWatt.ToString();
@@ -835,7 +835,7 @@ Convert.ToString(receive_buffer[9].ToString("X2") + receive_buffer[10].ToString(
         + receive_buffer[11].ToString("X2") + receive_buffer[12].ToString("X2")),
        System.Globalization.NumberStyles.AllowHexSpecifier);
                                         swenergy = BitConverter.GetBytes(uwenergy);
-                                        if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1d))
+                                        if (Baglanti_Ayarlari.multiversiyon == 1f)
                                         {
                                             ActiveWatt = (((BitConverter.ToSingle(swenergy, 0)) * ATO) * GTO) / 1000;
                                             txt_AktifEnerjiL3.Text = ActiveWatt.ToString();

@@ -650,7 +650,7 @@ namespace EnerjiTakipSistemi
                                 // Timeout.Infinite. A setting of 0 throws here, and the outer
                                 // catch ends the tick with nothing sent. When a read times out,
                                 // Read throws an IOException, and that request is skipped.
-                                stream.ReadTimeout = Convert.ToInt32(eth_timeout);
+                                stream.ReadTimeout = eth_timeout;
 
                                 try
                                 {
