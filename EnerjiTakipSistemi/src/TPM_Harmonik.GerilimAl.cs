@@ -1446,12 +1446,7 @@ namespace EnerjiTakipSistemi
                 catch
                 {
                     Haberlesmiyor();
-                    chart2.Series["HDV-L1"].Points.Clear();
-                    chart2.Series["HDV-L2"].Points.Clear();
-                    chart2.Series["HDV-L3"].Points.Clear();
-                    chart1.Series["HDV L1-2"].Points.Clear();
-                    chart1.Series["HDV L2-3"].Points.Clear();
-                    chart1.Series["HDV L3-1"].Points.Clear();
+                    GerilimSil();
                 }
             }
 

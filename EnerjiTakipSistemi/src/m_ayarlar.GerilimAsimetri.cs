@@ -101,7 +101,7 @@ namespace EnerjiTakipSistemi
                     {
                         settings.comport.Open();
                     }
-                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.IO.IOException)
+                    catch
                     {
                         MessageBox.Show(LangTur.HaberlesmeKurulamadi);
                         toolVeriAl.Visible = false;

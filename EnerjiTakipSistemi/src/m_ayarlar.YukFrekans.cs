@@ -57,9 +57,9 @@ namespace EnerjiTakipSistemi
                 hstm_ys = Convert.ToDouble(nm_yuk_frekans.Text) * 10;
                 ys = (short)hstm_ys;
             }
-            catch (Exception ex)
+            catch
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show(Lang.LangTur.YuksekFrekans + " " + Lang.LangTur.CihazaYuklenemedi);
                 toolVeriAl.Visible = false;
                 return;
             }
@@ -70,9 +70,9 @@ namespace EnerjiTakipSistemi
                 hstm_ys = Convert.ToDouble(nm_yuk_frekansBekleme.Text);
                 bkl = (short)hstm_ys;
             }
-            catch (Exception ex)
+            catch
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show(Lang.LangTur.HataBekleme + " " + Lang.LangTur.CihazaYuklenemedi);
                 toolVeriAl.Visible = false;
                 return;
             }
@@ -83,9 +83,9 @@ namespace EnerjiTakipSistemi
                 hstm_ys = Convert.ToDouble(nm_yuk_frekansReset.Text);
                 rst = (short)hstm_ys;
             }
-            catch (Exception ex)
+            catch
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show(Lang.LangTur.HataReset + " " + Lang.LangTur.CihazaYuklenemedi);
                 toolVeriAl.Visible = false;
                 return;
             }
@@ -96,9 +96,9 @@ namespace EnerjiTakipSistemi
                 hstm_ys = Convert.ToDouble(nm_yuk_frekans_his.Text) * 10;
                 hstm = (short)hstm_ys;
             }
-            catch (Exception ex)
+            catch
             {
-                MessageBox.Show(ex.Message);
+                MessageBox.Show(Lang.LangTur.Histerezis + " " + Lang.LangTur.CihazaYuklenemedi);
                 toolVeriAl.Visible = false;
                 return;
             }
@@ -125,9 +125,9 @@ namespace EnerjiTakipSistemi
                         settings.comport.PortName = settings.PortName;
                         settings.comport.Open();
                     }
-                    catch (Exception ex)
+                    catch
                     {
-                        MessageBox.Show(ex.Message);
+                        MessageBox.Show(Lang.LangTur.HaberlesmeKurulamadi);
                     }
                 }
                 #endregion port acılıyor
