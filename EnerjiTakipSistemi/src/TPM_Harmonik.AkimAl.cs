@@ -922,6 +922,19 @@ namespace EnerjiTakipSistemi
             baslatakim.Join();
         }
 
+        private void Arayuz(MethodInvoker islem)
+        {
+            // Runs the given step on the form's thread, or at once while the form has no window.
+            if (InvokeRequired)
+            {
+                Invoke(islem);
+            }
+            else
+            {
+                islem();
+            }
+        }
+
         private void btn_gerilim_sil_Click(object sender, EventArgs e)
         {
             GerilimSil();

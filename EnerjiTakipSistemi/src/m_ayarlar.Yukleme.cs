@@ -591,6 +591,19 @@ namespace EnerjiTakipSistemi
             Tab_Control.Enabled = true; toolVeriAl.Visible = false;
         }
 
+        private void Arayuz(MethodInvoker islem)
+        {
+            // Runs the given step on the form's thread, or at once while the form has no window.
+            if (InvokeRequired)
+            {
+                Invoke(islem);
+            }
+            else
+            {
+                islem();
+            }
+        }
+
         /// <summary>
         /// Shows the stored serial settings, then picks the tabs and the loader thread by model. A
         /// model other than the three named ones gets no tab removed and no load thread.
