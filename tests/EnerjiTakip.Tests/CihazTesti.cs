@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
@@ -8,6 +11,7 @@ using System.Windows.Forms;
 using Cihaz;
 using EnerjiTakipSistemi;
 using EnerjiTakipSistemi.Properties;
+using Xunit;
 
 namespace EnerjiTakip.Tests
 {
@@ -23,6 +27,7 @@ namespace EnerjiTakip.Tests
         protected readonly int Port;
         protected readonly List<string> Mesajlar = new List<string>();
         readonly System.Windows.Forms.Timer kapatici = new System.Windows.Forms.Timer { Interval = 50 };
+        Process socat;
 
         protected CihazTesti(string model)
         {
@@ -46,7 +51,13 @@ namespace EnerjiTakip.Tests
                 form.Dispose();
             }
             Ayarlar.client.Close();
+            Ayarlar.comport.Close();
             Cihaz.Stop();
+            if (socat != null)
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
         }
 
         /// <summary>
@@ -60,6 +71,36 @@ namespace EnerjiTakip.Tests
             Ayarlar.ETHTimeout = 3000;
             Ayarlar.ModbusID = "1";
             Ayarlar.logSorguDurum = "Kapali";
+        }
+
+        /// <summary>
+        /// Puts the stand-in on one end of a socat pty pair and the program on the other, as the
+        /// connection dialog leaves the settings for a serial link.
+        /// </summary>
+        protected void SeriBaglan(bool cihazVar = true)
+        {
+            string cihazUcu = Path.Combine(Environment.CurrentDirectory, "cihaz-tty");
+            string programUcu = Path.Combine(Environment.CurrentDirectory, "program-tty");
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + cihazUcu + " pty,raw,echo=0,link=" + programUcu) { UseShellExecute = false });
+            Assert.True(Bekle(() => File.Exists(cihazUcu) && File.Exists(programUcu)));
+            try
+            {
+                if (cihazVar)
+                {
+                    Cihaz.StartSerial(cihazUcu, 9600);
+                }
+            }
+            catch (IOException e)
+            {
+                throw new InvalidOperationException("Mono opens a pty only when MONO_CONFIG maps MonoPosixHelper's set_signal to libc's isatty", e);
+            }
+            Ayarlar.ETHID = "";
+            Ayarlar.ETHPORT = 0;
+            Ayarlar.PortName = programUcu;
+            Ayarlar.BaudRate = 9600;
+            Ayarlar.DataBits = 8;
+            Ayarlar.StopBits = StopBits.One;
+            Ayarlar.Parity = Parity.None;
         }
 
         /// <summary>

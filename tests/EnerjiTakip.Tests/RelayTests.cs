@@ -1,13 +1,11 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using EnerjiTakip.BLL;
+using EnerjiTakip.Model;
 using EnerjiTakipSistemi;
 using EnerjiTakipSistemi.Class;
 using EnerjiTakipSistemi.Lang;
@@ -17,22 +15,9 @@ namespace EnerjiTakip.Tests
 {
     public class RelayTests : CihazTesti
     {
-        Process socat;
-
         public RelayTests() : base("RGT-MT")
         {
             Control.CheckForIllegalCrossThreadCalls = false;
-        }
-
-        public override void Dispose()
-        {
-            Ayarlar.comport.Close();
-            base.Dispose();
-            if (socat != null)
-            {
-                socat.Kill();
-                socat.WaitForExit();
-            }
         }
 
         /// <summary>
@@ -45,36 +30,6 @@ namespace EnerjiTakip.Tests
             T ekran = new T();
             Yonlendir();
             return ekran;
-        }
-
-        /// <summary>
-        /// Puts the stand-in on one end of a socat pty pair and the program on the other, as the
-        /// connection dialog leaves the settings for a serial link.
-        /// </summary>
-        void SeriBaglan(bool cihazVar = true)
-        {
-            string cihazUcu = Path.Combine(Environment.CurrentDirectory, "cihaz-tty");
-            string programUcu = Path.Combine(Environment.CurrentDirectory, "program-tty");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + cihazUcu + " pty,raw,echo=0,link=" + programUcu) { UseShellExecute = false });
-            Assert.True(Bekle(() => File.Exists(cihazUcu) && File.Exists(programUcu)));
-            try
-            {
-                if (cihazVar)
-                {
-                    Cihaz.StartSerial(cihazUcu, 9600);
-                }
-            }
-            catch (IOException e)
-            {
-                throw new InvalidOperationException("Mono opens a pty only when MONO_CONFIG maps MonoPosixHelper's set_signal to libc's isatty", e);
-            }
-            Ayarlar.ETHID = "";
-            Ayarlar.ETHPORT = 0;
-            Ayarlar.PortName = programUcu;
-            Ayarlar.BaudRate = 9600;
-            Ayarlar.DataBits = 8;
-            Ayarlar.StopBits = StopBits.One;
-            Ayarlar.Parity = Parity.None;
         }
 
         /// <summary>
