@@ -21,7 +21,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void GerilimOku()
         {
-            toolVeriAl.Visible = true;           
+            Arayuz(delegate { toolVeriAl.Visible = true; });           
             // Zeroing the id and function bytes stops a header left from an earlier reply from
             // passing the check when a new read comes back short.
             receive_buffer[0] = 0;
@@ -98,6 +98,8 @@ namespace EnerjiTakipSistemi
                             // the low byte first, so a CRC of 0x1234 gives crc_buf {0x34, 0x12, 0,
                             // 0} and the frame must end 0x12, 0x34. A Modbus exception reply
                             // carries 0x83 as its function code and lands in the failure branch.
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == _ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc_buf[1] && receive_buffer[global_length - 1] == crc_buf[0])
                             {
                                 {
@@ -124,6 +126,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = Color.Red;
                             }
+                            });
                         }
                     }
                     catch
@@ -150,6 +153,8 @@ namespace EnerjiTakipSistemi
                             int crc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc_buf = BitConverter.GetBytes(crc);
 
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == _ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc_buf[1] && receive_buffer[global_length - 1] == crc_buf[0])
                             {
                                 {
@@ -182,6 +187,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = Color.Red;
                             }
+                            });
                         }
                     }
                     catch
@@ -246,6 +252,8 @@ namespace EnerjiTakipSistemi
 
                                 float yuksekgerilim = 0;
                                 float dusukgerilim = 0;
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == _ModbusID && receive_buffer[1] == 3 && receive_buffer[length - 2] == crc_buf[1] && receive_buffer[length - 1] == crc_buf[0])
                                 {
                                     {
@@ -269,6 +277,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
 
                         }
@@ -298,6 +307,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_buf = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == _ModbusID && receive_buffer[1] == 3 && receive_buffer[length - 2] == crc_buf[1] && receive_buffer[length - 1] == crc_buf[0])
                                 {
                                     {
@@ -329,6 +340,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
 
                         }
@@ -348,7 +360,7 @@ namespace EnerjiTakipSistemi
 
             // The status is hidden however the queries went, so the success or failure text is
             // visible only while the method runs.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
         }
 
 
@@ -684,6 +696,10 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void btn_Alarm_Oku_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(new ThreadStart(AlarmOku));
             baslat.SetApartmentState(ApartmentState.STA);
             

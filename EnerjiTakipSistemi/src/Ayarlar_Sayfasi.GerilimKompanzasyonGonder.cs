@@ -17,7 +17,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void GerilimKontrol_Gonder()
         {
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             receive_buffer[0] = 0;
             receive_buffer[1] = 0;
             global_length = 0;
@@ -38,16 +38,22 @@ namespace EnerjiTakipSistemi
 
             try
             {
-                Donusum = Convert.ToDouble(nm_Yuksek_Gerilim.Text);
-                // The cast truncates toward zero, so 230.7 is sent as 230. Text that does not
-                // parse leaves the value at 0, and 0 is what gets written.
-                yuksek_gerilim_set = (Int16)Donusum;
+                Arayuz(delegate
+                {
+                    Donusum = Convert.ToDouble(nm_Yuksek_Gerilim.Text);
+                    // The cast truncates toward zero, so 230.7 is sent as 230. Text that does not
+                    // parse leaves the value at 0, and 0 is what gets written.
+                    yuksek_gerilim_set = (Int16)Donusum;
+                });
             }
             catch { }
             try
             {
-                Donusum = Convert.ToDouble(nm_Dusuk_Gerilim.Text);
-                dusuk_gerilim_set = (Int16)Donusum;
+                Arayuz(delegate
+                {
+                    Donusum = Convert.ToDouble(nm_Dusuk_Gerilim.Text);
+                    dusuk_gerilim_set = (Int16)Donusum;
+                });
             }
             catch { }
             // The single & evaluates both comparisons. Serial is used only with an empty address
@@ -109,6 +115,8 @@ namespace EnerjiTakipSistemi
                         // function code 6, and its last two bytes match the CRC of everything
                         // before them. A Modbus exception reply carries a function byte other than
                         // 6, so it leaves the flag at 0.
+                        Arayuz(delegate
+                        {
                         if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crcb2[1] && receive_buffer[global_length - 1] == crcb2[0])
                         {
                             toolVeriAl.Visible = true;
@@ -116,6 +124,7 @@ namespace EnerjiTakipSistemi
                             toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.right_arrow;
                             yuksek_durum = 1;
                         }
+                        });
                     }
                 }
                 catch
@@ -144,6 +153,8 @@ namespace EnerjiTakipSistemi
                         crc = Register.crc16(receive_buffer, global_length - 2);
                         crcb2 = BitConverter.GetBytes(crc);
 
+                        Arayuz(delegate
+                        {
                         if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crcb2[1] && receive_buffer[global_length - 1] == crcb2[0])
                         {
                             toolVeriAl.Visible = true;
@@ -151,6 +162,7 @@ namespace EnerjiTakipSistemi
                             toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.right_arrow;
                             dusuk_durum = 1;
                         }
+                        });
                     }
                 }
                 catch
@@ -210,6 +222,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, read_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[read_length - 2] == crcb2[1] && receive_buffer[read_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -225,6 +239,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -250,6 +265,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, read_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[read_length - 2] == crcb2[1] && receive_buffer[read_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -265,6 +282,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -285,19 +303,23 @@ namespace EnerjiTakipSistemi
             }
             // The status item is hidden whenever the method returns normally, including when
             // neither branch ran.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
         }
 
         private void btn_Gerilim_Kontrol_Gonder_Click(object sender, EventArgs e)
         {
+            // A click while an exchange is still running is ignored, so a second exchange cannot
+            // start on the shared port, stream and receive_buffer. The form keeps repainting
+            // meanwhile.
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(GerilimKontrol_Gonder);
             // The worker shows message boxes itself, so it is started in a single-threaded
             // apartment like a UI thread.
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            // Join blocks the clicking thread until the worker has sent both values and closed its
-            // message box.
-            baslat.Join();
         }
 
         /// <summary>
@@ -307,7 +329,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void Kom_Gonder()
         {
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             receive_buffer[0] = 0;
             receive_buffer[1] = 0;
             global_length = 0;
@@ -325,17 +347,23 @@ namespace EnerjiTakipSistemi
 
             try
             {
-                Donusum = Convert.ToInt32(nm_Kom_Enduktif_Set.Text);
-                // In the default unchecked context, a number outside the Int16 range wraps, so
-                // 40000 becomes 40000 - 65536 = -25536. Convert.ToInt32 rejects decimal text such
-                // as "12.5", which leaves the set point at 0, unlike the voltage fields.
-                enduktif_gerilim_set = (Int16)Donusum;
+                Arayuz(delegate
+                {
+                    Donusum = Convert.ToInt32(nm_Kom_Enduktif_Set.Text);
+                    // In the default unchecked context, a number outside the Int16 range wraps, so
+                    // 40000 becomes 40000 - 65536 = -25536. Convert.ToInt32 rejects decimal text such
+                    // as "12.5", which leaves the set point at 0, unlike the voltage fields.
+                    enduktif_gerilim_set = (Int16)Donusum;
+                });
             }
             catch { }
             try
             {
-                Donusum = Convert.ToInt32(nm_Kom_Kapasitif_Set.Text);
-                kapasitif_gerilim_set = (Int16)Donusum;
+                Arayuz(delegate
+                {
+                    Donusum = Convert.ToInt32(nm_Kom_Kapasitif_Set.Text);
+                    kapasitif_gerilim_set = (Int16)Donusum;
+                });
             }
             catch { }
 
@@ -391,6 +419,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, global_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crcb2[1] && receive_buffer[global_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -406,6 +436,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -438,6 +469,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, global_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crcb2[1] && receive_buffer[global_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -453,6 +486,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -504,6 +538,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, read_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[read_length - 2] == crcb2[1] && receive_buffer[read_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -519,6 +555,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -546,6 +583,8 @@ namespace EnerjiTakipSistemi
                                 crc = Register.crc16(receive_buffer, read_length - 2);
                                 crcb2 = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == modbus_id && receive_buffer[1] == 6 && receive_buffer[read_length - 2] == crcb2[1] && receive_buffer[read_length - 1] == crcb2[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -561,6 +600,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -579,15 +619,18 @@ namespace EnerjiTakipSistemi
 
                 }
             }
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
         }
 
         private void btn_Kom_Gonder_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(Kom_Gonder);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            baslat.Join();
         }
     }
 }

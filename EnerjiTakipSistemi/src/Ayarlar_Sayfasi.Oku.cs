@@ -25,7 +25,7 @@ namespace EnerjiTakipSistemi
             // Reads the voltage harmonic limit and delay (request built with 32), then the mode
             // word (80), where bit 0x08 is voltage harmonic control. Each request waits 500 ms
             // before taking the reply.
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             // Zeroing the first two bytes means a leftover ID and function code from an earlier
             // call cannot pass the reply check when no new bytes are read.
             receive_buffer[0] = 0;
@@ -101,6 +101,8 @@ namespace EnerjiTakipSistemi
                             // next-to-last byte and crc[0] in the last. BitConverter on
                             // little-endian Windows puts bits 0–7 of the int in crc[0], so if
                             // crc16 returns 0x1234 the reply must end with 0x12, 0x34.
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -129,6 +131,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -156,6 +159,8 @@ namespace EnerjiTakipSistemi
                             int sonuc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc = BitConverter.GetBytes(sonuc);
                             int value3 = 0;
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -208,6 +213,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -286,6 +292,8 @@ namespace EnerjiTakipSistemi
                                 float value;
                                 float value2;
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -309,6 +317,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
                         }
@@ -337,6 +346,8 @@ namespace EnerjiTakipSistemi
                                 byte[] crc = BitConverter.GetBytes(sonuc);
 
                                 int value3 = 0;
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -368,6 +379,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
 
@@ -386,7 +398,7 @@ namespace EnerjiTakipSistemi
 
             // The status item is hidden once both requests are done, whatever their outcome, so a
             // success or failure message shows only while the method runs.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
             baslat.Abort();
         }
 
@@ -397,15 +409,18 @@ namespace EnerjiTakipSistemi
   		*/
         private void btn_Gerilim_Harmonik_Oku_Click(object sender, EventArgs e)
         {
+            // A click while an exchange is still running is ignored, so a second exchange cannot
+            // start on the shared port, stream and receive_buffer. The form keeps repainting
+            // meanwhile.
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             // Each click makes a new worker thread and stores it in baslat, replacing the previous
             // one.
             baslat = new Thread(GerilimHarmonikOku);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            // Join blocks the click handler until the read finishes. That takes about 1 s on
-            // serial (two 500 ms waits) and 1.5 s on TCP (three waits), longer if a TCP read runs
-            // into its timeout.
-            baslat.Join();
 
         }
         /*! \fn private void SicaklikOku()
@@ -418,7 +433,7 @@ namespace EnerjiTakipSistemi
         {
             // Reads the temperature limits (request built with 24: high limit, then low limit),
             // then the mode word (80), where bit 0x01 is temperature control.
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             receive_buffer[0] = 0;
             receive_buffer[1] = 0;
             global_length = 0;
@@ -470,6 +485,8 @@ namespace EnerjiTakipSistemi
                             byte[] crc = BitConverter.GetBytes(sonuc);
                             float value;
                             float value2;
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -494,6 +511,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -518,6 +536,8 @@ namespace EnerjiTakipSistemi
 
                             int sonuc = Register.crc16(receive_buffer, global_length - 2);
                             byte[] crc = BitConverter.GetBytes(sonuc);
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -551,6 +571,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -611,6 +632,8 @@ namespace EnerjiTakipSistemi
                                 float value;
                                 float value2;
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -634,6 +657,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
                         }
@@ -664,6 +688,8 @@ namespace EnerjiTakipSistemi
 
 
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -699,6 +725,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
 
@@ -718,7 +745,7 @@ namespace EnerjiTakipSistemi
             #endregion
             }
 
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
 
         }
 
@@ -729,10 +756,13 @@ namespace EnerjiTakipSistemi
   		*/
         private void btn_Sicaklik_Oku_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(SicaklikOku);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            baslat.Join();
         }
 
         /*! \fn private void btn_Akim_Harmonik_Oku_Click(object sender, EventArgs e)
@@ -742,12 +772,15 @@ namespace EnerjiTakipSistemi
   		*/
         private void btn_Akim_Harmonik_Oku_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(AkimOku);
             baslat.SetApartmentState(ApartmentState.STA);
             // SicaklikOku and the other readers run the same way: a new worker thread that this
-            // handler waits for.
+            // handler starts without waiting for it.
             baslat.Start();
-            baslat.Join();
         }
 
         /*! \fn private void btn_Gerilim_Oku_Click(object sender, EventArgs e)
@@ -757,10 +790,13 @@ namespace EnerjiTakipSistemi
   		*/
         private void btn_Gerilim_Oku_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             baslat = new Thread(GerilimOku);
             baslat.SetApartmentState(ApartmentState.STA);
             baslat.Start();
-            baslat.Join();
 
         }
         
@@ -773,7 +809,7 @@ namespace EnerjiTakipSistemi
         {
             // Reads the current harmonic limit and delay (request built with 34), then the mode
             // word (80), where bit 0x10 is current harmonic control.
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             receive_buffer[0] = 0;
             receive_buffer[1] = 0;
             global_length = 0;
@@ -820,6 +856,8 @@ namespace EnerjiTakipSistemi
                             byte[] crc = BitConverter.GetBytes(sonuc);
                             float value;
                             float value2;
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -841,6 +879,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -868,6 +907,8 @@ namespace EnerjiTakipSistemi
                             byte[] crc = BitConverter.GetBytes(sonuc);
 
                             int value3 = 0;
+                            Arayuz(delegate
+                            {
                             if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                             {
                                 toolVeriAl.Visible = true;
@@ -902,6 +943,7 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Image = Properties.Resources.close_button;
                                 toolVeriAl.ForeColor = System.Drawing.Color.Red;
                             }
+                            });
                         }
                     }
 
@@ -965,6 +1007,8 @@ namespace EnerjiTakipSistemi
                                 float value;
                                 float value2;
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -986,6 +1030,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
                         }
@@ -1014,6 +1059,8 @@ namespace EnerjiTakipSistemi
                                 byte[] crc = BitConverter.GetBytes(sonuc);
 
                                 int value3 = 0;
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[byteread - 2] == crc[1] && receive_buffer[byteread - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -1047,6 +1094,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = System.Drawing.Color.Red;
                                 }
+                                });
 
                             }
                         }
@@ -1061,7 +1109,7 @@ namespace EnerjiTakipSistemi
             #endregion
             }
 
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
             baslat.Abort();
         }
     }

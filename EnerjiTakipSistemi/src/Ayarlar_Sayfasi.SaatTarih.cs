@@ -645,7 +645,10 @@ namespace EnerjiTakipSistemi
         }
         private void btnTarihSaat_Kaydet_Click(object sender, EventArgs e)
         {
-            
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
              // Join makes the click return only after Saat_Gonder, including its message box, has
              // finished.
              baslat = new Thread(new ThreadStart(Saat_Gonder));

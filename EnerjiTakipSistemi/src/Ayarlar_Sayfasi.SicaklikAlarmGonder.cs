@@ -361,6 +361,10 @@ namespace EnerjiTakipSistemi
         }
         private void btn_Sicaklik_Gonder_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             // SetApartmentState has to be called before Start, so the exchange runs on an STA
             // thread. Join makes the click handler wait until the thread finishes, which takes at
             // least 1 s of fixed sleeps for the two writes.
@@ -676,6 +680,10 @@ namespace EnerjiTakipSistemi
         }
         private void btn_Alarm_gonder_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             // The apartment state is set before Start. Join keeps the handler waiting until both
             // alarm writes have finished.
             baslat = new Thread(Alarm_Gonder);
@@ -870,6 +878,10 @@ namespace EnerjiTakipSistemi
         }
         private void btn_Kom_Oku_Click(object sender, EventArgs e)
         {
+            if (baslat != null && baslat.IsAlive)
+            {
+                return;
+            }
             // The apartment state is set before Start. Join keeps the handler waiting until the
             // read has finished.
             baslat = new Thread(KompanzasyonOku);

@@ -63,6 +63,7 @@ namespace EnerjiTakip.Tests
             }) { IsBackground = true };
             kapatici.Start();
             Cagir(form, metot, null, EventArgs.Empty);
+            Assert.True(Alan<Thread>(form, "baslat").IsAlive);
             Bekle(() => !Alan<Thread>(form, "baslat").IsAlive);
             Volatile.Write(ref bitti, true);
             kapatici.Join();
@@ -156,6 +157,8 @@ namespace EnerjiTakip.Tests
             var ayarlar = Ekran<Ayarlar_Sayfasi>();
 
             Cagir(ayarlar, "btn_Gerilim_Harmonik_Oku_Click", null, EventArgs.Empty);
+            Assert.True(Alan<Thread>(ayarlar, "baslat").IsAlive);
+            Assert.True(Bekle(() => !Alan<Thread>(ayarlar, "baslat").IsAlive));
             Assert.Equal(12, Alan<NumericUpDown>(ayarlar, "nm_gerilim_harmonik_set").Value);
             Assert.Equal(7, Alan<NumericUpDown>(ayarlar, "nm_gerilim_gecikme").Value);
             Assert.Equal("Gerilim Harmonik Kontrol Modu Aktif", Alan<Label>(ayarlar, "lbl_Gerilim_Harmonik_Kontrol").Text);
@@ -165,6 +168,18 @@ namespace EnerjiTakip.Tests
             Assert.Equal(1, Onaylayarak(ayarlar, "btn_Gerilim_Gonder_Click"));
             Assert.Equal(25, Cihaz.Registers[0x0220]);
             Assert.Equal(40, Cihaz.Registers[0x0221]);
+        }
+
+        [Fact]
+        public void TheVoltageLimitsAreSentWhileTheSettingsPageStaysFree()
+        {
+            var ayarlar = Ekran<Ayarlar_Sayfasi>();
+            Alan<NumericUpDown>(ayarlar, "nm_Yuksek_Gerilim").Value = 250;
+            Alan<NumericUpDown>(ayarlar, "nm_Dusuk_Gerilim").Value = 190;
+
+            Assert.Equal(1, Onaylayarak(ayarlar, "btn_Gerilim_Kontrol_Gonder_Click"));
+            Assert.Equal(250, Cihaz.Registers[0x021B]);
+            Assert.Equal(190, Cihaz.Registers[0x021C]);
         }
 
         [Fact]
