@@ -20,17 +20,21 @@ namespace EnerjiTakipSistemi
     {
         #region Buttons
         /// <summary>
-        /// Runs GerilimAl on a thread of its own; Join keeps this handler from returning until that
-        /// thread has ended.
+        /// Runs GerilimAl on a thread of its own. A click while GerilimAl or AkimAl is still running
+        /// is ignored, so a second exchange cannot start on the shared port, stream and
+        /// receive_buffer. The form keeps repainting meanwhile.
         /// </summary>
         private void btn_gerilim_al_Click(object sender, EventArgs e)
         {
+            if ((baslatgerilim != null && baslatgerilim.IsAlive) || (baslatakim != null && baslatakim.IsAlive))
+            {
+                return;
+            }
             baslatgerilim = new Thread(GerilimAl);
             // Apartment state can only be set before Start; setting it once the thread is running
             // throws.
             baslatgerilim.SetApartmentState(ApartmentState.STA);
             baslatgerilim.Start();
-            baslatgerilim.Join();
         }
 
         /// <summary>
@@ -41,7 +45,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         void AkimAl()
         {
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
             // Each run starts with no earlier reply in view. With global_length at 0, the first
             // Array.Clear below clears nothing.
             receive_buffer[0] = 0;
@@ -112,6 +116,8 @@ namespace EnerjiTakipSistemi
                                 // cr16dizi {0x34, 0x12, 0, 0}, so the frame must end 0x12, 0x34. A
                                 // Modbus exception reply carries function 0x83 and is rejected
                                 // here.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                 {
                                     // Every accepted reply reports the link as up and every
@@ -130,6 +136,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
                             #endregion
 
@@ -156,6 +163,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -179,16 +188,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L1"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L1"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                             }
 
                             #endregion
@@ -211,6 +221,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -229,17 +241,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L2"].Points.Clear();
                                         }
+                                        });
                                     }
 
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L2"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L2"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                             }
 
                             #endregion
@@ -261,6 +274,8 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -278,17 +293,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L3"].Points.Clear();
                                         }
+                                        });
                                     }
 
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L3"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L3"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                             }
                             #endregion
                         }
@@ -296,9 +312,12 @@ namespace EnerjiTakipSistemi
                         {
                             // Reached when the total request throws; all three phases are emptied
                             // together.
+                            Arayuz(delegate
+                            {
                             chart3.Series["HDI-L1"].Points.Clear();
                             chart3.Series["HDI-L2"].Points.Clear();
                             chart3.Series["HDI-L3"].Points.Clear();
+                            });
                         }
                     }
                     else
@@ -323,6 +342,8 @@ namespace EnerjiTakipSistemi
                                 int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                 {
                                     Haberlesiyor();
@@ -334,6 +355,7 @@ namespace EnerjiTakipSistemi
                                     HDI_Tplm_L3 = ((receive_buffer[15] << 8) | (receive_buffer[16])) / 100f;
 
                                 }
+                                });
 
                             }
                             #endregion
@@ -357,6 +379,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -375,17 +399,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L1"].Points.Clear();
                                         }
+                                        });
                                     }
 
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L1"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L1"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                             }
 
                             #endregion
@@ -407,6 +432,8 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -424,16 +451,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L2"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L2"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                             }
 
                             #endregion
@@ -454,6 +482,8 @@ namespace EnerjiTakipSistemi
                                         settings.comport.Read(receive_buffer, 0, global_length);
                                         int crc16 = Register.crc16(receive_buffer, global_length - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[global_length - 2] == cr16dizi[1] && receive_buffer[global_length - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -472,24 +502,28 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L3"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L3"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                             }
                             #endregion
                         }
                         catch
                         {
+                            Arayuz(delegate
+                            {
                             chart3.Series["HDI-L1"].Points.Clear();
                             chart3.Series["HDI-L2"].Points.Clear();
                             chart3.Series["HDI-L3"].Points.Clear();
+                            });
                         }
                     }
                 }
@@ -543,6 +577,8 @@ namespace EnerjiTakipSistemi
                                 int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                 byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                 {
                                     Haberlesiyor();
@@ -554,6 +590,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
                             #endregion
 
@@ -577,6 +614,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -595,16 +634,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L1"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L1"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                             }
 
                             #endregion
@@ -628,6 +668,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -646,16 +688,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L2"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L2"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                             }
 
                             #endregion
@@ -679,6 +722,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -697,16 +742,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L3"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L3"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                             }
                             #endregion
                         }
@@ -735,6 +781,8 @@ namespace EnerjiTakipSistemi
                                 int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                 byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                 {
                                     Haberlesiyor();
@@ -747,6 +795,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
                             #endregion
 
@@ -769,6 +818,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -787,16 +838,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L1"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L1"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L1"].Points.Clear(); });
                             }
 
                             #endregion
@@ -819,6 +871,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -836,16 +890,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L2"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L2"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L2"].Points.Clear(); });
                             }
 
                             #endregion
@@ -868,6 +923,8 @@ namespace EnerjiTakipSistemi
                                         int crc16 = Register.crc16(receive_buffer, receivedDataLength - 2);
                                         byte[] cr16dizi = BitConverter.GetBytes(crc16);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == id && receive_buffer[1] == 0x03 && receive_buffer[receivedDataLength - 2] == cr16dizi[1] && receive_buffer[receivedDataLength - 1] == cr16dizi[0])
                                         {
                                             Haberlesiyor();
@@ -886,16 +943,17 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart3.Series["HDI-L3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
                                 catch
                                 {
-                                    chart3.Series["HDI-L3"].Points.Clear();
+                                    Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart3.Series["HDI-L3"].Points.Clear();
+                                Arayuz(delegate { chart3.Series["HDI-L3"].Points.Clear(); });
                             }
                             #endregion
                         }
@@ -903,7 +961,7 @@ namespace EnerjiTakipSistemi
                 }
                 catch { }
             }
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
             // When AkimAl runs on baslatakim, this aborts the current thread with a
             // ThreadAbortException, so no statement placed after this call would run.
             baslatakim.Abort();
@@ -912,14 +970,17 @@ namespace EnerjiTakipSistemi
 
         /// <summary>
         /// This follows the same pattern as the voltage button: AkimAl runs on a separate STA
-        /// thread, and Join makes this handler wait until that thread has ended.
+        /// thread, and a click while either exchange is still running is ignored.
         /// </summary>
         private void btn_akim_al_Click(object sender, EventArgs e)
         {
+            if ((baslatgerilim != null && baslatgerilim.IsAlive) || (baslatakim != null && baslatakim.IsAlive))
+            {
+                return;
+            }
             baslatakim = new Thread(AkimAl);
             baslatakim.SetApartmentState(ApartmentState.STA);
             baslatakim.Start();
-            baslatakim.Join();
         }
 
         private void Arayuz(MethodInvoker islem)

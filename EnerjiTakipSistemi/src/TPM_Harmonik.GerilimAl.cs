@@ -26,7 +26,7 @@ namespace EnerjiTakipSistemi
         /// </summary>
         private void GerilimAl()
         {
-            toolVeriAl.Visible = true;
+            Arayuz(delegate { toolVeriAl.Visible = true; });
 
             // These two bytes are where the slave id and function code are checked. Zeroing them
             // keeps a header left from an earlier call from being taken as part of a new reply.
@@ -115,6 +115,8 @@ namespace EnerjiTakipSistemi
                                 // by the low byte. Any other reply, including a Modbus exception
                                 // reply with the high bit set in the function code, marks the link
                                 // down and leaves the totals at zero.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                     receive_buffer[global_length - 2] == byte_crc[1] &&
                                     receive_buffer[global_length - 1] == byte_crc[0])
@@ -143,6 +145,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
                             
                             // A zero total covers both a real zero and a failed or skipped first
@@ -167,6 +170,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -207,6 +212,7 @@ namespace EnerjiTakipSistemi
                                             // older reading are not left next to a down status.
                                             chart2.Series["HDV-L1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
@@ -215,12 +221,12 @@ namespace EnerjiTakipSistemi
                                     // Any exception in this exchange, such as an empty or
                                     // oversized read, empties only this series. The requests for
                                     // the other series still run.
-                                    chart2.Series["HDV-L1"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L1"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                             }
 
                             // Each gate tests its own total, so L2 and L3 are still requested when
@@ -244,6 +250,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -270,17 +278,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L2"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L2"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                             }
 
                             if (TTHD3 != 0)
@@ -302,6 +311,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -328,17 +339,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L3"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L3"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                             }
 
 
@@ -375,6 +387,8 @@ namespace EnerjiTakipSistemi
                                 Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                 byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                     receive_buffer[global_length - 2] == byte_crc[1] &&
                                     receive_buffer[global_length - 1] == byte_crc[0])
@@ -396,6 +410,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
                             
                             if (TTHD1 != 0)
@@ -417,6 +432,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -443,17 +460,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L1"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L1"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                             }
 
                             if (TTHD2 != 0)
@@ -475,6 +493,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -501,17 +521,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L2"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L2"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                             }
 
                             if (TTHD3 != 0)
@@ -533,6 +554,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -559,17 +582,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L3"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L3"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                             }
 
                             // The phase-pair series in chart1 are named "HDV L1-2", "HDV L2-3" and
@@ -596,6 +620,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -622,17 +648,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L1-2"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L1-2"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L1-2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L1-2"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L1-2"].Points.Clear(); });
                             }
 
                             if (TTHD5 != 0)
@@ -654,6 +681,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -680,17 +709,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L2-3"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L2-3"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L2-3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L2-3"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L2-3"].Points.Clear(); });
                             }
 
                             if (TTHD6 != 0)
@@ -712,6 +742,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (global_length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[global_length - 2] == byte_crc[1] &&
                                             receive_buffer[global_length - 1] == byte_crc[0])
@@ -738,17 +770,18 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L3-1"].Points.Clear();
                                         }
+                                        });
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L3-1"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L3-1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L3-1"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L3-1"].Points.Clear(); });
                             }
 
                         }
@@ -817,6 +850,8 @@ namespace EnerjiTakipSistemi
 
                                 // Length is the count from this Read alone, so the CRC covers only
                                 // the bytes that one Read delivered.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 && receive_buffer[Length - 2] == byte_crc[1] && receive_buffer[Length - 1] == byte_crc[0])
                                 {
 
@@ -831,6 +866,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
 
 
@@ -858,6 +894,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -884,6 +922,7 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L1"].Points.Clear();
                                         }
+                                        });
 
                                     }
 
@@ -891,14 +930,14 @@ namespace EnerjiTakipSistemi
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L1"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                                 }
 
                             }
 
                             else
                             {
-                                chart2.Series["HDV-L1"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                             }
 
                             if (TTHD2 != 0)
@@ -922,6 +961,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -948,18 +989,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L2"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L2"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L2"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                             }
 
                             if (TTHD3 != 0)
@@ -983,6 +1025,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1009,18 +1053,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L3"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L3"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L3"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                             }
 
                         }
@@ -1052,6 +1097,8 @@ namespace EnerjiTakipSistemi
                                 Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                 byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 && receive_buffer[Length - 2] == byte_crc[1] && receive_buffer[Length - 1] == byte_crc[0])
                                 {
 
@@ -1069,6 +1116,7 @@ namespace EnerjiTakipSistemi
                                 {
                                     Haberlesmiyor();
                                 }
+                                });
                             }
 
 
@@ -1093,6 +1141,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1119,18 +1169,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L1"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L1"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L1"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L1"].Points.Clear(); });
                             }
 
                             if (TTHD2 != 0)
@@ -1154,6 +1205,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1180,18 +1233,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L2"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L2"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L2"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L2"].Points.Clear(); });
                             }
 
                             if (TTHD3 != 0)
@@ -1215,6 +1269,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1241,18 +1297,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart2.Series["HDV-L3"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart2.Series["HDV-L3"].Points.Clear();
+                                    Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart2.Series["HDV-L3"].Points.Clear();
+                                Arayuz(delegate { chart2.Series["HDV-L3"].Points.Clear(); });
                             }
 
                             if (TTHD4 != 0)
@@ -1276,6 +1333,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1302,18 +1361,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L1-2"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L1-2"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L1-2"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L1-2"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L1-2"].Points.Clear(); });
                             }
 
                             if (TTHD5 != 0)
@@ -1337,6 +1397,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1363,18 +1425,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L2-3"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L2-3"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L2-3"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L2-3"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L2-3"].Points.Clear(); });
                             }
 
                             if (TTHD6 != 0)
@@ -1398,6 +1461,8 @@ namespace EnerjiTakipSistemi
                                         Int32 crc = Register.crc16(receive_buffer, (Length - 2));
                                         byte[] byte_crc = BitConverter.GetBytes(crc);
 
+                                        Arayuz(delegate
+                                        {
                                         if (receive_buffer[0] == SlaveID && receive_buffer[1] == 0x03 &&
                                             receive_buffer[Length - 2] == byte_crc[1] &&
                                             receive_buffer[Length - 1] == byte_crc[0])
@@ -1424,18 +1489,19 @@ namespace EnerjiTakipSistemi
                                             Haberlesmiyor();
                                             chart1.Series["HDV L3-1"].Points.Clear();
                                         }
+                                        });
 
                                     }
                                 }
 
                                 catch
                                 {
-                                    chart1.Series["HDV L3-1"].Points.Clear();
+                                    Arayuz(delegate { chart1.Series["HDV L3-1"].Points.Clear(); });
                                 }
                             }
                             else
                             {
-                                chart1.Series["HDV L3-1"].Points.Clear();
+                                Arayuz(delegate { chart1.Series["HDV L3-1"].Points.Clear(); });
                             }
 
 
@@ -1445,8 +1511,11 @@ namespace EnerjiTakipSistemi
                 }
                 catch
                 {
+                    Arayuz(delegate
+                    {
                     Haberlesmiyor();
                     GerilimSil();
+                    });
                 }
             }
 
@@ -1454,7 +1523,7 @@ namespace EnerjiTakipSistemi
 
             // The indicator is hidden only when the method reaches this point. An exception from
             // the setting conversions at the top leaves it visible.
-            toolVeriAl.Visible = false;
+            Arayuz(delegate { toolVeriAl.Visible = false; });
 
             // Runs after the indicator is hidden. If baslatgerilim is the thread executing this
             // method, nothing after this call runs.

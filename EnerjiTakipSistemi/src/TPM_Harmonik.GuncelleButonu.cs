@@ -13,6 +13,10 @@ namespace EnerjiTakipSistemi
 
          private void btnHarmonikGuncelle_Click(object sender, EventArgs e)
         {
+            if ((baslatgerilim != null && baslatgerilim.IsAlive) || (baslatakim != null && baslatakim.IsAlive))
+            {
+                return;
+            }
            
              baslatguncelle= new Thread(HarmonikGuncelle);
             // Apartment state must be set before Start; it cannot change once the thread runs.

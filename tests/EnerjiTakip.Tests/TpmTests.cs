@@ -108,6 +108,24 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void TheCurrentHarmonicsAreChartedWhileTheScreenStaysFree()
+        {
+            Cihaz.Registers[0x0FF4] = 250;
+            Cihaz.Registers[0x0895] = 120;
+            using (var harmonik = new TPM_Harmonik())
+            {
+                Cagir(harmonik, "btn_akim_al_Click", null, EventArgs.Empty);
+                Thread okuma = Alan<Thread>(harmonik, "baslatakim");
+                Assert.True(okuma.IsAlive);
+                Assert.True(okuma.Join(10000));
+
+                Series l1 = Alan<Chart>(harmonik, "chart3").Series["HDI-L1"];
+                Assert.Equal(2.5, l1.Points[0].YValues[0], 3);
+                Assert.Equal(1.2, l1.Points[1].YValues[0], 3);
+            }
+        }
+
+        [Fact]
         public void TheLogScreensLinkCheckKeepsALiveConnection()
         {
             var log = new Tpmlog();
