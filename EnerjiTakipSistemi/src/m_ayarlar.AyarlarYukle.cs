@@ -19,7 +19,7 @@ namespace EnerjiTakipSistemi
         private void AyarlarLoad()
         {
             // Keeps the tabs from being used while the form is still being filled from the meter.
-            Tab_Control.Enabled = false;
+            Arayuz(delegate { Tab_Control.Enabled = false; });
             // Clears the ID and function-code bytes, so a header left over from an earlier load is
             // not seen as a reply.
             receive_buffer[0] = 0;
@@ -98,6 +98,8 @@ namespace EnerjiTakipSistemi
                 // to end with 0x12, 0x34.
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -119,6 +121,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -141,6 +144,8 @@ namespace EnerjiTakipSistemi
                 int crc = Register.crc16(receive_buffer, global_length - 2);
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -160,6 +165,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -182,6 +188,8 @@ namespace EnerjiTakipSistemi
                 int crc = Register.crc16(receive_buffer, global_length - 2);
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -201,6 +209,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -223,6 +232,8 @@ namespace EnerjiTakipSistemi
                 int crc = Register.crc16(receive_buffer, global_length - 2);
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -242,6 +253,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -264,6 +276,8 @@ namespace EnerjiTakipSistemi
                 int crc = Register.crc16(receive_buffer, global_length - 2);
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -283,6 +297,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -305,6 +320,8 @@ namespace EnerjiTakipSistemi
                 int crc = Register.crc16(receive_buffer, global_length - 2);
                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                Arayuz(delegate
+                {
                 if (receive_buffer[0] == ModbusID &&
                                receive_buffer[1] == 3 &&
                                receive_buffer[global_length - 2] == crc_R[1] &&
@@ -324,6 +341,7 @@ namespace EnerjiTakipSistemi
                     toolVeriAl.Image = Properties.Resources.close_button;
                     toolVeriAl.ForeColor = Color.Red;
                 }
+                });
             }
         }
         catch { }
@@ -387,6 +405,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -406,6 +426,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -429,6 +450,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -448,6 +471,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -471,6 +495,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -490,6 +516,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -513,6 +540,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -532,6 +561,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -555,6 +585,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -574,6 +606,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -597,6 +630,8 @@ namespace EnerjiTakipSistemi
                                 int crc = Register.crc16(receive_buffer, length - 2);
                                 byte[] crc_R = BitConverter.GetBytes(crc);
 
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID &&
                                                receive_buffer[1] == 3 &&
                                                receive_buffer[length - 2] == crc_R[1] &&
@@ -616,6 +651,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -627,10 +663,13 @@ namespace EnerjiTakipSistemi
 
             // Reached after every attempt. The failures inside the read blocks are caught, so they
             // do not prevent the tabs from being enabled again.
+            Arayuz(delegate
+            {
             Tab_Control.Enabled = true;
             // Hides the label once loading ends, so the status from the last read is not left on
             // screen.
             toolVeriAl.Visible = false;
+            });
         }
     }
 }

@@ -24,7 +24,7 @@ namespace EnerjiTakipSistemi
             // Resetting bytes 0 and 1 and global_length keeps a previous reply's ID and function
             // code from passing the check below. With global_length at 0 the first Array.Clear
             // clears nothing.
-            Tab_Control.Enabled = false; receive_buffer[0] = 0; receive_buffer[1] = 0; global_length = 0;
+            Arayuz(delegate { Tab_Control.Enabled = false; }); receive_buffer[0] = 0; receive_buffer[1] = 0; global_length = 0;
             byte[] ax = new byte[8];
             byte ModbusID;
             // settings.ModbusID must be 0–255. Convert.ToByte throws otherwise, and this line is
@@ -90,6 +90,8 @@ namespace EnerjiTakipSistemi
                                 // and its last byte with CRC1[0]. BitConverter.GetBytes returns
                                 // the int's bytes low first on the little-endian machines .NET
                                 // Framework runs on.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -109,6 +111,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -126,6 +129,8 @@ namespace EnerjiTakipSistemi
                                 global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -142,6 +147,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -160,6 +166,8 @@ namespace EnerjiTakipSistemi
                                 global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -200,6 +208,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -216,6 +225,8 @@ namespace EnerjiTakipSistemi
                                 global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -244,6 +255,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -260,6 +272,8 @@ namespace EnerjiTakipSistemi
                                 global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -277,6 +291,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -293,6 +308,8 @@ namespace EnerjiTakipSistemi
                                 global_length = Math.Min(settings.comport.BytesToRead, receive_buffer.Length);
                                 settings.comport.Read(receive_buffer, 0, global_length); int CRC = Register.crc16(receive_buffer, global_length - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(global_length - 2)] == CRC1[1] && receive_buffer[(global_length - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -310,6 +327,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -361,6 +379,8 @@ namespace EnerjiTakipSistemi
                                 // The TCP reply is checked exactly like a serial frame (ID first,
                                 // CRC last), so the far end must return the serial frame as it is.
                                 // A reply carrying any TCP header in front would fail this check.
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -377,6 +397,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -395,6 +416,8 @@ namespace EnerjiTakipSistemi
                                 int NetworkBytes = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int CRC = Register.crc16(receive_buffer, NetworkBytes - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -411,6 +434,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -429,6 +453,8 @@ namespace EnerjiTakipSistemi
                                 int NetworkBytes = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int CRC = Register.crc16(receive_buffer, NetworkBytes - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -465,6 +491,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -483,6 +510,8 @@ namespace EnerjiTakipSistemi
                                 int NetworkBytes = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int CRC = Register.crc16(receive_buffer, NetworkBytes - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -509,6 +538,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -527,6 +557,8 @@ namespace EnerjiTakipSistemi
                                 int NetworkBytes = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int CRC = Register.crc16(receive_buffer, NetworkBytes - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -544,6 +576,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -562,6 +595,8 @@ namespace EnerjiTakipSistemi
                                 int NetworkBytes = stream.Read(receive_buffer, 0, receive_buffer.Length);
                                 int CRC = Register.crc16(receive_buffer, NetworkBytes - 2);
                                 byte[] CRC1 = BitConverter.GetBytes(CRC);
+                                Arayuz(delegate
+                                {
                                 if (receive_buffer[0] == ModbusID && receive_buffer[1] == 3 && receive_buffer[(NetworkBytes - 2)] == CRC1[1] && receive_buffer[(NetworkBytes - 1)] == CRC1[0])
                                 {
                                     toolVeriAl.Visible = true;
@@ -579,6 +614,7 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Image = Properties.Resources.close_button;
                                     toolVeriAl.ForeColor = Color.Red;
                                 }
+                                });
                             }
                         }
                         catch { }
@@ -588,7 +624,7 @@ namespace EnerjiTakipSistemi
             }
             // Reached only after all six reads have run. The status label is hidden again, so the
             // "receiving" and error states are visible only while loading.
-            Tab_Control.Enabled = true; toolVeriAl.Visible = false;
+            Arayuz(delegate { Tab_Control.Enabled = true; toolVeriAl.Visible = false; });
         }
 
         private void Arayuz(MethodInvoker islem)
@@ -615,9 +651,7 @@ namespace EnerjiTakipSistemi
             txtModbusID.Text = Convert.ToString(settings.ModbusID);
             cmbBaudrate.Text = Convert.ToString(settings.BaudRate);
 
-            // The loader threads set control properties directly from a background thread. This
-            // turns off the check that would otherwise throw InvalidOperationException on those
-            // writes. It must be set before the thread is started below.
+            // The loader threads hand their control updates to the form's thread through Arayuz.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             tmrkontrol.Enabled = true;
