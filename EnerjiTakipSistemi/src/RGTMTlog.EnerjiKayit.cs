@@ -190,7 +190,10 @@ namespace EnerjiTakipSistemi
                         }                      
                     }
                 }
-                catch { }
+                catch
+                {
+                    Haberlesmiyor();
+                }
             }
             baslat1.Abort();
         }

@@ -51,12 +51,12 @@ namespace EnerjiTakipSistemi
 
                             Grid_Kontrol();
 
-                            // nc_ counts NC cells since the last non-NC cell. It restarts at zero
-                            // on every other cell, because the date format tested below is always
-                            // the one set above.
+                            // nc_ counts the NC rows since the last row with a reading. Only the
+                            // measurement columns after the date (index 3) restart it.
                             int nc_ = 0;
                             for (int i = 0; i < grid_log.Rows.Count; i++)
                             {
+                                nc_++;
                                 for (int j = 0; j < grid_log.Columns.Count; j++)
                                 {
                                     string dgNC = grid_log.Rows[i].Cells[j].Value.ToString();
@@ -68,11 +68,10 @@ namespace EnerjiTakipSistemi
                                     if (dgNC == Convert.ToString(0.00001))
                                     {
                                         grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
-                                        nc_++;
                                     }
                                     if (dgNC != Convert.ToString(0.00001))
                                     {
-                                        if (grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                        if (j > 3)
                                         {
                                             nc_ = 0;
                                         }
@@ -349,7 +348,10 @@ namespace EnerjiTakipSistemi
                         }
                     }
                 }
-                catch { }
+                catch
+                {
+                    Haberlesmiyor();
+                }
             }
             // Reached on every path, because both branches swallow their exceptions.
             baslat.Abort();

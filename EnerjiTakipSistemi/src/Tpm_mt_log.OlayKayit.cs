@@ -54,10 +54,13 @@ namespace EnerjiTakipSistemi
 
                         Grid_Kontrol();
 
+                        // Count holds the NC rows since the last row with a reading. Only the
+                        // measurement columns after the date (index 3) restart it.
                         int Count = 0;
 
                         for (int i = 0; i < grid_log.Rows.Count; i++)
                         {
+                            Count++;
                             for (int j = 0; j < grid_log.Columns.Count; j++)
                             {
                                 // A null cell throws here. The empty catch then ends the scan,
@@ -69,10 +72,9 @@ namespace EnerjiTakipSistemi
                                 if (Value == "1E-05")
                                 {
                                     grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
-                                    Count++;
                                 }
 
-                                if (Value != "1E-05" && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                if (Value != "1E-05" && j > 3)
                                 {
                                     Count = 0;
                                 }

@@ -71,27 +71,27 @@ namespace EnerjiTakipSistemi
 
                         for (int i = 0 ; i < grid_log.Rows.Count; i++)
                         {
+                            sayac += 1;
                             for (int j = 0; j < grid_log.Columns.Count; j++)
                             {
                                 string deger = grid_log.Rows[i].Cells[j].Value.ToString();
 
-                                // Cells whose text equals this sentinel are shown as "NC". Each
-                                // one extends the run counted in sayac.
+                                // Cells whose text equals this sentinel are shown as "NC". sayac
+                                // counts the NC rows since the last row with a reading: a
+                                // measurement column after the date (index 3) restarts it.
                                 if (deger == "1E-05")
                                 {
                                     grid_log.Rows[i].Cells[j].Style.Format = "'NC'";
-                                    sayac += 1;
                                 }
-                                else if (deger != "1E-05" && grid_log.Columns[3].DefaultCellStyle.Format == "dd.MM.yyyy HH:mm:ss")
+                                else if (deger != "1E-05" && j > 3)
                                 {
                                     sayac = 0;
                                 }
                             }
                             if (tmr_KayitAraligi.Enabled && tmr_EnerjiKayit.Enabled == true)
                             {
-                                // This is checked only after a full row, so the run must equal 720
-                                // exactly at a row end. With 10 columns per row, 72 rows that are
-                                // entirely sentinel reach it. The break leaves only the row loop.
+                                // 720 NC rows in a row stop both timers. The break leaves only the
+                                // row loop.
                                 if (sayac == 720)
                                 {
                                     MessageBox.Show("Log kaydı durduruldu !");
@@ -378,7 +378,7 @@ namespace EnerjiTakipSistemi
                 }
                 catch
                 {
-
+                    Haberlesmiyor();
                 }
             }
             // This runs after every path, including when no transport was configured.

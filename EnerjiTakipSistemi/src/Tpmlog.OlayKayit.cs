@@ -453,8 +453,8 @@ namespace EnerjiTakipSistemi {
                         stream = settings.client.GetStream();
                         Thread.Sleep(500);
                         // ETHTimeout is in milliseconds. A read that times out throws an
-                        // IOException into the empty catch. No blank record is stored then, and
-                        // Haberlesmiyor is not called.
+                        // IOException into the catch, which shows the failure. No blank record is
+                        // stored then.
                         stream.ReadTimeout = Convert.ToInt32(TimeOut);
 
                         if (stream.CanWrite) {
@@ -480,7 +480,7 @@ namespace EnerjiTakipSistemi {
                         }
                     }
                 } catch {
-
+                    Haberlesmiyor();
                 }
             }
             // This runs after either branch, including when neither link was configured.

@@ -149,6 +149,47 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void AnUnansweredLogReadOverTcpShowsTheFailure()
+        {
+            var log = Ekran<RGTMTlog>();
+            Ayarlar.ModbusID = "2";
+            Ayarlar.ETHTimeout = 300;
+
+            Cagir(log, "tmr_KayitAraligi_Tick", null, EventArgs.Empty);
+            Cagir(log, "timrKontrol_Tick", null, EventArgs.Empty);
+            Assert.True(Bekle(() => !Alan<Thread>(log, "baslat").IsAlive));
+            Assert.Equal(LangTur.HaberlesmeKurulamadi, Alan<ToolStripItem>(log, "toolVeriAl").Text);
+        }
+
+        [Fact]
+        public void SevenHundredTwentyNcRecordsInARowStopTheLog()
+        {
+            DateTime simdi = DateTime.Now;
+            var katman = new GucLogLayer();
+            for (int i = 0; i < 720; i++)
+            {
+                katman.GucLogKaydet(Doldur(new GucLogModel { CihazID = 1, ModbusID = 1, Tarih = simdi.AddSeconds(-i) }, 0.00001f));
+            }
+            var log = Ekran<RGTMTlog>();
+            MesajlariKapat();
+            foreach (string zamanlayici in new[] { "tmr_KayitAraligi", "tmr_EnerjiKayit" })
+            {
+                Alan<System.Windows.Forms.Timer>(log, zamanlayici).Interval = 600000;
+                Alan<System.Windows.Forms.Timer>(log, zamanlayici).Enabled = true;
+            }
+
+            Alan<DateTimePicker>(log, "dt_veri1").Value = simdi.AddHours(-1);
+            Alan<DateTimePicker>(log, "dt_veri2").Value = simdi.AddHours(1);
+            Alan<CheckBox>(log, "ch_OlayKayit").Checked = true;
+            Alan<CheckedListBox>(log, "ch_list").SetItemChecked(0, true);
+            Cagir(log, "btn_bilgOku_Click", null, EventArgs.Empty);
+            Assert.Equal(720, log.grid_log.Rows.Count);
+            Assert.False(Alan<System.Windows.Forms.Timer>(log, "tmr_KayitAraligi").Enabled);
+            Assert.False(Alan<System.Windows.Forms.Timer>(log, "tmr_EnerjiKayit").Enabled);
+            Assert.Equal(new[] { "Log kaydı durduruldu !" }, Mesajlar);
+        }
+
+        [Fact]
         public void AVoltageHarmonicSettingIsReadFromTheRelayAndSentToIt()
         {
             Cihaz.Registers[0x0220] = 12;
