@@ -325,8 +325,8 @@ namespace EnerjiTakipSistemi
             {
                 string ID = Baglanti_Ayarlari.Eth_ID;
                 int PORT = Convert.ToInt16(Baglanti_Ayarlari.ETH_Port);
-                // Over the network the seconds box never goes below 10.
-                if (ID != "" & PORT != 0)
+                // Over the network, with 0 minutes, the seconds box never goes below 10.
+                if (ID != "" & PORT != 0 & Nm_DakikaKayit.Value == 0)
                 {
                     NmSaniye.Minimum = 10;
                 }

@@ -608,8 +608,8 @@ namespace EnerjiTakipSistemi
         }
 
         /// <summary>
-        /// Only shows warnings and never changes the value. On Ethernet it raises the seconds
-        /// minimum to 10.
+        /// Only shows warnings and never changes the value. On Ethernet, with 0 minutes, it raises
+        /// the seconds minimum to 10.
         /// </summary>
         private void NmSaat_ValueChanged(object sender, EventArgs e)
         {
@@ -617,7 +617,7 @@ namespace EnerjiTakipSistemi
             {
                 string ethid = Baglanti_Ayarlari.Eth_ID;
                 int ethport = Convert.ToInt16(Baglanti_Ayarlari.ETH_Port);
-                if (ethid != "" && ethport != 0)
+                if (ethid != "" && ethport != 0 && Nm_DakikaKayit.Value == 0)
                 {
                     NmSaniye.Minimum = 10;
                 }

@@ -35,8 +35,8 @@ namespace EnerjiTakipSistemi
                 // Convert.ToInt16 throws OverflowException for ports above 32767.
                 int port = Convert.ToInt16(Baglanti_Ayarlari.ETH_Port);
 
-                // When Ethernet is configured, the seconds floor is 10 whatever the minutes are.
-                if (id != "" & port != 0)
+                // When Ethernet is configured and the minutes are 0, the seconds floor is 10.
+                if (id != "" & port != 0 & Nm_DakikaKayit.Value == 0)
                 {
                     NmSaniye.Minimum =10;
                 }

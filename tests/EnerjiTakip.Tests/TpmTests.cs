@@ -216,5 +216,33 @@ namespace EnerjiTakip.Tests
             Assert.Equal(4f, Hucre(grid, LangTur.NotrAkim + " (A)"));
             Assert.Equal(30f, Hucre(grid, LangTur.Akim + " " + LangTur.Toplam + " (A)"));
         }
+
+        [Fact]
+        public void OnTcpTheLogsSecondsKeepTheRangeThatTheMinutesGiveThem()
+        {
+            MesajlariKapat();
+            string ip = Baglanti_Ayarlari.Eth_ID;
+            int port = Baglanti_Ayarlari.ETH_Port;
+            Baglanti_Ayarlari.Eth_ID = "127.0.0.1";
+            Baglanti_Ayarlari.ETH_Port = Port;
+            try
+            {
+                var log = new Tpmlog();
+                var dakika = Alan<NumericUpDown>(log, "Nm_DakikaKayit");
+                var saniye = Alan<NumericUpDown>(log, "NmSaniye");
+                dakika.Value = 5;
+                saniye.Value = 5;
+                Assert.Equal(5, saniye.Value);
+
+                dakika.Value = 10;
+                Assert.Equal(0, saniye.Value);
+                Assert.Equal(0, saniye.Maximum);
+            }
+            finally
+            {
+                Baglanti_Ayarlari.Eth_ID = ip;
+                Baglanti_Ayarlari.ETH_Port = port;
+            }
+        }
     }
 }
