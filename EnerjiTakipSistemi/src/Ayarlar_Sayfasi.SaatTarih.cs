@@ -256,9 +256,9 @@ namespace EnerjiTakipSistemi
                     try
                     {
                         
-                        // The year goes in as two bytes: the high byte of the full year and the
-                        // low byte of the year minus 2000. For 2024 that is 7 and 24.
-                        Register.RegisterIslem(tmp, ID, 0x06, 0x02, 54, (byte)(_year >> 8), (byte)(_year - 2000));
+                        // The year goes in as the year minus 2000, high byte first. For 2024
+                        // that is 0 and 24.
+                        Register.RegisterIslem(tmp, ID, 0x06, 0x02, 54, (byte)((_year - 2000) >> 8), (byte)(_year - 2000));
                       
                         // A write is skipped if the port has closed meanwhile, and that register
                         // then counts as failed.
@@ -467,7 +467,7 @@ namespace EnerjiTakipSistemi
                         //register 55
                         try
                         {
-                            Register.RegisterIslem(tmp, ID, 0x06, 0x02, 54, (byte)(_year >> 8), (byte)(_year - 2000));
+                            Register.RegisterIslem(tmp, ID, 0x06, 0x02, 54, (byte)((_year - 2000) >> 8), (byte)(_year - 2000));
                             if (stream.CanWrite)
                             {
                                 stream.Write(tmp, 0, tmp.Length);

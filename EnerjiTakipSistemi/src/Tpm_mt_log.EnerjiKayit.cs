@@ -332,10 +332,10 @@ namespace EnerjiTakipSistemi
 
                     try
                     {
-                        // The low byte carries the year minus 2000, e.g. 2024 gives 24. A year
+                        // The register carries the year minus 2000, e.g. 2024 gives 24. A year
                         // outside 2000-2255 makes Convert.ToByte throw, and only this field is
                         // skipped.
-                        Register.RegisterIslem(saatMesaji, modbusid, 6, 2, 54, Convert.ToByte(yil >> 8), Convert.ToByte(yil - 2000));
+                        Register.RegisterIslem(saatMesaji, modbusid, 6, 2, 54, Convert.ToByte((yil - 2000) >> 8), Convert.ToByte(yil - 2000));
 
                         if (settings.comport.IsOpen)
                         {
@@ -442,7 +442,7 @@ namespace EnerjiTakipSistemi
                         try
                         {
                             ///Yil
-                            Register.RegisterIslem(saatMesaji, modbusid, 6, 2, 54, Convert.ToByte(yil >> 8), Convert.ToByte(yil - 2000));
+                            Register.RegisterIslem(saatMesaji, modbusid, 6, 2, 54, Convert.ToByte((yil - 2000) >> 8), Convert.ToByte(yil - 2000));
 
                             if (stream.CanWrite)
                             {

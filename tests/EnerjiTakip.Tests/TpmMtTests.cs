@@ -97,7 +97,7 @@ namespace EnerjiTakip.Tests
             Assert.True(Bekle(() => Enumerable.Range(561, 6).All(i => r[i] != 0xFFFF)));
             DateTime saat = new DateTime(once.Year, r[565], r[564], r[561], r[562], r[563]);
             Assert.InRange(saat, once.AddSeconds(-1), sonra);
-            Assert.Equal((once.Year >> 8 << 8) | (once.Year - 2000), r[566]);
+            Assert.Equal(once.Year - 2000, r[566]);
         }
 
         [Fact]
