@@ -524,7 +524,7 @@ namespace EnerjiTakipSistemi
 
             try
             {
-                if (Convert.ToDouble(txtModbusID.Text) >= 1 && Convert.ToDouble(txtModbusID.Text) <= 247)
+                if (double.TryParse(txtModbusID.Text, out setmb) && setmb >= 1 && setmb <= 247)
                 {
                     setmb = Convert.ToDouble(txtModbusID.Text);
                     _modbusid = (short)setmb;

@@ -63,10 +63,9 @@ namespace EnerjiTakipSistemi
             catch { }
             try
             {
-                // Modbus unicast addresses are 1–247. Out of range, the message is shown and
-                // nothing is written. Text that is not a number throws into the empty catch, where
-                // demandVal stays 0.
-                if ((Convert.ToDouble(txtModbusID.Text) >= 1) && (Convert.ToDouble(txtModbusID.Text) <= 247))
+                // Modbus unicast addresses are 1–247. Out of range, or text that is not a number,
+                // the message is shown and nothing is written.
+                if (double.TryParse(txtModbusID.Text, out demand) && demand >= 1 && demand <= 247)
                 {
                     demand = Convert.ToDouble(txtModbusID.Text);
                     demandVal = (short)demand;

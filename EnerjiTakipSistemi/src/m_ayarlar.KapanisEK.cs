@@ -528,9 +528,9 @@ namespace EnerjiTakipSistemi
                 #region Özelsıklar
                 try
                 {
-                    // Modbus slave addresses run from 1 to 247. Out of range, the message is shown
-                    // and nothing is written or saved; non-numeric text leaves Id at 0.
-                    if (Convert.ToDouble(txtModbusIDEK.Text) >= 1 && Convert.ToDouble(txtModbusIDEK.Text) <= 247)
+                    // Modbus slave addresses run from 1 to 247. Out of range, or text that is not a
+                    // number, the message is shown and nothing is written or saved.
+                    if (double.TryParse(txtModbusIDEK.Text, out sayi1) && sayi1 >= 1 && sayi1 <= 247)
                     {
                         sayi1 = Convert.ToDouble(txtModbusIDEK.Text);
                         Id = (short)sayi1;

@@ -101,16 +101,19 @@ namespace EnerjiTakip.Tests
             Assert.NotEqual(150, Cihaz.Registers[3040]);
         }
 
-        [Fact]
-        public void AnOutOfRangeModbusIdIsNotWritten()
+        [Theory]
+        [InlineData("btn_baglanti_gonder_Click", "300")]
+        [InlineData("btn_baglanti_gonder_Click", "")]
+        [InlineData("btn_GenelSet_parametreleriYaz_Click", "")]
+        public void AModbusIdOutOfRangeOrNotANumberIsNotWritten(string dugme, string modbusId)
         {
             Cihaz.Registers[0x0C0D] = 1;
             Cihaz.Registers[0x0C0E] = 3;
             var form = Ac(() => new m_ayarlar());
-            Alan<TextBox>(form, "txtModbusID").Text = "300";
+            Alan<TextBox>(form, "txtModbusID").Text = modbusId;
             Alan<ComboBox>(form, "cmbBaudrate").Text = "1200";
             Mesajlar.Clear();
-            Cagir(form, "btn_baglanti_gonder_Click", null, EventArgs.Empty);
+            Cagir(form, dugme, null, EventArgs.Empty);
             Assert.Equal(new[] { LangTur.ModbusIDSiniri }, Mesajlar);
             Assert.Equal(1, Cihaz.Registers[0x0C0D]);
             Assert.Equal(3, Cihaz.Registers[0x0C0E]);
