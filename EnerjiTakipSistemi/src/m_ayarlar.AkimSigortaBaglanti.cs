@@ -669,9 +669,9 @@ namespace EnerjiTakipSistemi
                                 toolVeriAl.Text = LangTur.VerilerAliniyor;
                                 toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.right_arrow;
                                 toolVeriAl.ForeColor = Color.DarkOliveGreen;
-                                // Only the saved value changes here. The open port keeps running
-                                // at its old rate until it is closed and reopened.
+                                // The saved value and the open port both switch to the new rate.
                                 settings.BaudRate = int.Parse(cmbBaudrate.Text);
+                                settings.comport.BaudRate = settings.BaudRate;
                                 baglanti_ayarlarii.cmbBaudrate.Text = cmbBaudrate.Text;
                                 clear2 = 1;
                             }

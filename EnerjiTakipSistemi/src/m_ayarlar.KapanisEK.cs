@@ -624,10 +624,9 @@ namespace EnerjiTakipSistemi
                                 crc = BitConverter.GetBytes(crchesap);
 
 
-                                // On the serial path a reply counts as success when its first byte
-                                // is the new Id and its function byte is 6. The CRC computed just
-                                // above plays no part in that decision.
-                                if (receive_buffer[0] == Id & receive_buffer[1] == 6)
+                                // As on the Ethernet path, the ID write is judged against the old
+                                // SlaveID, and the CRC is checked as well.
+                                if (receive_buffer[0] == SlaveID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
                                     toolVeriAl.Text = EnerjiTakipSistemi.Lang.LangTur.VerilerAliniyor;
@@ -659,9 +658,8 @@ namespace EnerjiTakipSistemi
                             SlaveID = Convert.ToByte(settings.ModbusID);
 
 
-                            // The baud write comes after the ID write. The open port keeps its
-                            // current rate; settings.BaudRate reaches the port only when it is
-                            // next configured while closed.
+                            // The baud write comes after the ID write. Once the meter confirms
+                            // it, the open port switches to the new rate too.
                             Register.RegisterIslem(SERIALport_array, SlaveID, 0x06, 0x0c, 0x0e, (byte)(BR >> 8), (byte)BR);
                             if (settings.comport.IsOpen == true)
                             {
@@ -677,7 +675,7 @@ namespace EnerjiTakipSistemi
                                 crc = BitConverter.GetBytes(crchesap);
 
 
-                                if (receive_buffer[0] == SlaveID & receive_buffer[1] == 6)
+                                if (receive_buffer[0] == SlaveID && receive_buffer[1] == 6 && receive_buffer[global_length - 2] == crc[1] && receive_buffer[global_length - 1] == crc[0])
                                 {
                                     toolVeriAl.Visible = true;
                                     toolVeriAl.Text = EnerjiTakipSistemi.Lang.LangTur.VerilerAliniyor;
@@ -689,6 +687,7 @@ namespace EnerjiTakipSistemi
                                     // meter accepted the code that was sent.
                                     settings.BaudRate = int.Parse(cmbBaudrateEK.Text);
                                     settings.Save();
+                                    settings.comport.BaudRate = settings.BaudRate;
                                     baglanti_ayarlarii.cmbBaudrate.Text = cmbBaudrateEK.Text;
                                     say2 = 1;
                                 }

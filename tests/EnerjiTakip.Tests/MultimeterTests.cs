@@ -172,6 +172,31 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void OverSerialTheMeterTakesANewBaudRateAndModbusIdAndTheLinkFollowsThem()
+        {
+            Cihaz.Registers[0x0C0D] = 1;
+            var form = Ac(() => new m_ayarlar());
+            SeriBaglan();
+            var modbusId = Alan<TextBox>(form, "txtModbusIDEK");
+            Alan<ComboBox>(form, "cmbBaudrateEK").Text = "19200";
+            modbusId.Text = "";
+            Mesajlar.Clear();
+            Cagir(form, "btnBaglantiEk_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { LangTur.ModbusIDSiniri }, Mesajlar);
+            Assert.Equal(1, Cihaz.Registers[0x0C0D]);
+
+            modbusId.Text = "1";
+            Cagir(form, "btnBaglantiEk_Click", null, EventArgs.Empty);
+            Assert.Equal(4, Cihaz.Registers[0x0C0E]);
+            Assert.Equal(19200, Ayarlar.comport.BaudRate);
+
+            modbusId.Text = "5";
+            Cagir(form, "btnBaglantiEk_Click", null, EventArgs.Empty);
+            Assert.Equal(5, Cihaz.Registers[0x0C0D]);
+            Assert.Equal("5", Ayarlar.ModbusID);
+        }
+
+        [Fact]
         public void TheQueryScreenListsTheEnergyOfTheConfiguredModbusId()
         {
             var katman = new EnerjiVerileriLayer();
