@@ -363,15 +363,19 @@ namespace EnerjiTakipSistemi
                                             UInt32 val1 = UInt32.Parse(Convert.ToString(receive_buffer[5].ToString("X2") + receive_buffer[6].ToString("X2") + receive_buffer[3].ToString("X2") + receive_buffer[4].ToString("X2")), System.Globalization.NumberStyles.AllowHexSpecifier);
                                             byte[] valx1 = System.BitConverter.GetBytes(val1);
                                             float y = System.BitConverter.ToSingle(valx1, 0) / 1000;
+                                            if (Baglanti_Ayarlari.multiversiyon == 1f)
+                                            {
+                                                y = System.BitConverter.ToSingle(valx1, 0) * ATO * GTO / 1000;
+                                            }
                                             txt_AktifEnerjiL1.Text = y.ToString();
 
                                             UInt32 val2 = UInt32.Parse(Convert.ToString(receive_buffer[9].ToString("X2") + receive_buffer[10].ToString("X2") + receive_buffer[7].ToString("X2") + receive_buffer[8].ToString("X2")), System.Globalization.NumberStyles.AllowHexSpecifier);
                                             byte[] valx2 = System.BitConverter.GetBytes(val2);
                                             float y2; 
                                             // This is an exact float comparison with 1. Only a
-                                            // multiversiyon of exactly 1.0 scales the L2 and L3
-                                            // energies by ATO × GTO. Any other value shows the raw
-                                            // float divided by 1000.
+                                            // multiversiyon of exactly 1.0 scales the L1, L2 and
+                                            // L3 energies by ATO × GTO. Any other value shows the
+                                            // raw float divided by 1000.
                                             if (Baglanti_Ayarlari.multiversiyon == Convert.ToSingle(1))
                                             {
                                              y2 = System.BitConverter.ToSingle(valx2, 0)*ATO*GTO / 1000;
@@ -872,6 +876,10 @@ namespace EnerjiTakipSistemi
                                                 UInt32 val1 = UInt32.Parse(Convert.ToString(receive_buffer[5].ToString("X2") + receive_buffer[6].ToString("X2") + receive_buffer[3].ToString("X2") + receive_buffer[4].ToString("X2")), System.Globalization.NumberStyles.AllowHexSpecifier);
                                                 byte[] valx1 = System.BitConverter.GetBytes(val1);
                                                 float y = System.BitConverter.ToSingle(valx1, 0) / 1000;
+                                                if (Baglanti_Ayarlari.multiversiyon == 1f)
+                                                {
+                                                    y = System.BitConverter.ToSingle(valx1, 0) * ATO * GTO / 1000;
+                                                }
                                                 txt_AktifEnerjiL1.Text = y.ToString();
                                                 
                                                 UInt32 val2 = UInt32.Parse(Convert.ToString(receive_buffer[9].ToString("X2") + receive_buffer[10].ToString("X2") + receive_buffer[7].ToString("X2") + receive_buffer[8].ToString("X2")), System.Globalization.NumberStyles.AllowHexSpecifier);

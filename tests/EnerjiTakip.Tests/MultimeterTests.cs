@@ -210,8 +210,10 @@ namespace EnerjiTakip.Tests
             Assert.Equal(5f, satir.Cells[1].Value);
         }
 
-        [Fact]
-        public void OnAMultiversionOneMeterL1EnergyIsScaledByTheRatiosLikeL2()
+        [Theory]
+        [InlineData("btn_powerfrekans_Click")]
+        [InlineData("tmr_otoSorgu_Tick")]
+        public void OnAMultiversionOneMeterL1EnergyIsScaledByTheRatiosLikeL2(string okuma)
         {
             OlcumYaz();
             Cihaz.Registers[4117] = Cihaz.Registers[4119] = 0x0D40;
@@ -221,7 +223,13 @@ namespace EnerjiTakip.Tests
             {
                 var form = Ac(() => new m_gucverileri());
                 Cagir(form, "btn_gerilimakim_Click", null, EventArgs.Empty);
-                Cagir(form, "btn_powerfrekans_Click", null, EventArgs.Empty);
+                Assert.True(Bekle(() => !Alan<Thread>(form, "baslat").IsAlive));
+                if (okuma == "tmr_otoSorgu_Tick")
+                {
+                    // The poll reads only while the page is open.
+                    form.Show();
+                }
+                Cagir(form, okuma, null, EventArgs.Empty);
                 Assert.True(Bekle(() => !Alan<Thread>(form, "baslat").IsAlive));
                 Assert.Equal("20980", Alan<TextBox>(form, "txt_AktifEnerjiL2").Text);
                 Assert.Equal("20980", Alan<TextBox>(form, "txt_AktifEnerjiL1").Text);
