@@ -652,6 +652,8 @@ namespace EnerjiTakipSistemi
             cmbBaudrate.Text = Convert.ToString(settings.BaudRate);
 
             // The loader threads hand their control updates to the form's thread through Arayuz.
+            // Ethernet(), which they call to connect, still sets the status items from their own
+            // thread, so the check stays off.
             Control.CheckForIllegalCrossThreadCalls = false;
 
             tmrkontrol.Enabled = true;
