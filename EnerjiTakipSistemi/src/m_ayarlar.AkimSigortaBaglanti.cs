@@ -749,6 +749,8 @@ namespace EnerjiTakipSistemi
                                     toolVeriAl.Text = LangTur.VerilerAliniyor;
                                     toolVeriAl.Image = global::EnerjiTakipSistemi.Properties.Resources.right_arrow;
                                     toolVeriAl.ForeColor = Color.DarkOliveGreen;
+                                    settings.ModbusID = txtModbusID.Text;
+                                    baglanti_ayarlarii.txtModbusID.Text = txtModbusID.Text;
                                     clear1 = 1;
                                 }
                                 else

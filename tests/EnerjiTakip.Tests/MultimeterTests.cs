@@ -120,6 +120,18 @@ namespace EnerjiTakip.Tests
         }
 
         [Fact]
+        public void OverTcpANewModbusIdThatTheMeterTakesIsKept()
+        {
+            Cihaz.Registers[0x0C0D] = 1;
+            var form = Ac(() => new m_ayarlar());
+            Alan<TextBox>(form, "txtModbusID").Text = "5";
+            Alan<ComboBox>(form, "cmbBaudrate").Text = "9600";
+            Cagir(form, "btn_baglanti_gonder_Click", null, EventArgs.Empty);
+            Assert.Equal(5, Cihaz.Registers[0x0C0D]);
+            Assert.Equal("5", Ayarlar.ModbusID);
+        }
+
+        [Fact]
         public void QueryListsOnlyTheReadingsBetweenTheTwoDates()
         {
             var katman = new GucVerileriLayer();
